@@ -5,9 +5,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using QUADELIA.Controls.MeasurementDisplayPanel.Views;
-using QUADELIA.Main;
 using QUADELIA.Enums;
-using QUADELIA.Dialogs;
 
 namespace QUADELIA
 {

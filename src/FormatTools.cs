@@ -6,8 +6,6 @@ using System.Globalization;
 using System.Management;
 using System.Drawing;
 using System.IO;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using System.Security.Cryptography;
 
 

@@ -96,7 +96,7 @@ namespace QUADELIA {
 							readThisHere = numberOfValuesReadFromDMP - totalNumberOfValuesReadFromDMP;
 						}
 						tmpReceiveBinaryResult = mDMPHardware.SendCommand("STR?" + readThisHere.ToString(), numberOfBytesPerMeasval * readThisHere, out RawDMPAnswerInByte);
-						if (tmpReceiveBinaryResult == DMPHardware.ReceiveBinaryResult.Ok) {
+						if (tmpReceiveBinaryResult == DMPHardware.ReceiveBinaryResult.OK) {
 							totalNumberOfValuesReadFromDMP += readThisHere;
 							for (int relativePosInByte = 0; relativePosInByte < numberOfBytesPerMeasval*readThisHere; relativePosInByte += 4) { //alle Messwerte eines Messwertpaares/Zeilen um 3 bytes drehen => die 4ten bytes sind die status bytes                    
 								// Each 4-byte word is reversed (0↔3, 1↔2) so BitConverter reads it

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using QUADELIA.ControlElements;
 using System.Threading;
 using System.Diagnostics;
 using Microsoft.Win32;

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;

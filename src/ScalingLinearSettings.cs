@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using DevComponents.Editors;
 using System.Globalization;
 
 
@@ -496,7 +494,7 @@ namespace QUADELIA
 
         #region IEmbeddedForm interface
 
-        int IEmbeddedForm.EmbeddingLevel
+        int EmbeddingLevel
         {
             get
             {
@@ -824,7 +822,7 @@ namespace QUADELIA
             return marker1;
         }
 
-        void IEmbeddedForm.FormOnStackChanged()
+        void FormOnStackChanged()
         {
         }
 

@@ -30,7 +30,8 @@ namespace QUADELIA
         {
             if (!File.Exists(IniFileNameWithPath))
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(IniFileNameWithPath));
+                string directory = Path.GetDirectoryName(IniFileNameWithPath);
+                if (directory != "") Directory.CreateDirectory(directory);
                 FileStream tmpstream = File.Create(IniFileNameWithPath);
                 tmpstream.Close();
             }

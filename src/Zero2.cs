@@ -7,10 +7,6 @@ using System.Management;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Security.Principal;
-using DevComponents;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Layout;
 using QUADELIA.Properties;
 
 namespace QUADELIA

@@ -4,7 +4,6 @@ namespace QUADELIA.Controls
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-    using DevComponents.DotNetBar;
     using QUADELIA.Enums;
     using QUADELIA.Controls.ConfigurationBar;
     using QUADELIA.Controls.MeasurementDisplayPanel;

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+namespace QUADELIA
+{
+    public class DateTimeSettings : Form, IEmbeddedForm
+    {
+        public DateTimeSettings(IEmbeddedFormController controller)
+        {
+        }
+
+        public void F1() { }
+        public void F2() { }
+        public void F3() { }
+        public void F4() { }
+        public void UpdateContent() { }
+        public Control GetMarkerControl() { return null; }
+    }
+}
