@@ -8,5 +8,17 @@ namespace QUADELIA
     public class RS232Server
     {
         public SerialPort mSerialPort;
+
+        public RS232Server(HardwareProxy proxy, string portName)
+        {
+        }
+
+        public void Start()
+        {
+        }
+
+        public void Stop()
+        {
+        }
     }
 }

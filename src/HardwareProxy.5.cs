@@ -1,0 +1,18 @@
+namespace QUADELIA
+{
+    public partial class HardwareProxy
+    {
+        public void HandleReceivedText(object client, string text)
+        {
+        }
+
+        public string GetIdentification()
+        {
+            return "";
+        }
+
+        public void Shutdown()
+        {
+        }
+    }
+}
