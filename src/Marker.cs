@@ -6,12 +6,15 @@ namespace QUADELIA
 {
     /// <summary>
     /// Focus marker of a page: a frame of MarkerSize pixels in FocusColor around the marked
-    /// control. It moves there in Steps timer steps. Its region is only the frame, so clicks
-    /// inside reach the marked control.
+    /// control, moved there in Steps timer steps. The marker is the frame's top edge; the other
+    /// three edges are controls it adds beside itself. The edges lie outside the marked control,
+    /// so clicks on it are not caught (Mono's Control.Region clips painting only).
     /// </summary>
     public class Marker : Control
     {
         private Timer _timer;
+        private Control[] _edges;
+        private Rectangle _frame;
         private Rectangle _from;
         private Rectangle _to;
         private int _step;
@@ -21,6 +24,12 @@ namespace QUADELIA
             SetStyle(ControlStyles.Selectable, false);
             TabStop = false;
             Visible = false;
+            _edges = new Control[] { new Control(), new Control(), new Control() };
+            foreach (Control edge in _edges)
+            {
+                edge.TabStop = false;
+                edge.Visible = false;
+            }
             _timer = new Timer();
             _timer.Interval = 15;
             _timer.Tick += new EventHandler(Timer_Tick);
@@ -29,7 +38,14 @@ namespace QUADELIA
         public Color FocusColor
         {
             get { return BackColor; }
-            set { BackColor = value; }
+            set
+            {
+                BackColor = value;
+                foreach (Control edge in _edges)
+                {
+                    edge.BackColor = value;
+                }
+            }
         }
 
         public int MarkerSize { get; set; }
@@ -47,7 +63,7 @@ namespace QUADELIA
             _timer.Stop();
             if (c == null || Parent == null)
             {
-                Visible = false;
+                ShowFrame(false);
                 return;
             }
 
@@ -60,16 +76,49 @@ namespace QUADELIA
             _to = new Rectangle(location, c.Size);
             _to.Inflate(MarkerSize, MarkerSize);
 
-            BringToFront();
+            foreach (Control edge in _edges)
+            {
+                if (edge.Parent != Parent)
+                {
+                    Parent.Controls.Add(edge);
+                }
+            }
             if (!Visible || Steps <= 1)
             {
-                Bounds = _to;
-                Visible = true;
+                SetFrame(_to);
+                ShowFrame(true);
                 return;
             }
-            _from = Bounds;
+            _from = _frame;
             _step = 0;
             _timer.Start();
+        }
+
+        private void ShowFrame(bool show)
+        {
+            Visible = show;
+            foreach (Control edge in _edges)
+            {
+                edge.Visible = show;
+                if (show)
+                {
+                    edge.BringToFront();
+                }
+            }
+            if (show)
+            {
+                BringToFront();
+            }
+        }
+
+        private void SetFrame(Rectangle r)
+        {
+            _frame = r;
+            int m = MarkerSize;
+            Bounds = new Rectangle(r.X, r.Y, r.Width, m);
+            _edges[0].Bounds = new Rectangle(r.X, r.Bottom - m, r.Width, m);
+            _edges[1].Bounds = new Rectangle(r.X, r.Y, m, r.Height);
+            _edges[2].Bounds = new Rectangle(r.Right - m, r.Y, m, r.Height);
         }
 
         private void Timer_Tick(object sender, EventArgs e)
@@ -78,22 +127,14 @@ namespace QUADELIA
             if (_step >= Steps)
             {
                 _timer.Stop();
-                Bounds = _to;
+                SetFrame(_to);
                 return;
             }
-            Bounds = new Rectangle(
+            SetFrame(new Rectangle(
                 _from.X + (_to.X - _from.X) * _step / Steps,
                 _from.Y + (_to.Y - _from.Y) * _step / Steps,
                 _from.Width + (_to.Width - _from.Width) * _step / Steps,
-                _from.Height + (_to.Height - _from.Height) * _step / Steps);
-        }
-
-        protected override void OnSizeChanged(EventArgs e)
-        {
-            base.OnSizeChanged(e);
-            Region frame = new Region(new Rectangle(Point.Empty, Size));
-            frame.Exclude(new Rectangle(MarkerSize, MarkerSize, Width - 2 * MarkerSize, Height - 2 * MarkerSize));
-            Region = frame;
+                _from.Height + (_to.Height - _from.Height) * _step / Steps));
         }
 
         protected override void Dispose(bool disposing)
@@ -101,6 +142,10 @@ namespace QUADELIA
             if (disposing)
             {
                 _timer.Dispose();
+                foreach (Control edge in _edges)
+                {
+                    edge.Dispose();
+                }
             }
             base.Dispose(disposing);
         }

@@ -92,27 +92,41 @@ namespace QUADELIA.Tests
             {
                 Button a = new Button { Bounds = new Rectangle(10, 10, 50, 20) };
                 Button b = new Button { Bounds = new Rectangle(100, 60, 80, 30) };
-                Marker marker = new Marker { MarkerSize = 2, Steps = 4 };
+                Marker marker = new Marker { FocusColor = Color.Red, MarkerSize = 2, Steps = 4 };
                 form.Controls.Add(a);
                 form.Controls.Add(b);
                 form.Controls.Add(marker);
                 form.Show();
 
                 marker.MarkControl(a);
-                Assert.Equal(new Rectangle(8, 8, 54, 24), marker.Bounds);
+                Assert.Equal(new Rectangle(8, 8, 54, 24), Frame(form, a));
                 marker.MarkControl(b);
-                for (int i = 0; i < 100 && marker.Bounds != new Rectangle(98, 58, 84, 34); i++)
+                for (int i = 0; i < 100 && marker.Top != 58; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
                 }
-                Assert.Equal(new Rectangle(98, 58, 84, 34), marker.Bounds);
+                Assert.Equal(new Rectangle(98, 58, 84, 34), Frame(form, b));
                 Assert.Same(b, marker.LastSelectedControl);
-                Assert.True(marker.Visible);
 
                 marker.MarkControl(null);
-                Assert.False(marker.Visible);
+                Assert.Equal(Rectangle.Empty, Frame(form, b));
             }
+        }
+
+        // The union of the visible marker edges; none may cover the marked control.
+        private static Rectangle Frame(Form form, Control marked)
+        {
+            Rectangle frame = Rectangle.Empty;
+            foreach (Control c in form.Controls)
+            {
+                if (c.Visible && c.BackColor == Color.Red)
+                {
+                    Assert.False(c.Bounds.IntersectsWith(marked.Bounds));
+                    frame = frame.IsEmpty ? c.Bounds : Rectangle.Union(frame, c.Bounds);
+                }
+            }
+            return frame;
         }
     }
 }
