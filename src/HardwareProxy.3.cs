@@ -197,7 +197,7 @@ namespace QUADELIA
                     return false;
                 else
                 {
-                    mCurrentCHS = mCurrentClientInfo.CHS;  //assuming it went OK
+                    mCurrentCHS = CurrentClientInfo.CHS;  //assuming it went OK
                     return true;
                 }
             }
@@ -585,11 +585,19 @@ namespace QUADELIA
         public void AddClient(object client)
         {
             ClientInfo Clientinfo = new ClientInfo(client);
-            myClientList.Add(Clientinfo);
+            lock (myClientList)
+            {
+                // With StartWithAdminRights the rights go to a client when nobody holds them; RemoveClient passes them on.
+                if (IniFile.ReadIniFileValue("Startup", "StartWithAdminRights", "YES", Inifile).ToUpper() == "YES" && !myClientList.Exists(c => c.HasAdminRights))
+                    Clientinfo.HasAdminRights = true;
+                myClientList.Add(Clientinfo);
+            }
         }
 
         public void RemoveClient(object client)
         {
+            ForgetClient(client);
+            lock (myClientList)
             foreach (ClientInfo Clientinfo in myClientList)
             {
                 if (Clientinfo.ClientObject.Equals(client))
