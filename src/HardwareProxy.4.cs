@@ -71,6 +71,7 @@ namespace QUADELIA {
 
 			// Readers are reset to 0 together with the writer, so both start at the buffer start
 			// of the new stream.
+			lock (myClientList)
 			foreach (ClientInfo tmpClientInfo in myClientList) {
 				tmpClientInfo.StartOfMeasvalLines = 0;
 			}
@@ -200,6 +201,7 @@ namespace QUADELIA {
 					tmpAnswerFromDMP = mDMPHardware.SendCommand(((FillRingBufferInfo)data).CommandString);
 					if (tmpAnswerFromDMP != "0") { throw new ApplicationException("HardwareProxy: Error:FillRingbufferWorker couldn't start measure"); }
 
+					lock (myClientList)
 					foreach (ClientInfo tmpClientInfo in myClientList) {
 						tmpClientInfo.StartOfMeasvalLines = 0;
 					}

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Ports;
 using System.Threading;
 
 namespace QUADELIA
@@ -7,12 +9,16 @@ namespace QUADELIA
     /// <summary>
     /// Command dispatcher: text from each client (TCP or RS-232) is split into commands, and each
     /// command is executed for that client and answered with one line. Commands run one at a time
-    /// for all clients, under mCommandLock.
+    /// for all clients, under mCommandLock. Channel-bound commands act on the client's CHS mask.
     /// </summary>
     public partial class HardwareProxy
     {
+        private static readonly int[] SerialBaudrates = { 300, 600, 1200, 2400, 4800, 9600, 19200, 38400, 57600, 115200 };
+        private const int SerialDataBits = 8;
+
         private object mCommandLock = new object();
         private Dictionary<object, string> mReceivedRemainders = new Dictionary<object, string>();
+        private Dictionary<object, Thread> mMSVThreads = new Dictionary<object, Thread>();
 
         public void HandleReceivedText(object client, string text)
         {
@@ -56,6 +62,18 @@ namespace QUADELIA
         }
 
         /// <summary>
+        /// Sets the port up with the BDR settings: baud rate, parity index (System.IO.Ports.Parity)
+        /// and stop bits.
+        /// </summary>
+        internal void ConfigureSerialPort(SerialPort port)
+        {
+            port.BaudRate = mDMPParams.BDR.Baudrate;
+            port.Parity = (Parity)mDMPParams.BDR.Parity;
+            port.StopBits = (StopBits)mDMPParams.BDR.StopBits;
+            port.DataBits = SerialDataBits;
+        }
+
+        /// <summary>
         /// Flags the settings for the save thread, which writes them a second after the last change.
         /// </summary>
         private void MarkSettingsChanged()
@@ -80,11 +98,22 @@ namespace QUADELIA
             lock (mCommandLock)
             {
                 mReceivedRemainders.Remove(client);
+                mMSVThreads.Remove(client);
             }
         }
 
         private void ExecuteCommand(ClientInfo clientInfo, string command)
         {
+            // A continuous MSV? output of this client ends with its next command.
+            Thread msvThread;
+            if (mMSVThreads.TryGetValue(clientInfo.ClientObject, out msvThread))
+            {
+                // Set again until it ends: the worker clears the flag when it starts.
+                do
+                    clientInfo.MSVStopMeasuring = true;
+                while (!msvThread.Join(10));
+                mMSVThreads.Remove(clientInfo.ClientObject);
+            }
             mCurrentClientInfo = clientInfo;
             clientInfo.CurrentCommand = command;
             string[] parameters = myCommandExtractorTool.ExtractParameters(command);
@@ -93,13 +122,10 @@ namespace QUADELIA
             {
                 answer = ExecuteCommand(parameters);
             }
-            catch (FormatException)
+            catch (Exception e)
             {
-                answer = Fail(DMPConstants.ERROR_InvalidParameter);
-            }
-            catch (OverflowException)
-            {
-                answer = Fail(DMPConstants.ERROR_InvalidParameter);
+                Logger.WriteLogEntry(this, "HardwareProxy", Logger.LoggingType.ERROR, "Command " + command + " failed: " + e.Message);
+                answer = Fail(e is FormatException || e is OverflowException ? DMPConstants.ERROR_InvalidParameter : DMPConstants.ERROR_UnexpectedError);
             }
             if (answer != null)
                 SendAnswerToClient(clientInfo, answer);
@@ -113,26 +139,178 @@ namespace QUADELIA
         {
             ClientInfo ci = mCurrentClientInfo;
             string mnemonic = p.Length > 0 ? p[0].ToUpperInvariant() : "";
+            // Commands with a fixed parameter count (the mnemonic included); -1 = checked below.
+            int count = -1;
+            switch (mnemonic)
+            {
+                case "RAR?": case "EST?": case "UCC?": case "LTB?": case "CPV": case "BDR?": case "RS2?": case "VIN?": case "CIN?":
+                    count = 1; break;
+                case "CHS": case "CHS?": case "COF": case "CMR": case "UCC": case "CPC": case "DRS": case "ISR":
+                    count = 2; break;
+                case "ENU": case "CHP": case "TEX":
+                    count = 3; break;
+                case "WWB?": case "BDR":
+                    count = 4; break;
+                case "STR":
+                    count = 5; break;
+            }
+            if (count >= 0 && p.Length != count)
+                return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+
             switch (mnemonic)
             {
                 case "RAR?":
-                    if (p.Length != 1) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
                     return ci.HasAdminRights ? "1" : "0";
-                case "CHS":
-                    if (p.Length != 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
-                    int mask = int.Parse(p[1]);
-                    if (mask <= 0 || (mask & ~mFRInfo.PhysicallyAvailableMeasurementChannelsMask) != 0) return Fail(DMPConstants.ERROR_ParameterValueError);
-                    ci.CHS = mask;
-                    return DMPConstants.OK;
-                case "CHS?":
-                    if (p.Length != 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
-                    if (p[1] == "0") return mFRInfo.PhysicallyAvailableMeasurementChannelsMask.ToString();
-                    if (p[1] == "1") return ci.CHS.ToString();
-                    return Fail(DMPConstants.ERROR_ParameterValueError);
                 case "EST?":
                     string error = ci.LastErrorNumberString;
                     ci.LastErrorNumberString = DMPConstants.OK;
                     return error;
+                case "CHS":
+                    int mask = int.Parse(p[1]);
+                    if (mask <= 0 || (mask & ~mFRInfo.PhysicallyAvailableMeasurementChannelsMask) != 0)
+                        return Fail(DMPConstants.ERROR_ParameterValueError);
+                    ci.CHS = mask;
+                    return DMPConstants.OK;
+                case "CHS?":
+                    if (p[1] == "0") return mFRInfo.PhysicallyAvailableMeasurementChannelsMask.ToString();
+                    if (p[1] == "1") return ci.CHS.ToString();
+                    return Fail(DMPConstants.ERROR_ParameterValueError);
+                case "COF":
+                    int format = int.Parse(p[1]);
+                    if (format < 0 || format > 5) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    ci.COF = format;
+                    return DMPConstants.OK;
+                case "CMR":
+                    int range = int.Parse(p[1]);
+                    if (range != 1 && range != 2) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    foreach (int i in SelectedChannels(ci)) ci.CMR[i] = range;
+                    return DMPConstants.OK;
+                case "ISR":
+                    int step = int.Parse(p[1]);
+                    if (step < 1) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    ci.ISR = step;
+                    return DMPConstants.OK;
+                case "TEX":
+                    int code = int.Parse(p[2]);
+                    if ((p[1] != "1" && p[1] != "2") || code < 1 || code > 127) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    if (p[1] == "1") ci.TEX1 = ((char)code).ToString(); else ci.TEX2 = ((char)code).ToString();
+                    return DMPConstants.OK;
+                case "MSV?":
+                    return ExecuteMSV(ci, p);
+                case "STR":
+                case "STR?":
+                    return ExecuteSTR(ci, p);
+                case "WWB?":
+                    return ConvertZeroAndTare(ci, p);
+                case "LTB?":
+                    int channel = SelectedChannels(ci)[0];
+                    string table = mDMPParams.LTB[channel].NumberOfPoints.ToString();
+                    for (int k = 0; k < mDMPParams.LTB[channel].NumberOfPoints; k++)
+                        table += "," + mDMPParams.LTB[channel].X[k].ToString(IFP.Point) + "," + mDMPParams.LTB[channel].Y[k].ToString(IFP.Point);
+                    return table;
+                case "LTB":
+                    return SetLinTable(ci, p);
+                case "UCC?":
+                    string names = "";
+                    foreach (int i in SelectedChannels(ci)) names += (names == "" ? "" : ",") + "\"" + mDMPParams.ChannelNames[i] + "\"";
+                    return names;
+                case "UCC":
+                    if (p[1].Contains(",")) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    foreach (int i in SelectedChannels(ci)) mDMPParams.ChannelNames[i] = p[1];
+                    MarkSettingsChanged();
+                    return DMPConstants.OK;
+                case "ENU?":
+                    if (p.Length > 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+                    int unitChannel = SelectedChannels(ci)[0];
+                    int unitRange = p.Length == 2 ? int.Parse(p[1]) : ci.CMR[unitChannel];
+                    if (unitRange != 1 && unitRange != 2) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    return unitRange + ",\"" + (unitRange == 1 ? mDMPParams.Unit1[unitChannel] : mDMPParams.Unit2[unitChannel]) + "\"";
+                case "ENU":
+                    if ((p[1] != "1" && p[1] != "2") || p[2] == "" || p[2].Contains(",")) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    foreach (int i in SelectedChannels(ci))
+                    {
+                        if (p[1] == "1") mDMPParams.Unit1[i] = p[2]; else mDMPParams.Unit2[i] = p[2];
+                    }
+                    MarkSettingsChanged();
+                    return DMPConstants.OK;
+                case "CPV":
+                    // The peak values are kept per ring buffer slot, one slot per measured channel.
+                    int slot = 0;
+                    for (int i = 0; i < 7; i++)
+                    {
+                        if ((mFRInfo.MeasurementChannelsToMeasureMask & (1 << i)) == 0) continue;
+                        if ((ci.CHS & (1 << i)) != 0)
+                        {
+                            mFRInfo.MinValueOfChannel[slot] = Int32.MaxValue;
+                            mFRInfo.MaxValueOfChannel[slot] = Int32.MinValue;
+                        }
+                        slot++;
+                    }
+                    return DMPConstants.OK;
+                case "CPC":
+                    int source = int.Parse(p[1]);
+                    if (source < 1 || source > mFRInfo.NumberOfPhysicallyAvailableMeasurementChannels) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    mDMPParams.CopyCurrentChannelSettings(source, ci.CHS);
+                    ApplyChannelSettings();
+                    return DMPConstants.OK;
+                case "DRS":
+                    if (p[1] == "1")
+                    {
+                        mDMPParams.ReadFactoryParameters(ci.CHS);
+                        mDMPParams.ReadFactoryChannelNames(ci.CHS);
+                        ApplyChannelSettings();
+                    }
+                    else if (p[1] == "2")
+                        mDMPParams.ReadFactorySystemSettings();
+                    else if (p[1] == "3")
+                    {
+                        mDMPParams.ReadFactoryHardwareSettings();
+                        ConfigureSerialClients();
+                    }
+                    else
+                        return Fail(DMPConstants.ERROR_ParameterValueError);
+                    MarkSettingsChanged();
+                    return DMPConstants.OK;
+                case "BDR?":
+                    return mDMPParams.BDR.Baudrate + "," + mDMPParams.BDR.Parity + "," + mDMPParams.BDR.StopBits + "," + SerialDataBits;
+                case "BDR":
+                    int baudrate = int.Parse(p[1]), parity = int.Parse(p[2]), stopBits = int.Parse(p[3]);
+                    if (Array.IndexOf(SerialBaudrates, baudrate) < 0 || parity < 0 || parity > 2 || stopBits < 1 || stopBits > 2)
+                        return Fail(DMPConstants.ERROR_ParameterValueError);
+                    mDMPParams.BDR.Baudrate = baudrate;
+                    mDMPParams.BDR.Parity = parity;
+                    mDMPParams.BDR.StopBits = stopBits;
+                    MarkSettingsChanged();
+                    ConfigureSerialClients();
+                    return DMPConstants.OK;
+                case "RS2?":
+                    lock (myClientList)
+                        return myClientList.Exists(c => c.ClientObject is RS232Server) ? "1" : "0";
+                case "VIN?":
+                    string[] identification = mDMPHardware.SendCommand("IDN?").Split(',');
+                    string os = File.Exists(DMPConstants.OSVersionFile) ? File.ReadAllText(DMPConstants.OSVersionFile).Trim() : "";
+                    // Software, hardware, FPGA (the amplifier reports none), firmware, OS, serial number.
+                    return DMPConstants.VersionNumber + "," + mDMPHardware.DeviceName.TrimEnd('\0') + ",," +
+                           (identification.Length == 4 ? identification[3] : "") + "," + os + "," + mDMPHardware.SerialNumber.TrimEnd('\0');
+                case "CHP":
+                    if (p[1] != mDMPParams.Password) return Fail(DMPConstants.ERROR_InvalidPassword);
+                    if (p[2] == "") return Fail(DMPConstants.ERROR_ParameterValueError);
+                    mDMPParams.Password = p[2];
+                    MarkSettingsChanged();
+                    return DMPConstants.OK;
+                case "CIN?":
+                    return BuildDisplayInformation();
+                case "XST?":
+                case "SYN?":
+                case "UPD":
+                case "RES":
+                case "ASF?":
+                case "AFS?":
+                case "ASA?":
+                    // Tables and states only the amplifier has.
+                    if (!AssertSelectedChannelsOfCurrentClientFitToSelectedChannelsOfDMP(ci))
+                        return Fail(DMPConstants.ERROR_CommandNotExecutable);
+                    return PipeCommandToDMP(ci.CurrentCommand);
             }
             if (p.Length > 0 && ExecuteSettingsCommand(p))
                 return null;
@@ -143,6 +321,197 @@ namespace QUADELIA
         {
             mCurrentClientInfo.LastErrorNumberString = error;
             return DMPConstants.NOK;
+        }
+
+        /// <summary>
+        /// Indexes of the client's selected channels, lowest first (never empty: CHS is at least 1).
+        /// </summary>
+        private List<int> SelectedChannels(ClientInfo ci)
+        {
+            List<int> channels = new List<int>();
+            for (int i = 0; i < mFRInfo.NumberOfPhysicallyAvailableMeasurementChannels; i++)
+            {
+                if ((ci.CHS & (1 << i)) != 0) channels.Add(i);
+            }
+            return channels;
+        }
+
+        private void ApplyChannelSettings()
+        {
+            AssignDMPParametersTODMPHardware();
+            ComputeNULLAndTARAValuesInUserUnit(ref NullValuesInUserUnit, ref TaraValuesInUserUnit, ref UserScaledValueAtNullMVPerV);
+            MarkSettingsChanged();
+        }
+
+        private void ConfigureSerialClients()
+        {
+            lock (myClientList)
+            {
+                foreach (ClientInfo c in myClientList)
+                {
+                    if (c.ClientObject is RS232Server) ConfigureSerialPort((c.ClientObject as RS232Server).mSerialPort);
+                }
+            }
+        }
+
+        /// <summary>
+        /// MSV?[signal][,count]: count lines of the signal (1 if left out, 0 = until the client's
+        /// next command), one line every ISR lines, values separated by TEX1 and lines by TEX2.
+        /// A single line is answered here; more lines are sent by a worker thread.
+        /// </summary>
+        private string ExecuteMSV(ClientInfo ci, string[] p)
+        {
+            if (p.Length > 3) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+            int signal = p.Length > 1 ? int.Parse(p[1]) : ci.MSVSignalNumber;
+            int responses = p.Length > 2 ? int.Parse(p[2]) : 1;
+            if ((signal != 1 && signal != 2 && (signal < 13 || signal > 43)) || responses < 0)
+                return Fail(DMPConstants.ERROR_ParameterValueError);
+            ci.MSVSignalNumber = signal;
+            ci.MSVNumberOfResponses = responses;
+            if (responses == 1)
+            {
+                MSVWorker(ci);
+                return null;
+            }
+            Thread msvThread = new Thread(MSVWorker);
+            msvThread.IsBackground = true;
+            mMSVThreads[ci.ClientObject] = msvThread;
+            msvThread.Start(ci);
+            return null;
+        }
+
+        /// <summary>
+        /// STR&lt;mask&gt;,&lt;status 0|1&gt;,0,&lt;rate&gt; starts the client's stream from now on:
+        /// the channels of mask, the line status if asked, every rate-th line. STR? answers the
+        /// number of lines ready, STR?n sends n of them as a #4 binary block.
+        /// </summary>
+        private string ExecuteSTR(ClientInfo ci, string[] p)
+        {
+            if (p[0].ToUpperInvariant() == "STR")
+            {
+                int mask = int.Parse(p[1]), rate = int.Parse(p[4]);
+                if (mask <= 0 || (mask & ~mFRInfo.MeasurementChannelsToMeasureMask) != 0 || (p[2] != "0" && p[2] != "1") || p[3] != "0" || rate < 1)
+                    return Fail(DMPConstants.ERROR_ParameterValueError);
+                ci.STR_ChannelMask = mask;
+                ci.STR_GetStatusChannel = p[2] == "1";
+                ci.STR_TransmissionRate = rate;
+                ci.STR_NumberOfRequestedChannels = (ci.STR_GetStatusChannel && mFRInfo.AppendStatusToMeasval) ? 1 : 0;
+                for (int i = 0; i < 7; i++)
+                {
+                    if ((mask & (1 << i)) != 0) ci.STR_NumberOfRequestedChannels++;
+                }
+                ci.StartOfMeasvalLines = mRingbufferWriteToPosition;
+                return DMPConstants.OK;
+            }
+            if (ci.STR_ChannelMask == 0) return Fail(DMPConstants.ERROR_CommandNotExecutable);
+            if (p.Length > 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+            int entries = (mRingbufferWriteToPosition - ci.StartOfMeasvalLines + 70000) % 70000;
+            ci.STR_NumberOfMeasvalLinesAvailableForClient = entries / mFRInfo.NumberOfChannelsToMeasure / ci.STR_TransmissionRate;
+            if (p.Length == 1) return ci.STR_NumberOfMeasvalLinesAvailableForClient.ToString();
+            int lines = int.Parse(p[1]);
+            if (lines < 0 || lines > ci.STR_NumberOfMeasvalLinesAvailableForClient || lines * ci.STR_NumberOfRequestedChannels * 4 > 9999)
+                return Fail(DMPConstants.ERROR_ParameterValueError);
+            byte[] block;
+            int length = BuildBinarySTRResponse(out block, lines);
+            SendAnswerToClient(ci, block, length);
+            return null;
+        }
+
+        /// <summary>
+        /// WWB?0,zero,tare converts mV/V to the user unit of the lowest selected channel, WWB?1 back;
+        /// the tare is taken on top of the zero, as in ComputeNULLAndTARAValuesInUserUnit.
+        /// </summary>
+        private string ConvertZeroAndTare(ClientInfo ci, string[] p)
+        {
+            int channel = SelectedChannels(ci)[0];
+            double zero = double.Parse(p[2], IFP.Point);
+            double zeroAndTare = zero + double.Parse(p[3], IFP.Point);
+            if (p[1] == "0")
+            {
+                DoLinTableUserScalingForOneMeasval(ref zero, channel);
+                DoLinTableUserScalingForOneMeasval(ref zeroAndTare, channel);
+            }
+            else if (p[1] == "1")
+            {
+                DoInverseLinTableScalingForOneUserScaledValue(ref zero, channel);
+                DoInverseLinTableScalingForOneUserScaledValue(ref zeroAndTare, channel);
+            }
+            else
+                return Fail(DMPConstants.ERROR_ParameterValueError);
+            return zero.ToString(IFP.Point) + "," + (zeroAndTare - zero).ToString(IFP.Point);
+        }
+
+        /// <summary>
+        /// LTB&lt;n&gt;,x1,y1,...,xn,yn: 2 to 11 points, X ascending within the LTBX limits, for
+        /// every selected channel.
+        /// </summary>
+        private string SetLinTable(ClientInfo ci, string[] p)
+        {
+            int points = p.Length > 1 ? int.Parse(p[1]) : 0;
+            if (points < 2 || points > DMPConstants.LTBMaxPoints) return Fail(DMPConstants.ERROR_ParameterValueError);
+            if (p.Length != 2 + 2 * points) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+            double[] x = new double[points], y = new double[points];
+            for (int k = 0; k < points; k++)
+            {
+                x[k] = double.Parse(p[2 + 2 * k], IFP.Point);
+                y[k] = double.Parse(p[3 + 2 * k], IFP.Point);
+                if (x[k] < DMPConstants.LTBXMin || x[k] > DMPConstants.LTBXMax || (k > 0 && x[k] <= x[k - 1]))
+                    return Fail(DMPConstants.ERROR_ParameterValueError);
+            }
+            foreach (int i in SelectedChannels(ci))
+            {
+                mDMPParams.LTB[i].NumberOfPoints = points;
+                Array.Copy(x, mDMPParams.LTB[i].X, points);
+                Array.Copy(y, mDMPParams.LTB[i].Y, points);
+            }
+            ComputeNULLAndTARAValuesInUserUnit(ref NullValuesInUserUnit, ref TaraValuesInUserUnit, ref UserScaledValueAtNullMVPerV);
+            MarkSettingsChanged();
+            return DMPConstants.OK;
+        }
+
+        /// <summary>
+        /// CIN?: all channels in the layout DisplayInformation parses, 14 + 49n fields, taken from
+        /// the newest ring buffer line; the 21 value blocks are MSV signals 23 to 43.
+        /// </summary>
+        private string BuildDisplayInformation()
+        {
+            int n = mFRInfo.NumberOfPhysicallyAvailableMeasurementChannels;
+            int position = mRingbufferWriteToPosition;
+            MeasValLine line = GetMeasValLine(position);
+            List<string> fields = new List<string>();
+            fields.Add(n.ToString());
+            fields.Add(line.MeasvalLineStatus.ToString());
+            for (int t = 0; t < 6; t++)
+            {
+                fields.Add((line.TemperatureValues[t] / 100.0).ToString("F2", IFP.Point));
+                fields.Add(line.TemperatureStatus[t].ToString());
+            }
+            for (int i = 0; i < n; i++) fields.Add(mDMPParams.ChannelNames[i]);
+            for (int i = 0; i < n; i++)
+            {
+                DMPParameters.sASF filter = mDMPParams.AFS[i] == 2 ? mDMPParams.ASF2[i] : mDMPParams.ASF1[i];
+                fields.Add(filter.FilterCharacteristic.ToString());
+                fields.Add(filter.FilterFrequency.ToString());
+            }
+            for (int i = 0; i < n; i++)
+            {
+                fields.Add(mDMPParams.ASA[i].ExcitationVoltage.ToString());
+                fields.Add(mDMPParams.ASA[i].InputSensitivity.ToString());
+            }
+            for (int i = 0; i < n; i++) fields.Add(mDMPParams.Unit2[i]);
+            for (int i = 0; i < n; i++) fields.Add(line.Status[i].ToString());
+            ClientInfo blockClient = new ClientInfo(null);
+            blockClient.CHS = mFRInfo.PhysicallyAvailableMeasurementChannelsMask;
+            blockClient.COF = 1;
+            for (int signal = DMPConstants.MSV_BruttomVV; signal <= DMPConstants.MSV_ADU; signal++)
+            {
+                MeasValLine block = GetMeasValLine(position);
+                blockClient.MSVSignalNumber = signal;
+                GenerateMSVQueryResult(blockClient, block, NullValuesInUserUnit, TaraValuesInUserUnit);
+                fields.Add(FormatMSVQueryASCIIResult(blockClient, block));
+                for (int i = 0; i < n; i++) fields.Add(block.Status[i].ToString());
+            }
+            return string.Join(",", fields);
         }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using QUADELIA;
 using Xunit;
 
@@ -56,16 +58,12 @@ namespace QUADELIA.Tests
             mDevice = device;
         }
 
-        [Fact]
-        public void ChannelSelectionIsKeptPerClient()
+        private string Exchange(string command)
         {
             TCPClient client = mDevice.Connect();
             try
             {
-                Assert.Equal("63", client.WriteLine("CHS?0"));
-                Assert.Equal("0", client.WriteLine("CHS5"));
-                Assert.Equal("5", client.WriteLine("CHS?1"));
-                Assert.Matches("^[01]$", client.WriteLine("RAR?"));
+                return client.WriteLine(command);
             }
             finally
             {
@@ -74,21 +72,194 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
+        public void ChannelSelectionIsKeptPerClient()
+        {
+            TCPClient first = mDevice.Connect(), second = mDevice.Connect();
+            Assert.Equal("63", first.WriteLine("CHS?0"));
+            Assert.Equal("0", first.WriteLine("CHS5"));
+            Assert.Equal("5", first.WriteLine("CHS?1"));
+            Assert.Equal("1", second.WriteLine("CHS?1"));
+            first.Close();
+            second.Close();
+        }
+
+        [Fact]
         public void UnknownCommandAndBadMaskAnswerQuestionMarkAndSetTheError()
         {
             TCPClient client = mDevice.Connect();
-            try
-            {
-                Assert.Equal("?", client.WriteLine("CHS64"));
-                Assert.Equal(DMPConstants.ERROR_ParameterValueError, client.WriteLine("EST?"));
-                Assert.Equal("?", client.WriteLine("QQQ?"));
-                Assert.Equal(DMPConstants.ERROR_UnknownCommand, client.WriteLine("EST?"));
-                Assert.Equal("0", client.WriteLine("EST?"));
-            }
-            finally
-            {
-                client.Close();
-            }
+            Assert.Equal("?", client.WriteLine("CHS64"));
+            Assert.Equal(DMPConstants.ERROR_ParameterValueError, client.WriteLine("EST?"));
+            Assert.Equal("?", client.WriteLine("QQQ?"));
+            Assert.Equal(DMPConstants.ERROR_UnknownCommand, client.WriteLine("EST?"));
+            Assert.Equal("0", client.WriteLine("EST?"));
+            client.Close();
+        }
+
+        [Fact]
+        public void AdminRightsGoToOneClientAndPassOnWhenItLeaves()
+        {
+            TCPClient first = mDevice.Connect();
+            Assert.True(Eventually(() => first.WriteLine("RAR?") == "1"));
+            TCPClient second = mDevice.Connect();
+            Assert.Equal("0", second.WriteLine("RAR?"));
+            first.Close();
+            Assert.True(Eventually(() => second.WriteLine("RAR?") == "1"));
+            second.Close();
+        }
+
+        [Fact]
+        public void MeasuredValuesFollowTheAmplifierInputs()
+        {
+            TCPClient client = mDevice.Connect();
+            client.WriteLine("CHS3");
+            Assert.Equal("0.500000,1,0,-1.250000,2,0", client.WriteLine("MSV?25"));
+            string[] lines = client.WriteLine("MSV?25,3").Split('\r');
+            Assert.Equal(new[] { "0.500000,1,0,-1.250000,2,0", "0.500000,1,0,-1.250000,2,0", "0.500000,1,0,-1.250000,2,0" }, lines);
+            client.WriteLine("COF1");
+            Assert.Equal("0.500000,-1.250000", client.WriteLine("MSV?25"));
+            client.Close();
+        }
+
+        [Fact]
+        public void ContinuousOutputEndsWithTheClientsNextCommand()
+        {
+            TcpClient client = new TcpClient("127.0.0.1", mDevice.Port);
+            StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { AutoFlush = true };
+            StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII);
+            writer.Write("CHS1\r\nMSV?25,0\r\n");
+            Thread.Sleep(300);
+            writer.Write("CHS?1\r\n");
+            Assert.Equal("0", reader.ReadLine());
+            string line;
+            int values = 0;
+            while ((line = reader.ReadLine()) == "0.500000,1,0")
+                values++;
+            Assert.True(values > 1);
+            Assert.Equal("1", line);
+            client.Close();
+        }
+
+        [Fact]
+        public void LinTableConvertsZeroAndTareBothWays()
+        {
+            TCPClient client = mDevice.Connect();
+            client.WriteLine("CHS2");
+            Assert.Equal("0", client.WriteLine("LTB3,0,0,1,100,2,300"));
+            Assert.Equal("3,0,0,1,100,2,300", client.WriteLine("LTB?"));
+            Assert.Equal("50,150", client.WriteLine("WWB?0,0.5,1"));
+            Assert.Equal("0.5,1", client.WriteLine("WWB?1,50,150"));
+            Assert.Equal("?", client.WriteLine("LTB2,1,0,0,5"));
+            Assert.Equal(DMPConstants.ERROR_ParameterValueError, client.WriteLine("EST?"));
+            client.Close();
+        }
+
+        [Fact]
+        public void ChannelNameReachesTheIniFileAfterTheSaveDelay()
+        {
+            TCPClient client = mDevice.Connect();
+            client.WriteLine("CHS4");
+            Assert.Equal("0", client.WriteLine("UCC\"Left arm\""));
+            client.WriteLine("CHS63");
+            Assert.Equal("Left arm", client.WriteLine("UCC?").Split(',')[2].Trim('"'));
+            client.Close();
+            string ini = Path.Combine(mDevice.Folder, @"D:\SELDAVIK_QUADELIA\IniFiles\DMP41CurrentSettings.ini");
+            Assert.True(Eventually(() => File.ReadAllText(ini).Contains("Channel[3]=Left arm")));
+        }
+
+        [Fact]
+        public void ChannelSettingsAreCopiedAndResetToFactory()
+        {
+            TCPClient client = mDevice.Connect();
+            client.WriteLine("CHS16");
+            client.WriteLine("LTB2,0,0,1,5");
+            client.WriteLine("ENU2,\"KG  \"");
+            client.WriteLine("UCC\"Fifth\"");
+            client.WriteLine("CHS32");
+            Assert.Equal("0", client.WriteLine("CPC5"));
+            Assert.Equal("2,0,0,1,5", client.WriteLine("LTB?"));
+            Assert.Equal("2,\"KG  \"", client.WriteLine("ENU?2"));
+            client.WriteLine("CHS48");
+            Assert.Equal("\"Fifth\",\"Channel6\"", client.WriteLine("UCC?"));
+            Assert.Equal("0", client.WriteLine("DRS1"));
+            Assert.Equal("\"Channel5\",\"Channel6\"", client.WriteLine("UCC?"));
+            Assert.Equal("2,0,0,2.5,1000000", client.WriteLine("LTB?"));
+            client.Close();
+        }
+
+        [Fact]
+        public void PasswordChangeNeedsTheCurrentPassword()
+        {
+            TCPClient client = mDevice.Connect();
+            Assert.Equal("?", client.WriteLine("CHP\"wrong\",\"new one\""));
+            Assert.Equal(DMPConstants.ERROR_InvalidPassword, client.WriteLine("EST?"));
+            Assert.Equal("0", client.WriteLine("CHP\"1234\",\"new one\""));
+            Assert.Equal("0", client.WriteLine("CHP\"new one\",\"1234\""));
+            client.Close();
+        }
+
+        [Fact]
+        public void SerialSettingsAreCheckedAndKept()
+        {
+            TCPClient client = mDevice.Connect();
+            new RS232Server(mDevice.Proxy, "COM1").Start();
+            Assert.Equal("0", client.WriteLine("RS2?"));
+            Assert.Equal("0", client.WriteLine("BDR19200,1,2"));
+            Assert.Equal("19200,1,2,8", client.WriteLine("BDR?"));
+            Assert.Equal("?", client.WriteLine("BDR12345,0,1"));
+            Assert.Equal(DMPConstants.ERROR_ParameterValueError, client.WriteLine("EST?"));
+            client.Close();
+        }
+
+        [Fact]
+        public void AmplifierQueriesArePipedForTheClientsChannels()
+        {
+            TCPClient client = mDevice.Connect();
+            client.WriteLine("CHS3");
+            Assert.Equal(2, client.WriteLine("XST?").Split(',').Length);
+            Assert.Equal("?", client.WriteLine("ASF?3"));
+            Assert.Equal(DMPConstants.ERROR_ParameterValueError, client.WriteLine("EST?"));
+            client.Close();
+        }
+
+        [Fact]
+        public void VersionAndDisplayInformationHaveTheirFields()
+        {
+            string[] versions = Exchange("VIN?").Split(',');
+            Assert.Equal(6, versions.Length);
+            Assert.Equal("QD41000417", versions[5]);
+            DisplayInformation information = new DisplayInformation(Exchange("CIN?"));
+            Assert.Equal(6, information.NumberOfMeasurementChannels);
+            Assert.Equal("0.500000", information.MeasurementValues[2][0]);
+        }
+
+        [Fact]
+        public void ClientStreamSendsTheRequestedChannelsAsBinaryLines()
+        {
+            TcpClient client = new TcpClient("127.0.0.1", mDevice.Port);
+            NetworkStream stream = client.GetStream();
+            byte[] command = Encoding.ASCII.GetBytes("STR3,0,0,1\r\n");
+            stream.Write(command, 0, command.Length);
+            Assert.Equal("0\r\n", Encoding.ASCII.GetString(Read(stream, 3)));
+            Thread.Sleep(100);
+            command = Encoding.ASCII.GetBytes("STR?1\r\n");
+            stream.Write(command, 0, command.Length);
+            Assert.Equal(new byte[] { (byte)'#', (byte)'4', (byte)'0', (byte)'0', (byte)'0', (byte)'8', 0, 0x17, 0x70, 0, 0, 0xC5, 0x68, 0, 13, 10 }, Read(stream, 16));
+            client.Close();
+        }
+
+        private static byte[] Read(NetworkStream stream, int length)
+        {
+            byte[] data = new byte[length];
+            for (int done = 0; done < length; )
+                done += stream.Read(data, done, length - done);
+            return data;
+        }
+
+        private static bool Eventually(Func<bool> condition)
+        {
+            for (int i = 0; i < 40 && !condition(); i++)
+                Thread.Sleep(100);
+            return condition();
         }
     }
 }
