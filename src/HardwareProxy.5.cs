@@ -339,8 +339,7 @@ namespace QUADELIA
         private void ApplyChannelSettings()
         {
             AssignDMPParametersTODMPHardware();
-            ComputeNULLAndTARAValuesInUserUnit(ref NullValuesInUserUnit, ref TaraValuesInUserUnit, ref UserScaledValueAtNullMVPerV);
-            MarkSettingsChanged();
+            SaveChangedSettings();
         }
 
         private void ConfigureSerialClients()
@@ -464,8 +463,7 @@ namespace QUADELIA
                 Array.Copy(x, mDMPParams.LTB[i].X, points);
                 Array.Copy(y, mDMPParams.LTB[i].Y, points);
             }
-            ComputeNULLAndTARAValuesInUserUnit(ref NullValuesInUserUnit, ref TaraValuesInUserUnit, ref UserScaledValueAtNullMVPerV);
-            MarkSettingsChanged();
+            SaveChangedSettings();
             return DMPConstants.OK;
         }
 
