@@ -1,6 +1,7 @@
 // Stand-in for WMI (System.Management) on these machines. Only Win32_NetworkAdapterConfiguration is
 // served: one instance per network interface of this machine (NetworkInterface list), with the
-// properties the program reads. EnableStatic, EnableDHCP and SetGateways change the stand-in's own
+// properties the program reads. The Description is Linux's interface description
+// (/sys/class/net/<name>/ifalias) when set, else the interface's own. EnableStatic, EnableDHCP and SetGateways change the stand-in's own
 // record of the adapter (kept for the life of the process), never the machine.
 using System.Collections;
 using System.Collections.Generic;
@@ -56,7 +57,9 @@ namespace System.Management
             catch (NetworkInformationException)
             {
             }
-            this["Description"] = String.IsNullOrEmpty(nic.Description) ? nic.Name : nic.Description;
+            string alias = "/sys/class/net/" + nic.Name + "/ifalias";
+            alias = System.IO.File.Exists(alias) ? System.IO.File.ReadAllText(alias).Trim() : "";
+            this["Description"] = alias != "" ? alias : String.IsNullOrEmpty(nic.Description) ? nic.Name : nic.Description;
             this["MACAddress"] = String.Join(":", mac.Select(b => b.ToString("X2")));
             // Linux reports loopback and other carrier-less interfaces that are up as Unknown.
             this["IPEnabled"] = (nic.OperationalStatus == OperationalStatus.Up || nic.OperationalStatus == OperationalStatus.Unknown) && v4.Length > 0;
