@@ -594,10 +594,11 @@ namespace QUADELIA
                     np[I].NetMask = IniFile.ReadIniFileValue("IPSettingsLAN", "NetworkMask", "255.255.0.0", mEmbeddedFormController.GetInifile());
 
                     mc.SetNetworkProperties(np[I]);
+                    // Enabled before the message, which is answered in this window; on success the
+                    // page is closed above and has no top-level control any more.
+                    TopLevelControl.Enabled = true;
                     mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Error, Properties.Resources.Ethernet_48px, _formTitle, Translator.GetTranslation("EthernetSettingsNOKMessage","Ethernet settings not possible - please check parameters!"), false, false, false, true));
                 }
-
-                TopLevelControl.Enabled = true;
             }
         }
 
