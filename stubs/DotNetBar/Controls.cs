@@ -122,14 +122,14 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class CircularProgress : Control
+    /// <summary>
+    /// What both progress controls share: a Value from 0 to 100 and the style members.
+    /// </summary>
+    public abstract class ProgressControl : Control
     {
-        private int value;
-        private Color progressColor = Color.DarkSlateGray;
-        private Color progressTextColor = Color.Black;
-        private bool progressTextVisible;
+        protected int value;
 
-        public CircularProgress()
+        protected ProgressControl()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint
                 | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
@@ -144,6 +144,13 @@ namespace DevComponents.DotNetBar.Controls
             get { return value; }
             set { this.value = Math.Max(0, Math.Min(100, value)); Invalidate(); }
         }
+    }
+
+    public class CircularProgress : ProgressControl
+    {
+        private Color progressColor = Color.DarkSlateGray;
+        private Color progressTextColor = Color.Black;
+        private bool progressTextVisible;
 
         public Color ProgressColor
         {
@@ -187,27 +194,10 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class ProgressBarX : Control
+    public class ProgressBarX : ProgressControl
     {
-        private int value;
         private Color chunkColor = Color.SteelBlue;
         private Color chunkColor2 = Color.LightSteelBlue;
-
-        public ProgressBarX()
-        {
-            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint
-                | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
-        }
-
-        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
-
-        public eDotNetBarStyle Style { get; set; }
-
-        public int Value
-        {
-            get { return value; }
-            set { this.value = Math.Max(0, Math.Min(100, value)); Invalidate(); }
-        }
 
         public Color ChunkColor
         {
