@@ -85,6 +85,9 @@ namespace QUADELIA
             mEmbeddedFormController.GetButtonF2().Text = Translator.GetTranslation("LanguageSettingsFormF2", "");
             mEmbeddedFormController.GetButtonF3().Text = Translator.GetTranslation("LanguageSettingsFormF3", "OK");
             mEmbeddedFormController.GetButtonF4().Text = Translator.GetTranslation("LanguageSettingsFormF4", "Back");
+            // OK and Back are enabled here, since the page beneath may have disabled them
+            mEmbeddedFormController.GetButtonF3().Enabled = true;
+            mEmbeddedFormController.GetButtonF4().Enabled = true;
 
             for (int i = 0; i < LanguageSettingscomboBox1.Items.Count; i++)
             {
