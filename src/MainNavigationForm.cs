@@ -24,6 +24,8 @@ namespace QUADELIA
         private bool mIsRunningOnDMP;
         private string mInifile;
         private bool mEnableDrop;
+        private int mMessageLoops;
+        private bool mCloseRequested;
 
         // Device side, started only on the instrument
         private HardwareProxy mHardwareProxy;
@@ -122,15 +124,19 @@ namespace QUADELIA
             page.Location = new Point(0, 0);
             MainNavigationFormPagePanel.Controls.Add(page);
             page.Show();
-            page.Focus();
+            FocusPage(page);
 
             if (FormToShow is ErrorMessageForm)
             {
-                while (mEmbeddedFormsStack.Contains(FormToShow) && !IsDisposed)
+                mMessageLoops++;
+                while (mEmbeddedFormsStack.Contains(FormToShow) && !mCloseRequested)
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
                 }
+                mMessageLoops--;
+                if (mMessageLoops == 0 && mCloseRequested)
+                    BeginInvoke((MethodInvoker)Close);
             }
         }
 
@@ -266,7 +272,18 @@ namespace QUADELIA
             ClearButtons();
             (top as Form).Show();
             top.UpdateContent();
-            (top as Form).Focus();
+            FocusPage(top as Form);
+        }
+
+        /// <summary>
+        /// A page without a focusable control leaves the focus to this window, so that the
+        /// function keys still arrive (not in a hidden page beneath).
+        /// </summary>
+        private void FocusPage(Form page)
+        {
+            page.Focus();
+            if (!page.ContainsFocus)
+                Focus();
         }
 
         private void ClearButtons()
@@ -281,41 +298,42 @@ namespace QUADELIA
         /// <summary>
         /// F1 to F4 go to the top page even while the button is disabled; the pages guard that
         /// themselves. F5 opens help for the top page (or closes it), F6 the language page. While
-        /// the help browser has the focus, HelpForm handles these keys itself.
+        /// the help browser has the focus, HelpForm handles these keys itself. The keys come by
+        /// KeyPreview, which also works in the message loop of ShowEmbeddedForm.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (mEmbeddedFormsStack.Count > 0)
+            base.OnKeyDown(e);
+            if (mEmbeddedFormsStack.Count == 0)
+                return;
+            IEmbeddedForm top = mEmbeddedFormsStack.Peek();
+            if (top is HelpForm && (top as Form).ContainsFocus)
+                return;
+            e.Handled = true;
+            switch (e.KeyData)
             {
-                IEmbeddedForm top = mEmbeddedFormsStack.Peek();
-                if (!(top is HelpForm && (top as Form).ContainsFocus))
-                {
-                    switch (keyData)
+                case Keys.F1: top.F1(); break;
+                case Keys.F2: top.F2(); break;
+                case Keys.F3: top.F3(); break;
+                case Keys.F4: top.F4(); break;
+                case Keys.F5:
+                    if (top is HelpForm)
+                        HideEmbeddedForm();
+                    else
                     {
-                        case Keys.F1: top.F1(); return true;
-                        case Keys.F2: top.F2(); return true;
-                        case Keys.F3: top.F3(); return true;
-                        case Keys.F4: top.F4(); return true;
-                        case Keys.F5:
-                            if (top is HelpForm)
-                                HideEmbeddedForm();
-                            else
-                            {
-                                ClearButtons();
-                                ShowEmbeddedForm(new HelpForm(this, top.GetType().Name));
-                            }
-                            return true;
-                        case Keys.F6:
-                            if (!(top is LanguageSettings))
-                            {
-                                ClearButtons();
-                                ShowEmbeddedForm(new LanguageSettings(this));
-                            }
-                            return true;
+                        ClearButtons();
+                        ShowEmbeddedForm(new HelpForm(this, top.GetType().Name));
                     }
-                }
+                    break;
+                case Keys.F6:
+                    if (!(top is LanguageSettings))
+                    {
+                        ClearButtons();
+                        ShowEmbeddedForm(new LanguageSettings(this));
+                    }
+                    break;
+                default: e.Handled = false; break;
             }
-            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void FunctionButton_Click(object sender, EventArgs e)
@@ -327,6 +345,21 @@ namespace QUADELIA
             if (sender == MainNavigationFormButtonF2) top.F2();
             if (sender == MainNavigationFormButtonF3) top.F3();
             if (sender == MainNavigationFormButtonF4) top.F4();
+        }
+
+        /// <summary>
+        /// While a message waits in ShowEmbeddedForm, the window closes only once that loop has
+        /// ended: Mono's DoEvents would take the quit message of Application.Run.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (mMessageLoops > 0)
+            {
+                e.Cancel = true;
+                mCloseRequested = true;
+                return;
+            }
+            base.OnFormClosing(e);
         }
 
         /// <summary>
@@ -393,6 +426,7 @@ namespace QUADELIA
             Controls.Add(MainNavigationFormPagePanel);
             Controls.AddRange(buttons);
             FormBorderStyle = FormBorderStyle.FixedSingle;
+            KeyPreview = true;
             MaximizeBox = false;
             Name = "MainNavigationForm";
             StartPosition = FormStartPosition.Manual;
