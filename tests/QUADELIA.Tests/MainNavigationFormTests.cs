@@ -66,11 +66,6 @@ namespace QUADELIA.Tests
         /// </summary>
         private static void RunInFolder(bool instrument, Action<MainNavigationForm> test)
         {
-            // The test host runs a shadow copy of the program, where Mono looks for the stand-ins
-            string shadowFolder = Path.GetDirectoryName(typeof(IniFile).Assembly.Location);
-            foreach (string library in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.so"))
-                if (!File.Exists(Path.Combine(shadowFolder, Path.GetFileName(library))))
-                    File.Copy(library, Path.Combine(shadowFolder, Path.GetFileName(library)));
             string oldFolder = Directory.GetCurrentDirectory();
             string folder = Path.Combine(Path.GetTempPath(), "i6-" + Guid.NewGuid());
             Directory.CreateDirectory(folder);
