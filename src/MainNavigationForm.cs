@@ -336,18 +336,6 @@ namespace QUADELIA
             }
         }
 
-        /// <summary>
-        /// Mono's Application.DoEvents, which the blocking messages loop on, skips ProcessCmdKey,
-        /// so there the function keys arrive here.
-        /// </summary>
-        protected override bool ProcessKeyPreview(ref Message m)
-        {
-            Keys key = (Keys)(int)m.WParam;
-            if (m.Msg == 0x100 && key >= Keys.F1 && key <= Keys.F6 && ProcessCmdKey(ref m, key))
-                return true;
-            return base.ProcessKeyPreview(ref m);
-        }
-
         private void FunctionButton_Click(object sender, EventArgs e)
         {
             if (mEmbeddedFormsStack.Count == 0)
