@@ -73,6 +73,8 @@ namespace QUADELIA
             try
             {
                 _rwLock.EnterWriteLock();
+                // Under Mono the Windows folder name is a folder of that literal name, made here.
+                Directory.CreateDirectory(directory);
                 // Create an instance of the XmlSerializer class;
                 // specify the type of object to serialize.
                 using (FileStream stream = new FileStream(xmlFileWithPath, FileMode.Create, FileAccess.Write))

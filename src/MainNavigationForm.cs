@@ -120,6 +120,12 @@ namespace QUADELIA
             page.TopLevel = false;
             page.FormBorderStyle = FormBorderStyle.None;
             page.Location = new Point(0, 0);
+            // The pages are laid out for a default font of 6 x 13; Mono's (DejaVu Sans) measures
+            // 7 x 14, so InitializeComponent scaled the page up. The same auto-scaling takes it back
+            // (nested user controls keep their own scale and move only).
+            SizeF current = page.CurrentAutoScaleDimensions;
+            if (page.AutoScaleMode == AutoScaleMode.Font)
+                page.AutoScaleDimensions = new SizeF(current.Width * current.Width / 6F, current.Height * current.Height / 13F);
             MainNavigationFormPagePanel.Controls.Add(page);
             page.Show();
             page.Focus();

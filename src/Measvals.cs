@@ -138,6 +138,11 @@ namespace QUADELIA
             this._measurementDisplays.Add(fourSlotDisplay);
             this._measurementDisplays.Add(sixSlotDisplay);
 
+            // Like the pages (see MainNavigationForm.ShowEmbeddedForm), each display was scaled up
+            // for Mono's default font; it is scaled back with its config bar.
+            foreach (ContainerControl display in this._measurementDisplays)
+                display.Scale(new SizeF(6F / display.AutoScaleDimensions.Width, 13F / display.AutoScaleDimensions.Height));
+
             this._activeDisplayIndex = (int)this._displayConfig.LastShownView;
         }
 
@@ -221,6 +226,9 @@ namespace QUADELIA
             {
                 this.panelContent.Controls[0].Visible = false;
                 this.panelContent.Controls.RemoveAt(0);
+                // Mono leaves the keyboard focus on the removed display, where the function keys
+                // get lost: the page takes it back.
+                this.Focus();
             }
         }
 

@@ -277,9 +277,9 @@ namespace QUADELIA.Controls
                     // published below.
                     if (!IsPanelEmpty(_measurementPanel))
                     {
-                        // only switch back to the measuring signal if a Cal signal or no special signal is shown
+                        // only switch back to the measuring signal if a Cal or Null signal is shown
                         if (_measurementPanel.View.SignalInfo == BaseMeasurementView.InfoType.Cal
-                            || (int)_measurementPanel.View.SignalInfo == (int)BaseMeasurementView.InfoType.None
+                            || _measurementPanel.View.SignalInfo == BaseMeasurementView.InfoType.Null
                             )
                         {
                             channelID = ConvertChannelNumberToID(int.Parse(_measurementPanel.View.ChannelNo));

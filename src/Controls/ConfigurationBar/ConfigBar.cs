@@ -172,6 +172,10 @@ namespace QUADELIA.Controls.ConfigurationBar {
 			// The animation runs before Visible is set. AW_VER_NEGATIVE slides the bar in from
 			// bottom to top over 200 ms.
 			AnimateWindow(Handle, 200, AnimateWindowFlags.AW_SLIDE | AnimateWindowFlags.AW_ACTIVATE | AnimateWindowFlags.AW_VER_NEGATIVE);
+			// Added last, the bar lies beneath the slots it overlaps: it comes to the front, along
+			// the bottom edge (Mono keeps its MinimumSize when scaling, so it was placed too low).
+			Top = Parent.Height - Height;
+			BringToFront();
 			Visible = true;
 		}
 

@@ -1,0 +1,100 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using QUADELIA;
+using QUADELIA.Controls.ConfigurationBar;
+using QUADELIA.Controls.MeasurementDisplayPanel;
+using QUADELIA.Controls.MeasurementDisplayPanel.Views;
+using Xunit;
+
+namespace QUADELIA.Tests
+{
+    /// <summary>
+    /// The measurement page of the main window in instrument mode, in a fresh working folder.
+    /// </summary>
+    [Collection("Device")]
+    public class MeasvalsTests
+    {
+        private static void WithInstrument(Action<MainNavigationForm, Form> test)
+        {
+            string oldFolder = Directory.GetCurrentDirectory();
+            string folder = Path.Combine(Path.GetTempPath(), "MeasvalsTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Directory.SetCurrentDirectory(folder);
+            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
+            File.WriteAllText("intfac32-inputs.txt", "1 0.5\n");
+            MainNavigationForm main = null;
+            try
+            {
+                main = new MainNavigationForm();
+                main.Show();
+                Application.DoEvents();
+                CommunicationManager.IsPasswordCorrect(DMPConstants.DefaultPassword);
+                test(main, (Form)main.GetEmbeddedFormsStack().Peek());
+            }
+            finally
+            {
+                if (main != null) main.Close();
+                Directory.SetCurrentDirectory(oldFolder);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        private static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        private static Control ShownDisplay(Form measvals)
+        {
+            return measvals.Controls.Find("panelContent", true)[0].Controls[0];
+        }
+
+        [Fact]
+        public void PageAndEveryLayoutWithItsConfigBarFitThePageArea()
+        {
+            WithInstrument((main, measvals) =>
+            {
+                Assert.Equal(new Size(680, 440), measvals.ClientSize);
+                for (int layout = 0; layout < 4; layout++)
+                {
+                    Control display = ShownDisplay(measvals);
+                    ((IConfigurable)display).ToggleConfigBar();
+                    foreach (Control c in display.Controls)
+                        Assert.True(c.Bottom <= 440, layout + " " + c.Name + " " + c.Bounds + " " + c.GetType().Name);
+                    ConfigBar bar = (ConfigBar)display.Controls[0];
+                    Assert.True(bar.Visible);
+                    Assert.Equal(new Rectangle(0, 440 - bar.Height, 680, bar.Height), bar.Bounds);
+                    ((IEmbeddedForm)measvals).F2();
+                    Application.DoEvents();
+                }
+            });
+        }
+
+        [Fact]
+        public void NullSignalOfTheSingleSlotIsLeftByChoosingASignal()
+        {
+            WithInstrument((main, measvals) =>
+            {
+                Control display = ShownDisplay(measvals);
+                BaseMeasurementView view = ((MeasurementPanel)display.Controls.Find("measPnlTop", true)[0]).View;
+                ConfigBar bar = (ConfigBar)display.Controls[display.Controls.Count - 1];
+                Func<string, ToolStripMenuItem> item = name => (ToolStripMenuItem)typeof(ConfigBar)
+                    .GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bar);
+
+                item("ctxMenuItemNull").PerformClick();
+                Assert.True(WaitFor(() => view.SignalInfo == BaseMeasurementView.InfoType.Null && view.MeasurementValue == "0.000000"));
+                item("ctxMenuItemAbs").PerformClick();
+                Assert.True(WaitFor(() => view.SignalInfo == BaseMeasurementView.InfoType.None && view.MeasurementValue == "0.500000"));
+            });
+        }
+    }
+}
