@@ -106,7 +106,8 @@ namespace QUADELIA
 
             // Sends one copy per listed adapter. The break after a successful SendTo stops further
             // copies for that adapter, and a failure moves on to the next interface with the same
-            // name.
+            // name. Linux reports an interface that is up but keeps no carrier state (loopback) as
+            // Unknown; the kernel treats it as up, so it carries multicast like one that is Up.
             foreach (NetworkProperties temp in mNetworkProperties)
             {
                 for (int i = 0; i < myNetworkInterfaces.Length; i++)
@@ -115,7 +116,7 @@ namespace QUADELIA
                     // never sent on.
                     if (temp.Name == myNetworkInterfaces[i].Name)
                     {
-                        if (myNetworkInterfaces[i].OperationalStatus == OperationalStatus.Up && myNetworkInterfaces[i].SupportsMulticast && myNetworkInterfaces[i].Supports(NetworkInterfaceComponent.IPv4))
+                        if ((myNetworkInterfaces[i].OperationalStatus == OperationalStatus.Up || myNetworkInterfaces[i].OperationalStatus == OperationalStatus.Unknown) && myNetworkInterfaces[i].SupportsMulticast && myNetworkInterfaces[i].Supports(NetworkInterfaceComponent.IPv4))
                         {
                             try
                             {
@@ -151,13 +152,13 @@ namespace QUADELIA
 
 
             // Same as the per-adapter loop above, but only for the given adapter. Nothing is sent
-            // if it is down, lacks multicast or IPv4, or has no matching name.
+            // if it is down, lacks multicast or IPv4, or has no matching name (Unknown as above).
             for (int i = 0; i < myNetworkInterfaces.Length;i++ )
             {
                 if (NetworkPropertiesOfAdapterToUseForSendingMessage.Name == myNetworkInterfaces[i].Name)
                 {
                 
-                    if (myNetworkInterfaces[i].OperationalStatus == OperationalStatus.Up && myNetworkInterfaces[i].SupportsMulticast && myNetworkInterfaces[i].Supports(NetworkInterfaceComponent.IPv4))
+                    if ((myNetworkInterfaces[i].OperationalStatus == OperationalStatus.Up || myNetworkInterfaces[i].OperationalStatus == OperationalStatus.Unknown) && myNetworkInterfaces[i].SupportsMulticast && myNetworkInterfaces[i].Supports(NetworkInterfaceComponent.IPv4))
                     {
                         try
                         {
@@ -221,7 +222,7 @@ namespace QUADELIA
                     }
                 }
 
-                recBytes = mReceiveSocket.ReceiveMessageFrom(mReceiveArray, 0, mReceiveArray.Length, ref socketFlags, ref tempRemoteEP, out packetInformation);
+                recBytes = ReceiveMessageFrom(ref socketFlags, ref tempRemoteEP, out packetInformation);
 
 
                 // Only Ethernet-type interfaces are checked against the index the packet arrived
@@ -301,7 +302,7 @@ namespace QUADELIA
                     remoteIP = new IPEndPoint(IPAddress.Any, 0);
                     tempRemoteEP = (EndPoint)remoteIP;
                     
-                    int recBytes = mReceiveSocket.ReceiveMessageFrom(mReceiveArray, 0, mReceiveArray.Length, ref socketFlags, ref tempRemoteEP, out packetInformation);
+                    int recBytes = ReceiveMessageFrom(ref socketFlags, ref tempRemoteEP, out packetInformation);
 
                     for (int i = 0; i < myNetworkInterfaces.Length; i++)
                     {
@@ -344,6 +345,24 @@ namespace QUADELIA
             output = RemoveDoubleEntries(output);
 
             return output;
+        }
+
+        /// <summary>
+        /// Mono has no Socket.ReceiveMessageFrom (NotImplementedException, before anything is read).
+        /// There the datagram comes by ReceiveFrom and the receiving adapter stays unknown
+        /// (Interface 0, which no adapter has), so the callers fall back as for an unmatched one.
+        /// </summary>
+        int ReceiveMessageFrom(ref SocketFlags socketFlags, ref EndPoint remoteEP, out IPPacketInformation packetInformation)
+        {
+            try
+            {
+                return mReceiveSocket.ReceiveMessageFrom(mReceiveArray, 0, mReceiveArray.Length, ref socketFlags, ref remoteEP, out packetInformation);
+            }
+            catch (NotImplementedException)
+            {
+                packetInformation = new IPPacketInformation();
+                return mReceiveSocket.ReceiveFrom(mReceiveArray, 0, mReceiveArray.Length, socketFlags, ref remoteEP);
+            }
         }
 
         /// <summary>

@@ -1,0 +1,91 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using QUADELIA;
+using Xunit;
+
+namespace QUADELIA.Tests
+{
+    /// <summary>
+    /// A PC-mode main window finds the instrument-mode one of the same namespace by multicast,
+    /// connects to it and flashes it. Both run in this process, in one temporary working folder.
+    /// </summary>
+    [Collection("Device")]
+    public class DiscoveryTests : IDisposable
+    {
+        private string mPreviousFolder = Directory.GetCurrentDirectory();
+        private string mFolder = Path.Combine(Path.GetTempPath(), "quadelia-discovery-" + Guid.NewGuid().ToString("N"));
+        private MainNavigationForm mInstrument;
+        private MainNavigationForm mPc;
+        private ChooseDMPToConnectWith mChooser;
+        private ComboBox mDevices;
+
+        public DiscoveryTests()
+        {
+            Directory.CreateDirectory(mFolder);
+            Directory.SetCurrentDirectory(mFolder);
+            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
+            mInstrument = new MainNavigationForm();
+            mInstrument.Show();
+            File.Delete(DMPConstants.OSVersionFile);
+            mPc = new MainNavigationForm();
+            mPc.Show();
+            mChooser = (ChooseDMPToConnectWith)mPc.GetEmbeddedFormsStack().Peek();
+            mDevices = (ComboBox)mChooser.Controls.Find("ChooseDMPToConnectWithDevicesComboBox", true)[0];
+            // The chooser scans by itself shortly after it is shown
+            Stopwatch watch = Stopwatch.StartNew();
+            while (mDevices.Items.Count == 0 && watch.ElapsedMilliseconds < 5000)
+                Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            mPc.Close();
+            mInstrument.Close();
+            Directory.SetCurrentDirectory(mPreviousFolder);
+            Directory.Delete(mFolder, true);
+        }
+
+        private string Label(string name)
+        {
+            return mChooser.Controls.Find("ChooseDMPToConnectWith" + name + "EmptyLbl", true)[0].Text;
+        }
+
+        [Fact]
+        public void ScanListsTheInstrumentAndConnectAndDisconnectUseIt()
+        {
+            Assert.Equal("DMP-DefaultName (127.0.0.1)", mDevices.Items.Cast<string>().Single());
+            Assert.Equal("127.0.0.1", Label("IPAddress"));
+            string serial = Label("DeviceType");
+
+            mPc.GetButtonF3().PerformClick();
+
+            Assert.IsType<Measvals>(mPc.GetEmbeddedFormsStack().Peek());
+            Assert.Equal(serial, CommunicationManager.GetSerialNumber());
+            mPc.GetButtonF3().PerformClick();
+            Assert.Same(mChooser, mPc.GetEmbeddedFormsStack().Peek());
+        }
+
+        [Fact]
+        public void FlashFadesTheInstrumentsBacklightAndRestoresIt()
+        {
+            Cgos.Open();
+            Cgos.SetBacklightIntensity(55);
+            int backlight = 55;
+
+            mPc.GetButtonF4().PerformClick();
+
+            Stopwatch watch = Stopwatch.StartNew();
+            while (backlight != 100 && watch.ElapsedMilliseconds < 3000)
+                Cgos.GetBacklightIntensity(out backlight);
+            Assert.Equal(100, backlight);
+            Thread.Sleep(1000);
+            Cgos.GetBacklightIntensity(out backlight);
+            Assert.Equal(55, backlight);
+            Cgos.Close();
+        }
+    }
+}
