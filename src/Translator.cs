@@ -57,7 +57,9 @@ namespace QUADELIA
             // new language's file.
             mNewTranslationLines = new List<string>();
             mCurrentLanguage = Language;
-            mTranslationTableFileName = Application.StartupPath + "\\TranslationTable_" + Language + ".txt";
+            // Path.Combine, so the table is beside the program on Linux too, not a file named
+            // "<folder>\TranslationTable_..." in the parent folder.
+            mTranslationTableFileName = Path.Combine(Application.StartupPath, "TranslationTable_" + Language + ".txt");
             // A missing table is created empty, so the reader below can open it and every key
             // falls back to its default.
             if (!File.Exists(mTranslationTableFileName))
@@ -128,7 +130,7 @@ namespace QUADELIA
         {
             // Opened in append mode, so existing pairs are kept and only the new pairs are added
             // to the end.
-            StreamWriter sw = new StreamWriter(Application.StartupPath + "\\TranslationTable_" + mCurrentLanguage + ".txt", true, System.Text.Encoding.Unicode);
+            StreamWriter sw = new StreamWriter(Path.Combine(Application.StartupPath, "TranslationTable_" + mCurrentLanguage + ".txt"), true, System.Text.Encoding.Unicode);
             foreach (string value in mNewTranslationLines)
             {
                 sw.WriteLine(value);

@@ -1,0 +1,168 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using QUADELIA;
+using Xunit;
+
+namespace QUADELIA.Tests
+{
+    /// <summary>
+    /// The Interfaces column of Settings, the on-screen number keypad and the language page, in an
+    /// instrument-mode main window started in a temporary working folder.
+    /// </summary>
+    [Collection("Device")]
+    public class InterfacePagesTests : IDisposable
+    {
+        private string mPreviousFolder = Directory.GetCurrentDirectory();
+        private string mFolder = Path.Combine(Path.GetTempPath(), "quadelia-interfaces-" + Guid.NewGuid().ToString("N"));
+        private MainNavigationForm mWindow;
+        private Timer mMessageCloser = new Timer { Interval = 100 };
+
+        public InterfacePagesTests()
+        {
+            Directory.CreateDirectory(mFolder);
+            Directory.SetCurrentDirectory(mFolder);
+            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
+            // Confirms every message the pages show, so their blocking calls return.
+            mMessageCloser.Tick += (s, e) =>
+            {
+                if (mWindow.GetEmbeddedFormsStack().Peek() is ErrorMessageForm)
+                    ((IEmbeddedForm)mWindow.GetEmbeddedFormsStack().Peek()).F4();
+            };
+            mMessageCloser.Start();
+            mWindow = new MainNavigationForm();
+            mWindow.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            mMessageCloser.Dispose();
+            mWindow.Close();
+            mWindow.Dispose();
+            Directory.SetCurrentDirectory(mPreviousFolder);
+            Directory.Delete(mFolder, true);
+        }
+
+        private T Find<T>(string name) where T : Control
+        {
+            return (T)mWindow.Controls.Find(name, true).Single();
+        }
+
+        private void Click(string name)
+        {
+            Find<Button>(name).PerformClick();
+        }
+
+        private static void Ip(string arguments)
+        {
+            Process ip = Process.Start(new ProcessStartInfo("ip", arguments) { UseShellExecute = false });
+            ip.WaitForExit();
+            Assert.Equal(0, ip.ExitCode);
+        }
+
+        private void Tap(MaskedTextBox textBox)
+        {
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(textBox, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }
+
+        [Fact]
+        public void EthernetPageKeepsItsKeysAfterTheNotValidWarning()
+        {
+            // The namespace has no adapter named "Realtek RTL8168", so the page warns as it opens
+            mWindow.GetButtonF1().PerformClick();
+            Click("SettingsBtnEthernet");
+
+            Assert.IsType<EthernetSettings>(mWindow.GetEmbeddedFormsStack().Peek());
+            Assert.Equal("Back", mWindow.GetButtonF4().Text);
+            Assert.True(mWindow.GetButtonF4().Enabled);
+            Assert.Equal("Save", mWindow.GetButtonF3().Text);
+        }
+
+        [Fact]
+        public void UsbAddressTypedOnTheKeypadIsSavedToTheAdapterAndTheIniFile()
+        {
+            // Only inside the test namespace of README.md, whose one interface is loopback
+            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback));
+            Ip("link add usb0 type veth peer name usb1");
+            try
+            {
+                Ip("link set usb0 alias \"USB Client Ethernet Device\"");
+                Ip("addr add 169.254.77.1/16 dev usb0");
+                Ip("link set usb1 up");
+                Ip("link set usb0 up");
+                mWindow.GetButtonF1().PerformClick();
+                Click("SettingsBtnUSB");
+                MaskedTextBox part3 = Find<MaskedTextBox>("USBNDISSettingsIP3NUM_ONLYMTB");
+
+                // Number keypad: clear all, 4 2 7, CE takes the 7 back; Back discards, OK keeps
+                Tap(part3);
+                Click("TextInputFormNUMB9");
+                mWindow.GetButtonF4().PerformClick();
+                Tap(part3);
+                Assert.False(Find<Control>("TextInputFormBA").Visible);
+                Click("TextInputFormNUMBDEL");
+                Click("TextInputFormNUMB4");
+                Click("TextInputFormNUMB2");
+                Click("TextInputFormNUMB7");
+                Click("TextInputFormNUMBCE");
+                mWindow.GetButtonF3().PerformClick();
+                Assert.Equal("42", part3.Text);
+                mWindow.GetButtonF3().PerformClick();
+
+                Multicaster multicaster = new Multicaster();
+                Multicaster.NetworkProperties[] adapters = multicaster.GetNetworkProperties();
+                Multicaster.NetworkProperties usb = adapters[multicaster.GetAdapterIndexOfGivenAdapterDescription(adapters, "USB Client Ethernet Device")];
+                Assert.Equal("192.168.42.110", usb.IPAddress);
+                Assert.Equal("192.168.42.110", IniFile.ReadIniFileValue("IPSettingsUSB", "IPAddress", "", mWindow.GetInifile()));
+                Assert.IsType<Settings>(mWindow.GetEmbeddedFormsStack().Peek());
+            }
+            finally
+            {
+                Ip("link del usb0");
+            }
+        }
+
+        [Fact]
+        public void SerialSettingsChosenOnTheRs232PageReachTheDevice()
+        {
+            mWindow.GetButtonF1().PerformClick();
+            Click("SettingsBtnRS232");
+            Find<ComboBox>("RS232SettingsBaudRateComboBox").SelectedItem = "19200";
+            Find<ComboBox>("RS232SettingsParityComboBox").SelectedIndex = 1;
+
+            mWindow.GetButtonF3().PerformClick();
+
+            Assert.IsType<Settings>(mWindow.GetEmbeddedFormsStack().Peek());
+            Assert.StartsWith("19200,1,", mWindow.GetTCPClient().WriteLine("BDR?"));
+        }
+
+        [Fact]
+        public void ChosenLanguageTakesItsTextsFromTheTableBesideTheProgram()
+        {
+            string table = Path.Combine(Application.StartupPath, "TranslationTable_IT.txt");
+            File.WriteAllText(table, "LanguageSettingsFormF3\r\nConferma\r\n", Encoding.Unicode);
+            try
+            {
+                mWindow.ShowEmbeddedForm(new LanguageSettings(mWindow));
+                Find<ComboBox>("LanguageSettingscomboBox1").SelectedItem = "IT";
+
+                mWindow.GetButtonF3().PerformClick();
+
+                Assert.Equal("Conferma", mWindow.GetButtonF3().Text);
+                Assert.Equal("IT", IniFile.ReadIniFileValue("Translator", "Language", "", mWindow.GetInifile()));
+            }
+            finally
+            {
+                Translator.SetLanguage("EN");
+                File.Delete(table);
+            }
+        }
+    }
+}
