@@ -300,6 +300,7 @@ namespace QUADELIA
                     return DMPConstants.OK;
                 case "CIN?":
                     return BuildDisplayInformation();
+                case "IDN?":
                 case "XST?":
                 case "SYN?":
                 case "UPD":

@@ -592,7 +592,8 @@ namespace QUADELIA
                     }
                     else
                     {
-                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFileName));
+                        // A file name without folder (a literal D:\... name on Linux) needs none
+                        if (System.IO.Path.GetDirectoryName(mFileName) != "") System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFileName));
                         mStreamASCII = new StreamWriter(System.IO.File.Open(mFileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite));
                         mStreamPositionASCII = new StreamWriter(System.IO.File.Open(mFileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite));
                         mStreamASCII.AutoFlush = true;
@@ -648,7 +649,8 @@ namespace QUADELIA
                     }
                     else
                     {
-                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFileName));
+                        // A file name without folder (a literal D:\... name on Linux) needs none
+                        if (System.IO.Path.GetDirectoryName(mFileName) != "") System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFileName));
                         mStreamASCII = new StreamWriter(System.IO.File.Open(mFileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite));
                         mStreamPositionASCII = new StreamWriter(System.IO.File.Open(mFileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite));
                         mStreamASCII.AutoFlush = true;

@@ -87,8 +87,8 @@ namespace QUADELIA
                     SoftwareUpdateChooseBundleComboBox.Enabled = false;
 
                     if (SoftwareUpdateChooseBundleComboBox.SelectedIndex == 0)
-                        UpdateFirmware(Application.StartupPath + "\\" +
-                                       SoftwareUpdateChooseBundleComboBox.Items[0]);
+                        // Path.Combine: a "\\" joined name is no path on Linux
+                        UpdateFirmware(Path.Combine(Application.StartupPath, SoftwareUpdateChooseBundleComboBox.Items[0].ToString()));
                     else
                         UpdateFirmware(SoftwareUpdateChooseBundleComboBox.Items[SoftwareUpdateChooseBundleComboBox.SelectedIndex].ToString());
                 }

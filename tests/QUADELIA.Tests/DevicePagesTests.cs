@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using QUADELIA;
+using Xunit;
+
+namespace QUADELIA.Tests
+{
+    /// <summary>
+    /// Pages of the Device menu (SettingsSystemOnly), opened from their buttons in an
+    /// instrument-mode main window started in a temporary working folder.
+    /// </summary>
+    [Collection("Device")]
+    public class DevicePagesTests : IDisposable
+    {
+        private string mPreviousFolder = Directory.GetCurrentDirectory();
+        private string mFolder = Path.Combine(Path.GetTempPath(), "quadelia-devpages-" + Guid.NewGuid().ToString("N"));
+        private MainNavigationForm mWindow;
+        private SettingsSystemOnly mMenu;
+        private List<string> mMessages = new List<string>();
+        private Timer mMessageAnswerer = new Timer { Interval = 100 };
+
+        public DevicePagesTests()
+        {
+            Directory.CreateDirectory(mFolder);
+            Directory.SetCurrentDirectory(mFolder);
+            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
+            // Notes each message and answers questions with Yes, so the blocking calls return.
+            mMessageAnswerer.Tick += (s, e) =>
+            {
+                ErrorMessageForm message = mWindow == null ? null : mWindow.GetEmbeddedFormsStack().Peek() as ErrorMessageForm;
+                if (message == null)
+                    return;
+                string text = message.Controls.Find("ErrorMessageFormMessageLabel", true)[0].Text;
+                if (!mMessages.Contains(text))
+                    mMessages.Add(text);
+                if (mWindow.GetButtonF2().Enabled)
+                    ((IEmbeddedForm)message).F2();
+                else if (mWindow.GetButtonF4().Enabled)
+                    ((IEmbeddedForm)message).F4();
+            };
+            mMessageAnswerer.Start();
+            mWindow = new MainNavigationForm();
+            mWindow.Show();
+            Application.DoEvents();
+            CommunicationManager.IsPasswordCorrect(DMPConstants.DefaultPassword);
+            mMenu = new SettingsSystemOnly(mWindow);
+            mWindow.ShowEmbeddedForm(mMenu);
+        }
+
+        public void Dispose()
+        {
+            mMessageAnswerer.Dispose();
+            mWindow.Close();
+            Directory.SetCurrentDirectory(mPreviousFolder);
+            Directory.Delete(mFolder, true);
+        }
+
+        private Form Open(string buttonName)
+        {
+            ((Button)mMenu.Controls.Find(buttonName, true)[0]).PerformClick();
+            return (Form)mWindow.GetEmbeddedFormsStack().Peek();
+        }
+
+        private static T Find<T>(Form page, string name) where T : Control
+        {
+            return (T)page.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void TerminalShowsTheAnswersOfTheAmplifierAndOfUnknownCommands()
+        {
+            Form page = Open("SettingsSystemOnlyBtnTerminal");
+            foreach (string command in new[] { "IDN?", "XYZ?", "EST?" })
+            {
+                Find<MaskedTextBox>(page, "TerminalCommandTextBox").Text = command;
+                Find<Button>(page, "TerminalSendButton").PerformClick();
+            }
+            string[] lines = Find<TextBox>(page, "TerminalProtocolTextBox").Lines;
+            Assert.Equal(new[] { "", ">IDN?", ">XYZ?", "?", ">EST?", DMPConstants.ERROR_UnknownCommand }, new[] { lines[0], lines[1], lines[3], lines[4], lines[5], lines[6] });
+            Assert.StartsWith("SELDAVIK,", lines[2]);
+        }
+
+        [Fact]
+        public void RenameDeviceSavesTheNameTheDeviceReportsOnReopening()
+        {
+            Form page = Open("SettingsSystemOnlyBtnDevicename");
+            Find<MaskedTextBox>(page, "RenameDeviceDeviceNameTextBox").Text = "Bench 7";
+            mWindow.GetButtonF3().PerformClick();
+            Assert.Same(mMenu, mWindow.GetEmbeddedFormsStack().Peek());
+            Assert.Equal("Bench 7", CommunicationManager.GetDeviceName());
+            Assert.Equal("Bench 7", Find<MaskedTextBox>(Open("SettingsSystemOnlyBtnDevicename"), "RenameDeviceDeviceNameTextBox").Text);
+        }
+
+        [Fact]
+        public void FactorySettingsResetsTheDeviceSettingsAfterTheQuestion()
+        {
+            CommunicationManager.SetDeviceName("Bench 7");
+            Form page = Open("SettingsSystemOnlyBtnFactorySettings");
+            Find<SwitchButton>(page, "FactorySettingsSystemSwitchButton").Value = true;
+            mWindow.GetButtonF3().PerformClick();
+            Assert.Same(mMenu, mWindow.GetEmbeddedFormsStack().Peek());
+            Assert.Equal("DMP-DefaultName", CommunicationManager.GetDeviceName());
+        }
+
+        [Fact]
+        public void LoggingSwitchedOnWritesTheCommandLogOfThisProcess()
+        {
+            Form page = Open("SettingsSystemOnlyBtnLogging");
+            Find<SwitchButton>(page, "LogfileSettingsActivateLoggingSwitchButton").Value = true;
+            Find<SwitchButton>(page, "LogfileSettingsLogTCPSwitchButton").Value = true;
+            mWindow.GetButtonF3().PerformClick();
+            Assert.Same(mMenu, mWindow.GetEmbeddedFormsStack().Peek());
+            Assert.True(Logger.IsLogging);
+            CommunicationManager.GetDeviceName();
+            Logger.EndLogging();
+            Assert.Contains("DNM?", File.ReadAllText(DMPConstants.LogFileFullPathAndFilename));
+            Assert.Equal("YES", IniFile.ReadIniFileValue("Logging", "Active", "", mWindow.GetInifile()));
+        }
+
+        [Fact]
+        public void SoftwareUpdateSendsTheFirstPackageToTheAmplifier()
+        {
+            string[] packages = { Path.Combine(Application.StartupPath, "QUADELIA_Test_A.hex"), Path.Combine(Application.StartupPath, "QUADELIA_Test_B.hex") };
+            // 16 words from byte address 0x10000 on, the first the update sends
+            string data = ":020000040001F9\r\n:10000000000102030405060708090A0B0C0D0E0F78\r\n:10001000101112131415161718191A1B1C1D1E1F68\r\n" +
+                          ":10002000202122232425262728292A2B2C2D2E2F58\r\n:10003000303132333435363738393A3B3C3D3E3F48\r\n:00000001FF\r\n";
+            try
+            {
+                foreach (string package in packages)
+                    File.WriteAllText(package, data);
+                mWindow.HideEmbeddedForm();
+                mMenu = new SettingsSystemOnly(mWindow);
+                mWindow.ShowEmbeddedForm(mMenu);
+                Form page = Open("SettingsSystemOnlyBtnUpdate");
+                Assert.IsType<SoftwareUpdate>(page);
+                mWindow.GetButtonF3().PerformClick();
+                Assert.Contains("DMP has been updated successfully!", mMessages);
+                Assert.IsType<Measvals>(mWindow.GetEmbeddedFormsStack().Peek());
+            }
+            finally
+            {
+                foreach (string package in packages)
+                    File.Delete(package);
+            }
+        }
+    }
+}
