@@ -77,10 +77,10 @@ namespace QUADELIA
 
             NumberOfChannels = CommunicationManager.GetChannelCount();
 
-            // The panel starts over all six channel columns and is shifted right by 34 per channel
-            // to uncover them. For example, 2 channels move X from 435 to 503, exposing labels 1
-            // and 2.
-            ChannelInformationPanel.Location = new Point(ChannelInformationPanel.Location.X + 34 * (NumberOfChannels), ChannelInformationPanel.Location.Y);
+            // The panel starts over all six channel columns and is shifted right by one column (34)
+            // per channel to uncover them. The column is taken from the labels, which the form's
+            // autoscaling (Mono) scales along with the panel.
+            ChannelInformationPanel.Location = new Point(ChannelInformationPanel.Location.X + (ChannelInformationChannelNumber2Label.Left - ChannelInformationChannelNumber1Label.Left) * (NumberOfChannels), ChannelInformationPanel.Location.Y);
 
             SaveConditionWhenStarted = GetCurrentSaveCondition();
             RecognizingChangesActivated = true;
@@ -316,8 +316,9 @@ namespace QUADELIA
                     
                 }
 
-                // The icons only reach the screen here. OnPaint just copies this same buffer.
-                _backSurface.Render();
+                // OnPaint copies this buffer to the screen; Render() to the Graphics taken in the
+                // constructor does not reach the embedded page under Mono.
+                Invalidate();
 
                 test++;
 

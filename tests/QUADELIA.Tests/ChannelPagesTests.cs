@@ -152,5 +152,26 @@ namespace QUADELIA.Tests
                 Assert.Equal("Channel4", CommunicationManager.GetAllChannelNames()[3]);
             });
         }
+
+        [Fact]
+        public void InformationShowsTheStatusOfEveryChannelOnTheScreen()
+        {
+            WithChannelMenu((main, menu) =>
+            {
+                Form page = Open(main, menu, "SettingsChannelOnlyBtnInfo");
+                Assert.True(Find<Control>(page, "ChannelInformationPanel").Left >= Find<Label>(page, "ChannelInformationChannelNumber6Label").Right);
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (watch.ElapsedMilliseconds < 1000)
+                    Application.DoEvents();
+                // The polled cell of channel 1 reaches the screen in the colour of the header label.
+                using (var shot = new System.Drawing.Bitmap(2, 1))
+                using (var g = System.Drawing.Graphics.FromImage(shot))
+                {
+                    g.CopyFromScreen(page.PointToScreen(new System.Drawing.Point(451, 183)), System.Drawing.Point.Empty, new System.Drawing.Size(1, 1));
+                    g.CopyFromScreen(page.PointToScreen(new System.Drawing.Point(300, 100)), new System.Drawing.Point(1, 0), new System.Drawing.Size(1, 1));
+                    Assert.Equal(shot.GetPixel(1, 0), shot.GetPixel(0, 0));
+                }
+            });
+        }
     }
 }
