@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using QUADELIA;
 using Xunit;
@@ -14,38 +12,21 @@ namespace QUADELIA.Tests
     /// while the test edits the stand-in's input file in a temporary working folder.
     /// </summary>
     [Collection("Device")]
-    public class AmplifierStandInTests : IDisposable
+    public class AmplifierStandInTests : DeviceFixture
     {
-        private string mPreviousFolder = Directory.GetCurrentDirectory();
-        private string mFolder = Path.Combine(Path.GetTempPath(), "quadelia-amplifier-" + Guid.NewGuid().ToString("N"));
-        private HardwareProxy mProxy;
-        private TCPServer mServer;
         private TCPClient mClient;
 
-        public AmplifierStandInTests()
+        public AmplifierStandInTests() : base("1 0.5\n")
         {
-            Directory.CreateDirectory(mFolder);
-            Directory.SetCurrentDirectory(mFolder);
-            File.WriteAllText("intfac32-inputs.txt", "1 0.5\n");
-            mProxy = new HardwareProxy();
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            mServer = new TCPServer(mProxy, port);
-            mServer.Start();
-            mClient = new TCPClient("127.0.0.1", port);
+            mClient = Connect();
             Assert.Equal("0", mClient.WriteLine("CHS1"));
             Assert.Equal("0", mClient.WriteLine("COF0"));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             mClient.Close();
-            mServer.Stop();
-            mProxy.Shutdown();
-            Directory.SetCurrentDirectory(mPreviousFolder);
-            Directory.Delete(mFolder, true);
+            base.Dispose();
         }
 
         /// <summary>

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using QUADELIA;
 using Xunit;
+using static QUADELIA.Tests.Instrument;
 
 namespace QUADELIA.Tests
 {
@@ -18,59 +18,12 @@ namespace QUADELIA.Tests
     {
         private static void WithChannelMenu(Action<MainNavigationForm, SettingsChannelOnly> test)
         {
-            string oldFolder = Directory.GetCurrentDirectory();
-            string folder = Path.Combine(Path.GetTempPath(), "ChannelPagesTests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            Directory.SetCurrentDirectory(folder);
-            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
-            File.WriteAllText("intfac32-inputs.txt", "1 0.5\n2 1.25\n3 0\n4 0\n5 0\n6 0\n");
-            MainNavigationForm main = null;
-            try
+            Instrument.Run(main =>
             {
-                main = new MainNavigationForm();
-                main.Show();
-                Application.DoEvents();
-                CommunicationManager.IsPasswordCorrect(DMPConstants.DefaultPassword);
                 var menu = new SettingsChannelOnly(main);
                 main.ShowEmbeddedForm(menu);
                 test(main, menu);
-            }
-            finally
-            {
-                if (main != null) main.Close();
-                Directory.SetCurrentDirectory(oldFolder);
-                Directory.Delete(folder, true);
-            }
-        }
-
-        private static Form Open(MainNavigationForm main, Form menu, string buttonName)
-        {
-            ((Button)menu.Controls.Find(buttonName, true)[0]).PerformClick();
-            return (Form)main.GetEmbeddedFormsStack().Peek();
-        }
-
-        private static T Find<T>(Form page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>
-        /// Answers the next blocking message with the given function key of the main window.
-        /// </summary>
-        private static System.Windows.Forms.Timer AnswerNextMessage(MainNavigationForm main, Keys key)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                if (main.GetEmbeddedFormsStack().Peek() is ErrorMessageForm)
-                {
-                    timer.Dispose();
-                    IEmbeddedForm top = main.GetEmbeddedFormsStack().Peek();
-                    if (key == Keys.F2) top.F2(); else if (key == Keys.F3) top.F3(); else top.F4();
-                }
-            };
-            timer.Start();
-            return timer;
+            }, "1 0.5\n2 1.25\n3 0\n4 0\n5 0\n6 0\n");
         }
 
         [Fact]
@@ -100,33 +53,35 @@ namespace QUADELIA.Tests
         {
             WithChannelMenu((main, menu) =>
             {
-                Form page = Open(main, menu, "SettingsChannelOnlyBtnZero");
-                Assert.IsType<Zero2>(page);
-                Find<ComboBox>(page, "Zero2ChannelComboBox").SelectedIndex = 1;
-                MaskedTextBox tare = Find<MaskedTextBox>(page, "Zero2TaravalueNUM_ONLYTextBox");
-                tare.Text = "11";
-                AnswerNextMessage(main, Keys.F4);
-                main.GetButtonF3().PerformClick();
-                Assert.Same(page, main.GetEmbeddedFormsStack().Peek());
+                // Confirms the warning on the too large tare; answers Yes to leaving with a change
+                using (AnswerMessages(() => main, true))
+                {
+                    Form page = Open(main, menu, "SettingsChannelOnlyBtnZero");
+                    Assert.IsType<Zero2>(page);
+                    Find<ComboBox>(page, "Zero2ChannelComboBox").SelectedIndex = 1;
+                    MaskedTextBox tare = Find<MaskedTextBox>(page, "Zero2TaravalueNUM_ONLYTextBox");
+                    tare.Text = "11";
+                    main.GetButtonF3().PerformClick();
+                    Assert.Same(page, main.GetEmbeddedFormsStack().Peek());
 
-                tare.Text = "0.25";
-                Thread.Sleep(300);
-                Find<Button>(page, "Zero2MeasureZeroValueButton").PerformClick();
-                double zero = double.Parse(Find<MaskedTextBox>(page, "Zero2ZeroValueNUM_ONLYTextBox").Text, CultureInfo.InvariantCulture);
-                Assert.InRange(zero, 1.2, 1.3);
-                main.GetButtonF3().PerformClick();
-                Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
+                    tare.Text = "0.25";
+                    Thread.Sleep(300);
+                    Find<Button>(page, "Zero2MeasureZeroValueButton").PerformClick();
+                    double zero = double.Parse(Find<MaskedTextBox>(page, "Zero2ZeroValueNUM_ONLYTextBox").Text, CultureInfo.InvariantCulture);
+                    Assert.InRange(zero, 1.2, 1.3);
+                    main.GetButtonF3().PerformClick();
+                    Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
 
-                ZeroInfo info = CommunicationManager.GetAllZeroInfo2()[1];
-                Assert.Equal(zero, info.NullValueInMVPerV, 6);
-                Assert.Equal(0.25, info.TaraValueInMVPerV, 6);
-                page = Open(main, menu, "SettingsChannelOnlyBtnZero");
-                Assert.Equal("0.2500000", Find<MaskedTextBox>(page, "Zero2TaravalueNUM_ONLYTextBox").Text);
-                Find<Button>(page, "Zero2DeleteTaraValueButton").PerformClick();
-                Assert.True(main.GetButtonF3().Enabled);
-                AnswerNextMessage(main, Keys.F2);
-                main.GetButtonF4().PerformClick();
-                Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
+                    ZeroInfo info = CommunicationManager.GetAllZeroInfo2()[1];
+                    Assert.Equal(zero, info.NullValueInMVPerV, 6);
+                    Assert.Equal(0.25, info.TaraValueInMVPerV, 6);
+                    page = Open(main, menu, "SettingsChannelOnlyBtnZero");
+                    Assert.Equal("0.2500000", Find<MaskedTextBox>(page, "Zero2TaravalueNUM_ONLYTextBox").Text);
+                    Find<Button>(page, "Zero2DeleteTaraValueButton").PerformClick();
+                    Assert.True(main.GetButtonF3().Enabled);
+                    main.GetButtonF4().PerformClick();
+                    Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
+                }
             });
         }
 

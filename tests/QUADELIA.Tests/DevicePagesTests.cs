@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using QUADELIA;
 using Xunit;
+using static QUADELIA.Tests.Instrument;
 
 namespace QUADELIA.Tests
 {
@@ -15,37 +16,17 @@ namespace QUADELIA.Tests
     [Collection("Device")]
     public class DevicePagesTests : IDisposable
     {
-        private string mPreviousFolder = Directory.GetCurrentDirectory();
-        private string mFolder = Path.Combine(Path.GetTempPath(), "quadelia-devpages-" + Guid.NewGuid().ToString("N"));
+        private Instrument.WorkingFolder mFolder = new Instrument.WorkingFolder();
         private MainNavigationForm mWindow;
         private SettingsSystemOnly mMenu;
         private List<string> mMessages = new List<string>();
-        private Timer mMessageAnswerer = new Timer { Interval = 100 };
+        private Timer mMessageAnswerer;
 
         public DevicePagesTests()
         {
-            Directory.CreateDirectory(mFolder);
-            Directory.SetCurrentDirectory(mFolder);
-            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
             // Notes each message and answers questions with Yes, so the blocking calls return.
-            mMessageAnswerer.Tick += (s, e) =>
-            {
-                ErrorMessageForm message = mWindow == null ? null : mWindow.GetEmbeddedFormsStack().Peek() as ErrorMessageForm;
-                if (message == null)
-                    return;
-                string text = message.Controls.Find("ErrorMessageFormMessageLabel", true)[0].Text;
-                if (!mMessages.Contains(text))
-                    mMessages.Add(text);
-                if (mWindow.GetButtonF2().Enabled)
-                    ((IEmbeddedForm)message).F2();
-                else if (mWindow.GetButtonF4().Enabled)
-                    ((IEmbeddedForm)message).F4();
-            };
-            mMessageAnswerer.Start();
-            mWindow = new MainNavigationForm();
-            mWindow.Show();
-            Application.DoEvents();
-            CommunicationManager.IsPasswordCorrect(DMPConstants.DefaultPassword);
+            mMessageAnswerer = Instrument.AnswerMessages(() => mWindow, true, mMessages);
+            mWindow = Instrument.Start();
             mMenu = new SettingsSystemOnly(mWindow);
             mWindow.ShowEmbeddedForm(mMenu);
         }
@@ -54,19 +35,12 @@ namespace QUADELIA.Tests
         {
             mMessageAnswerer.Dispose();
             mWindow.Close();
-            Directory.SetCurrentDirectory(mPreviousFolder);
-            Directory.Delete(mFolder, true);
+            mFolder.Dispose();
         }
 
         private Form Open(string buttonName)
         {
-            ((Button)mMenu.Controls.Find(buttonName, true)[0]).PerformClick();
-            return (Form)mWindow.GetEmbeddedFormsStack().Peek();
-        }
-
-        private static T Find<T>(Form page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true)[0];
+            return Instrument.Open(mWindow, mMenu, buttonName);
         }
 
         [Fact]

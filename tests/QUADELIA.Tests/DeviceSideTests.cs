@@ -15,17 +15,18 @@ namespace QUADELIA.Tests
     /// </summary>
     public class DeviceFixture : IDisposable
     {
-        public string Folder = Path.Combine(Path.GetTempPath(), "quadelia-device-" + Guid.NewGuid().ToString("N"));
+        public Instrument.WorkingFolder Folder;
         public HardwareProxy Proxy;
         public TCPServer Server;
         public int Port;
-        private string mPreviousFolder = Directory.GetCurrentDirectory();
 
-        public DeviceFixture()
+        public DeviceFixture() : this("1 0.5\n2 -1.25\n")
         {
-            Directory.CreateDirectory(Folder);
-            Directory.SetCurrentDirectory(Folder);
-            File.WriteAllText("intfac32-inputs.txt", "1 0.5\n2 -1.25\n");
+        }
+
+        protected DeviceFixture(string inputs)
+        {
+            Folder = new Instrument.WorkingFolder(inputs, false);
             Proxy = new HardwareProxy();
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -40,11 +41,11 @@ namespace QUADELIA.Tests
             return new TCPClient("127.0.0.1", Port);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Server.Stop();
             Proxy.Shutdown();
-            Directory.SetCurrentDirectory(mPreviousFolder);
+            Folder.Dispose();
         }
     }
 
@@ -162,7 +163,7 @@ namespace QUADELIA.Tests
             client.WriteLine("CHS63");
             Assert.Equal("Left arm", client.WriteLine("UCC?").Split(',')[2].Trim('"'));
             client.Close();
-            string ini = Path.Combine(mDevice.Folder, @"D:\SELDAVIK_QUADELIA\IniFiles\DMP41CurrentSettings.ini");
+            string ini = Path.Combine(mDevice.Folder.Path, @"D:\SELDAVIK_QUADELIA\IniFiles\DMP41CurrentSettings.ini");
             Assert.True(Eventually(() => File.ReadAllText(ini).Contains("Channel[3]=Left arm")));
         }
 

@@ -16,8 +16,7 @@ namespace QUADELIA.Tests
     [Collection("Device")]
     public class DiscoveryTests : IDisposable
     {
-        private string mPreviousFolder = Directory.GetCurrentDirectory();
-        private string mFolder = Path.Combine(Path.GetTempPath(), "quadelia-discovery-" + Guid.NewGuid().ToString("N"));
+        private Instrument.WorkingFolder mFolder = new Instrument.WorkingFolder();
         private MainNavigationForm mInstrument;
         private MainNavigationForm mPc;
         private ChooseDMPToConnectWith mChooser;
@@ -25,16 +24,11 @@ namespace QUADELIA.Tests
 
         public DiscoveryTests()
         {
-            Directory.CreateDirectory(mFolder);
-            Directory.SetCurrentDirectory(mFolder);
-            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
-            mInstrument = new MainNavigationForm();
-            mInstrument.Show();
+            mInstrument = Instrument.Start(false);
             File.Delete(DMPConstants.OSVersionFile);
-            mPc = new MainNavigationForm();
-            mPc.Show();
+            mPc = Instrument.Start(false);
             mChooser = (ChooseDMPToConnectWith)mPc.GetEmbeddedFormsStack().Peek();
-            mDevices = (ComboBox)mChooser.Controls.Find("ChooseDMPToConnectWithDevicesComboBox", true)[0];
+            mDevices = Instrument.Find<ComboBox>(mChooser, "ChooseDMPToConnectWithDevicesComboBox");
             // The chooser scans by itself shortly after it is shown
             Stopwatch watch = Stopwatch.StartNew();
             while (mDevices.Items.Count == 0 && watch.ElapsedMilliseconds < 5000)
@@ -45,13 +39,12 @@ namespace QUADELIA.Tests
         {
             mPc.Close();
             mInstrument.Close();
-            Directory.SetCurrentDirectory(mPreviousFolder);
-            Directory.Delete(mFolder, true);
+            mFolder.Dispose();
         }
 
         private string Label(string name)
         {
-            return mChooser.Controls.Find("ChooseDMPToConnectWith" + name + "EmptyLbl", true)[0].Text;
+            return Instrument.Find<Control>(mChooser, "ChooseDMPToConnectWith" + name + "EmptyLbl").Text;
         }
 
         [Fact]

@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
@@ -8,6 +6,7 @@ using DevComponents.DotNetBar.Controls;
 using QUADELIA;
 using QUADELIA.Controls.ConfigurationBar;
 using Xunit;
+using static QUADELIA.Tests.Instrument;
 
 namespace QUADELIA.Tests
 {
@@ -18,38 +17,26 @@ namespace QUADELIA.Tests
     [Collection("Device")]
     public class HostStandInTests : IDisposable
     {
-        private string mPreviousFolder = Directory.GetCurrentDirectory();
-        private string mFolder = Path.Combine(Path.GetTempPath(), "quadelia-host-" + Guid.NewGuid().ToString("N"));
+        private Instrument.WorkingFolder mFolder = new Instrument.WorkingFolder();
         private MainNavigationForm mWindow;
-        private Timer mMessageCloser = new Timer { Interval = 100 };
+        private Timer mMessageCloser;
 
         public HostStandInTests()
         {
-            Directory.CreateDirectory(mFolder);
-            Directory.SetCurrentDirectory(mFolder);
-            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
             // Confirms every message the pages show, so their blocking calls return.
-            mMessageCloser.Tick += (s, e) =>
-            {
-                if (mWindow != null && mWindow.GetEmbeddedFormsStack().Peek() is ErrorMessageForm)
-                    ((IEmbeddedForm)mWindow.GetEmbeddedFormsStack().Peek()).F4();
-            };
-            mMessageCloser.Start();
+            mMessageCloser = Instrument.AnswerMessages(() => mWindow, false);
         }
 
         public void Dispose()
         {
             mMessageCloser.Dispose();
             Stop();
-            Directory.SetCurrentDirectory(mPreviousFolder);
-            Directory.Delete(mFolder, true);
+            mFolder.Dispose();
         }
 
         private MainNavigationForm Start()
         {
-            mWindow = new MainNavigationForm();
-            mWindow.Show();
-            Application.DoEvents();
+            mWindow = Instrument.Start(false);
             return mWindow;
         }
 
@@ -60,18 +47,6 @@ namespace QUADELIA.Tests
             mWindow.Close();
             mWindow.Dispose();
             mWindow = null;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        private static void Ip(string arguments)
-        {
-            Process ip = Process.Start(new ProcessStartInfo("ip", arguments) { UseShellExecute = false });
-            ip.WaitForExit();
-            Assert.Equal(0, ip.ExitCode);
         }
 
         [Fact]

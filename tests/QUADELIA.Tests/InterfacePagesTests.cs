@@ -1,13 +1,12 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using QUADELIA;
 using Xunit;
+using static QUADELIA.Tests.Instrument;
 
 namespace QUADELIA.Tests
 {
@@ -18,26 +17,15 @@ namespace QUADELIA.Tests
     [Collection("Device")]
     public class InterfacePagesTests : IDisposable
     {
-        private string mPreviousFolder = Directory.GetCurrentDirectory();
-        private string mFolder = Path.Combine(Path.GetTempPath(), "quadelia-interfaces-" + Guid.NewGuid().ToString("N"));
+        private Instrument.WorkingFolder mFolder = new Instrument.WorkingFolder();
         private MainNavigationForm mWindow;
-        private Timer mMessageCloser = new Timer { Interval = 100 };
+        private Timer mMessageCloser;
 
         public InterfacePagesTests()
         {
-            Directory.CreateDirectory(mFolder);
-            Directory.SetCurrentDirectory(mFolder);
-            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
             // Confirms every message the pages show, so their blocking calls return.
-            mMessageCloser.Tick += (s, e) =>
-            {
-                if (mWindow.GetEmbeddedFormsStack().Peek() is ErrorMessageForm)
-                    ((IEmbeddedForm)mWindow.GetEmbeddedFormsStack().Peek()).F4();
-            };
-            mMessageCloser.Start();
-            mWindow = new MainNavigationForm();
-            mWindow.Show();
-            Application.DoEvents();
+            mMessageCloser = Instrument.AnswerMessages(() => mWindow, false);
+            mWindow = Instrument.Start(false);
         }
 
         public void Dispose()
@@ -45,31 +33,17 @@ namespace QUADELIA.Tests
             mMessageCloser.Dispose();
             mWindow.Close();
             mWindow.Dispose();
-            Directory.SetCurrentDirectory(mPreviousFolder);
-            Directory.Delete(mFolder, true);
+            mFolder.Dispose();
         }
 
         private T Find<T>(string name) where T : Control
         {
-            return (T)mWindow.Controls.Find(name, true).Single();
+            return Instrument.Find<T>(mWindow, name);
         }
 
         private void Click(string name)
         {
-            Find<Button>(name).PerformClick();
-        }
-
-        private static void Ip(string arguments)
-        {
-            Process ip = Process.Start(new ProcessStartInfo("ip", arguments) { UseShellExecute = false });
-            ip.WaitForExit();
-            Assert.Equal(0, ip.ExitCode);
-        }
-
-        private void Tap(MaskedTextBox textBox)
-        {
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(textBox, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Instrument.Click(mWindow, name);
         }
 
         [Fact]
@@ -102,10 +76,10 @@ namespace QUADELIA.Tests
                 MaskedTextBox part3 = Find<MaskedTextBox>("USBNDISSettingsIP3NUM_ONLYMTB");
 
                 // Number keypad: clear all, 4 2 7, CE takes the 7 back; Back discards, OK keeps
-                Tap(part3);
+                Raise(part3, "OnMouseUp");
                 Click("TextInputFormNUMB9");
                 mWindow.GetButtonF4().PerformClick();
-                Tap(part3);
+                Raise(part3, "OnMouseUp");
                 Assert.False(Find<Control>("TextInputFormBA").Visible);
                 Click("TextInputFormNUMBDEL");
                 Click("TextInputFormNUMB4");

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,27 +19,7 @@ namespace QUADELIA.Tests
     {
         private static void WithInstrument(Action<MainNavigationForm, Form> test)
         {
-            string oldFolder = Directory.GetCurrentDirectory();
-            string folder = Path.Combine(Path.GetTempPath(), "MeasvalsTests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            Directory.SetCurrentDirectory(folder);
-            File.WriteAllText(DMPConstants.OSVersionFile, "Windows Embedded\r\n");
-            File.WriteAllText("intfac32-inputs.txt", "1 0.5\n");
-            MainNavigationForm main = null;
-            try
-            {
-                main = new MainNavigationForm();
-                main.Show();
-                Application.DoEvents();
-                CommunicationManager.IsPasswordCorrect(DMPConstants.DefaultPassword);
-                test(main, (Form)main.GetEmbeddedFormsStack().Peek());
-            }
-            finally
-            {
-                if (main != null) main.Close();
-                Directory.SetCurrentDirectory(oldFolder);
-                Directory.Delete(folder, true);
-            }
+            Instrument.Run(main => test(main, (Form)main.GetEmbeddedFormsStack().Peek()), "1 0.5\n");
         }
 
         private static bool WaitFor(Func<bool> condition)
