@@ -336,16 +336,6 @@ namespace QUADELIA
 
                 IniFile.WriteIniFileValue("Device", "Name", DeviceName, InifileName);
 
-                IniFile.WriteIniFileValue("IPSettingsLAN", "Gateway",     IPSettingsLAN.Gateway, InifileName);
-                IniFile.WriteIniFileValue("IPSettingsLAN", "IPAddress",   IPSettingsLAN.IPAddress, InifileName);
-                IniFile.WriteIniFileValue("IPSettingsLAN", "NetworkMask", IPSettingsLAN.NetworkMask, InifileName);
-                IniFile.WriteIniFileValue("IPSettingsLAN", "UseDHCP",     IPSettingsLAN.UseDHCP?"YES":"NO", InifileName);
-
-                IniFile.WriteIniFileValue("IPSettingsUSB", "Gateway",     IPSettingsUSB.Gateway, InifileName);
-                IniFile.WriteIniFileValue("IPSettingsUSB", "IPAddress",   IPSettingsUSB.IPAddress, InifileName);
-                IniFile.WriteIniFileValue("IPSettingsUSB", "NetworkMask", IPSettingsUSB.NetworkMask, InifileName);
-                IniFile.WriteIniFileValue("IPSettingsUSB", "UseDHCP",     IPSettingsUSB.UseDHCP ? "YES" : "NO", InifileName);
-
                 IniFile.WriteIniFileValue("IPSettingsCommon", "Port", IPSettingsCommonPort.ToString(), InifileName);
 
                 IniFile.WriteIniFileValue("BacklightSettings", "NormalIntensity", BackLightSettings.NormalIntensity.ToString(), InifileName);
@@ -611,6 +601,28 @@ namespace QUADELIA
             // Writes every device-wide value and, through Int32.MaxValue, every channel. This file
             // is therefore the full set that ReadLatestParameters loads back.
             WriteParameters(Inifilename, false, Int32.MaxValue);
+        }
+
+        /// <summary>
+        /// Stores the network settings in the current settings file. They are not part of
+        /// WriteLatestParameters, since the Ethernet and USB pages write them to that file
+        /// themselves; only the factory reset of the interfaces (DRS3) stores them from here.
+        /// </summary>
+        public void WriteLatestIPSettings()
+        {
+            string InifileName = IniFilePath + CurrentSettingsFile;
+
+            IniFile.AssertIniFileExists(InifileName);
+
+            IniFile.WriteIniFileValue("IPSettingsLAN", "Gateway",     IPSettingsLAN.Gateway, InifileName);
+            IniFile.WriteIniFileValue("IPSettingsLAN", "IPAddress",   IPSettingsLAN.IPAddress, InifileName);
+            IniFile.WriteIniFileValue("IPSettingsLAN", "NetworkMask", IPSettingsLAN.NetworkMask, InifileName);
+            IniFile.WriteIniFileValue("IPSettingsLAN", "UseDHCP",     IPSettingsLAN.UseDHCP?"YES":"NO", InifileName);
+
+            IniFile.WriteIniFileValue("IPSettingsUSB", "Gateway",     IPSettingsUSB.Gateway, InifileName);
+            IniFile.WriteIniFileValue("IPSettingsUSB", "IPAddress",   IPSettingsUSB.IPAddress, InifileName);
+            IniFile.WriteIniFileValue("IPSettingsUSB", "NetworkMask", IPSettingsUSB.NetworkMask, InifileName);
+            IniFile.WriteIniFileValue("IPSettingsUSB", "UseDHCP",     IPSettingsUSB.UseDHCP ? "YES" : "NO", InifileName);
         }
 
         public void WriteUserParameters(int SelectedChannelsMask)

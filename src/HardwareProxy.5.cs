@@ -261,10 +261,16 @@ namespace QUADELIA
                         ApplyChannelSettings();
                     }
                     else if (p[1] == "2")
+                    {
                         mDMPParams.ReadFactorySystemSettings();
+                        // The board's backlight follows the reset setting at once, as with BGL.
+                        Cgos.Open();
+                        Cgos.SetBacklightIntensity(mDMPParams.BackLightSettings.NormalIntensity);
+                    }
                     else if (p[1] == "3")
                     {
                         mDMPParams.ReadFactoryHardwareSettings();
+                        mDMPParams.WriteLatestIPSettings();
                         ConfigureSerialClients();
                     }
                     else

@@ -69,14 +69,21 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void FactorySettingsResetsTheDeviceSettingsAfterTheQuestion()
+        public void FactorySettingsResetsDeviceAndInterfacesWithTheBacklightAfterTheQuestion()
         {
             CommunicationManager.SetDeviceName("Bench 7");
+            CommunicationManager.SetBacklight(new Backlight { NormalIntensity = 30, DimmedIntensity = 10, IdleTimeUntilDimmingInSec = 60 });
+            IniFile.WriteIniFileValue("IPSettingsLAN", "IPAddress", "169.254.33.44", mWindow.GetInifile());
             Form page = Open("SettingsSystemOnlyBtnFactorySettings");
             Find<SwitchButton>(page, "FactorySettingsSystemSwitchButton").Value = true;
+            Find<SwitchButton>(page, "FactorySettingsCommunicationSwitchButton").Value = true;
             mWindow.GetButtonF3().PerformClick();
             Assert.Same(mMenu, mWindow.GetEmbeddedFormsStack().Peek());
             Assert.Equal("DMP-DefaultName", CommunicationManager.GetDeviceName());
+            int backlight;
+            Cgos.GetBacklightIntensity(out backlight);
+            Assert.Equal(75, backlight);
+            Assert.Equal(DMPConstants.IPSettingsLANIPAddress, IniFile.ReadIniFileValue("IPSettingsLAN", "IPAddress", "", mWindow.GetInifile()));
         }
 
         [Fact]

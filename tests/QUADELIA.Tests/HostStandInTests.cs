@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
 using QUADELIA;
 using QUADELIA.Controls.ConfigurationBar;
 using Xunit;
@@ -11,7 +9,7 @@ using static QUADELIA.Tests.Instrument;
 namespace QUADELIA.Tests
 {
     /// <summary>
-    /// The pages on the host stand-ins (kernel32, user32, Cgos, Wmi), each in an instrument-mode
+    /// The pages on the host stand-ins (kernel32, user32, Cgos), each in an instrument-mode
     /// main window started in a temporary working folder.
     /// </summary>
     [Collection("Device")]
@@ -92,42 +90,6 @@ namespace QUADELIA.Tests
             int backlight;
             Assert.Equal(Cgos.errNoError, Cgos.GetBacklightIntensity(out backlight));
             Assert.Equal(42, backlight);
-        }
-
-        [Fact]
-        public void StaticAddressSavedOnTheEthernetPageIsShownByTheAdapter()
-        {
-            // Only inside the test namespace of README.md, whose one interface is loopback
-            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback));
-            Ip("link add eth0 type veth peer name eth1");
-            try
-            {
-                Ip("link set eth0 alias \"Realtek RTL8168\"");
-                Ip("addr add 169.254.10.20/16 dev eth0");
-                Ip("link set eth1 up");
-                Ip("link set eth0 up");
-                Start();
-                EthernetSettings page = new EthernetSettings(mWindow);
-                mWindow.ShowEmbeddedForm(page);
-                Find<SwitchButton>(page, "EthernetSettingsDHCPSwitchButton").Value = false;
-                string[] fields = { "IP", "NM", "GW" };
-                string[] values = { "169.254.33.44", "255.255.0.0", "169.254.0.1" };
-                for (int f = 0; f < 3; f++)
-                    for (int part = 0; part < 4; part++)
-                        Find<MaskedTextBox>(page, "EthernetSettings" + fields[f] + (part + 1) + "NUM_ONLYMTB").Text = values[f].Split('.')[part];
-
-                ((IEmbeddedForm)page).F3();
-
-                Multicaster multicaster = new Multicaster();
-                Multicaster.NetworkProperties[] adapters = multicaster.GetNetworkProperties();
-                Multicaster.NetworkProperties lan = adapters[multicaster.GetAdapterIndexOfGivenAdapterDescription(adapters, "Realtek RTL8168")];
-                Assert.Equal(values, new[] { lan.IPAddress, lan.NetMask, lan.Gateway });
-                Assert.False(lan.DHCPEnabled);
-            }
-            finally
-            {
-                Ip("link del eth0");
-            }
         }
     }
 }

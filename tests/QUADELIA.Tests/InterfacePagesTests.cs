@@ -1,9 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
 using QUADELIA;
 using Xunit;
 using static QUADELIA.Tests.Instrument;
@@ -46,6 +48,20 @@ namespace QUADELIA.Tests
             Instrument.Click(mWindow, name);
         }
 
+        /// <summary>
+        /// Saves 38400 baud on the RS-232 page, opened from Settings, and waits until the device side's save thread has
+        /// written its settings to the ini file.
+        /// </summary>
+        private void SaveSerialSettingsAndWaitForTheDeviceSave()
+        {
+            Click("SettingsBtnRS232");
+            Find<ComboBox>("RS232SettingsBaudRateComboBox").SelectedItem = "38400";
+            mWindow.GetButtonF3().PerformClick();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (IniFile.ReadIniFileValue("RS232Settings", "Baudrate", "", mWindow.GetInifile()) != "38400" && watch.ElapsedMilliseconds < 5000)
+                System.Threading.Thread.Sleep(100);
+        }
+
         [Fact]
         public void EthernetPageKeepsItsKeysAfterTheNotValidWarning()
         {
@@ -57,6 +73,44 @@ namespace QUADELIA.Tests
             Assert.Equal("Back", mWindow.GetButtonF4().Text);
             Assert.True(mWindow.GetButtonF4().Enabled);
             Assert.Equal("Save", mWindow.GetButtonF3().Text);
+        }
+
+        [Fact]
+        public void StaticAddressSavedOnTheEthernetPageIsShownByTheAdapterAndKeptByLaterSaves()
+        {
+            // Only inside the test namespace of README.md, whose one interface is loopback
+            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback));
+            Ip("link add eth0 type veth peer name eth1");
+            try
+            {
+                Ip("link set eth0 alias \"Realtek RTL8168\"");
+                Ip("addr add 169.254.10.20/16 dev eth0");
+                Ip("link set eth1 up");
+                Ip("link set eth0 up");
+                mWindow.GetButtonF1().PerformClick();
+                Click("SettingsBtnEthernet");
+                Find<SwitchButton>("EthernetSettingsDHCPSwitchButton").Value = false;
+                string[] fields = { "IP", "NM", "GW" };
+                string[] values = { "169.254.33.44", "255.255.0.0", "169.254.0.1" };
+                for (int f = 0; f < 3; f++)
+                    for (int part = 0; part < 4; part++)
+                        Find<MaskedTextBox>("EthernetSettings" + fields[f] + (part + 1) + "NUM_ONLYMTB").Text = values[f].Split('.')[part];
+
+                mWindow.GetButtonF3().PerformClick();
+
+                Multicaster multicaster = new Multicaster();
+                Multicaster.NetworkProperties[] adapters = multicaster.GetNetworkProperties();
+                Multicaster.NetworkProperties lan = adapters[multicaster.GetAdapterIndexOfGivenAdapterDescription(adapters, "Realtek RTL8168")];
+                Assert.Equal(values, new[] { lan.IPAddress, lan.NetMask, lan.Gateway });
+                Assert.False(lan.DHCPEnabled);
+                SaveSerialSettingsAndWaitForTheDeviceSave();
+                Assert.Equal("169.254.33.44", IniFile.ReadIniFileValue("IPSettingsLAN", "IPAddress", "", mWindow.GetInifile()));
+                Assert.Equal("NO", IniFile.ReadIniFileValue("IPSettingsLAN", "UseDHCP", "", mWindow.GetInifile()));
+            }
+            finally
+            {
+                Ip("link del eth0");
+            }
         }
 
         [Fact]
@@ -96,6 +150,8 @@ namespace QUADELIA.Tests
                 Assert.Equal("192.168.42.110", usb.IPAddress);
                 Assert.Equal("192.168.42.110", IniFile.ReadIniFileValue("IPSettingsUSB", "IPAddress", "", mWindow.GetInifile()));
                 Assert.IsType<Settings>(mWindow.GetEmbeddedFormsStack().Peek());
+                SaveSerialSettingsAndWaitForTheDeviceSave();
+                Assert.Equal("192.168.42.110", IniFile.ReadIniFileValue("IPSettingsUSB", "IPAddress", "", mWindow.GetInifile()));
             }
             finally
             {
