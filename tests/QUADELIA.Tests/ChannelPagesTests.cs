@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
 using QUADELIA;
 using Xunit;
 using static QUADELIA.Tests.Instrument;
@@ -75,6 +77,9 @@ namespace QUADELIA.Tests
                     ZeroInfo info = CommunicationManager.GetAllZeroInfo2()[1];
                     Assert.Equal(zero, info.NullValueInMVPerV, 6);
                     Assert.Equal(0.25, info.TaraValueInMVPerV, 6);
+                    // The device refuses an offset beyond the range as well
+                    main.GetTCPClient().WriteLine("CHS2");
+                    Assert.Equal("?", main.GetTCPClient().WriteLine("ZIN10.2,0"));
                     page = Open(main, menu, "SettingsChannelOnlyBtnZero");
                     Assert.Equal("0.2500000", Find<MaskedTextBox>(page, "Zero2TaravalueNUM_ONLYTextBox").Text);
                     Find<Button>(page, "Zero2DeleteTaraValueButton").PerformClick();
@@ -98,13 +103,140 @@ namespace QUADELIA.Tests
                 Assert.IsType<CopyChannelSettings>(page);
                 Find<ComboBox>(page, "CopyChannelSettingsChannelComboBox").SelectedIndex = 0;
                 Find<Button>(page, "CopyChannelSettingChannelButton5").PerformClick();
-                Find<DevComponents.DotNetBar.Controls.SwitchButton>(page, "CopyChannelSettingsOverwriteNamesSwitchButton").Value = true;
+                Find<SwitchButton>(page, "CopyChannelSettingsOverwriteNamesSwitchButton").Value = true;
                 main.GetButtonF3().PerformClick();
                 Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
 
                 Assert.Equal(filters[0].ToString(), CommunicationManager.GetSelectedFilter(16).ToString());
                 Assert.Equal("Source", CommunicationManager.GetAllChannelNames()[4]);
                 Assert.Equal("Channel4", CommunicationManager.GetAllChannelNames()[3]);
+            });
+        }
+
+        /// <summary>
+        /// The channel's value in mV/V, once MSV? gives a valid one.
+        /// </summary>
+        private static double Value(int channel, int msvCode)
+        {
+            string value = null;
+            Assert.True(WaitFor(() => CommunicationManager.GetMeasurementValue(channel, msvCode, out value)));
+            return double.Parse(value, IFP.Point);
+        }
+
+        [Fact]
+        public void RangeAndExcitationReachTheAmplifierAndTheIniFileAndTheValueStaysInMVPerV()
+        {
+            WithChannelMenu((main, menu) =>
+            {
+                Form page = Open(main, menu, "SettingsChannelOnlyBtnExcitation");
+                Assert.IsType<ExcitationSettings>(page);
+                // 10.0 V excitation, 5.0 mV/V range
+                Find<ComboBox>(page, "ExcitationSettingsChannel2ComboBox").SelectedIndex = 7;
+                main.GetButtonF3().PerformClick();
+                Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
+
+                Assert.Equal("32", CommunicationManager.GetSelectedExcitationVoltage(2).ToString());
+                Assert.Equal(1.25, Value(2, DMPConstants.MSV_ABSmVV), 4);
+                Assert.True(WaitFor(() => IniFile.ReadIniFileValue("SensorAdaptation", "InputSensitivity[2]", "", main.GetInifile()) == "2"));
+                Assert.Equal("3", IniFile.ReadIniFileValue("SensorAdaptation", "ExcitationVoltage[2]", "", main.GetInifile()));
+            });
+        }
+
+        [Fact]
+        public void LinearisationTableAndUserUnitGiveTheScaledValue()
+        {
+            WithChannelMenu((main, menu) =>
+            {
+                Form page = Open(main, menu, "SettingsChannelOnlyBtnScaling");
+                Assert.IsType<ScalingLinearSettings>(page);
+                // Channel 1 (0.5 mV/V): the second point 2.5 mV/V becomes 250
+                Find<MaskedTextBox>(page, "ScalingLinearSettingsY2NUM_ONLYTextBox").Text = "250";
+                ComboBox unit = Find<ComboBox>(page, "ScalingLinearSettingsUnitComboBox");
+                unit.SelectedIndex = unit.FindStringExact("-User defined:-");
+                Raise(unit, "OnSelectionChangeCommitted", EventArgs.Empty);
+                Click(main, "TextInputFormBK");
+                Click(main, "TextInputFormBP");
+                main.GetButtonF3().PerformClick();
+                Assert.Same(page, main.GetEmbeddedFormsStack().Peek());
+                main.GetButtonF3().PerformClick();
+                Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
+
+                Assert.Equal(50, Value(1, DMPConstants.MSV_BruttoUnit2), 3);
+                main.GetTCPClient().WriteLine("CHS1");
+                Assert.Equal("2,\"kp\"", main.GetTCPClient().WriteLine("ENU?2"));
+            });
+        }
+
+        [Fact]
+        public void ChannelNameSavedOnItsPageIsListedAndReachesTheIniFile()
+        {
+            WithChannelMenu((main, menu) =>
+            {
+                Form page = Open(main, menu, "SettingsChannelOnlyBtnName");
+                Assert.IsType<ChannelNameSettings>(page);
+                Find<MaskedTextBox>(page, "ChannelNameSettingsTextBox3").Text = "Left arm";
+                main.GetButtonF3().PerformClick();
+                Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
+
+                Assert.Equal(new[] { "Channel1", "Channel2", "Left arm", "Channel4", "Channel5", "Channel6" }, CommunicationManager.GetAllChannelNames());
+                Assert.True(WaitFor(() => IniFile.ReadIniFileValue("Channelnames", "Channel[3]", "", main.GetInifile()) == "Left arm"));
+            });
+        }
+
+        [Fact]
+        public void PeakValuesFollowTheInputsAndAreClearedForOneChannelOrAll()
+        {
+            WithChannelMenu((main, menu) =>
+            {
+                Form page = Open(main, menu, "SettingsChannelOnlyBtnMinMax");
+                Assert.IsType<MinMax>(page);
+                Label minimum = Find<Label>(page, "MinMaxMinimumValueLabel");
+                Label maximum = Find<Label>(page, "MinMaxMaximumValueLabel");
+                File.WriteAllText("intfac32-inputs.txt", "1 1.0\n2 2.0\n");
+                Assert.True(WaitFor(() => maximum.Text == "1.000000"));
+                File.WriteAllText("intfac32-inputs.txt", "1 0.5\n2 1.25\n");
+                Assert.True(WaitFor(() => Math.Abs(Value(2, DMPConstants.MSV_ABSmVV) - 1.25) < 1e-4));
+                Assert.Equal("0.500000", minimum.Text);
+
+                Click(page, "MinMaxDeletePeakValuesOfSelectedChannelButton");
+                Assert.True(WaitFor(() => maximum.Text == "0.500000"));
+                Find<ComboBox>(page, "MinMaxChannelComboBox").SelectedIndex = 1;
+                Assert.Equal("2.000000", maximum.Text);
+                Click(page, "MinMaxDeletePeakValuesOfAllChannelsButton");
+                Assert.True(WaitFor(() => maximum.Text == "1.250000"));
+            });
+        }
+
+        [Fact]
+        public void ChannelSettingsSavedInASlotAreLoadedBackWithTheirName()
+        {
+            WithChannelMenu((main, menu) =>
+            {
+                List<Filter> filters = CommunicationManager.GetButterworthFilters();
+                CommunicationManager.SetFilter(16, filters[0]);
+                CommunicationManager.SetChannelName(16, "Bridge");
+                Form page = Open(main, menu, "SettingsChannelOnlyBtnSaveSettings");
+                Assert.IsType<SaveChannelSettings>(page);
+                Find<ComboBox>(page, "SaveChannelSettingsSlotComboBox").SelectedIndex = 2;
+                Find<MaskedTextBox>(page, "SaveChannelSettingsTextBox").Text = "Bridge A";
+                main.GetButtonF3().PerformClick();
+                Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
+
+                CommunicationManager.SetFilter(16, filters[1]);
+                CommunicationManager.SetChannelName(16, "Changed");
+                page = Open(main, menu, "SettingsChannelOnlyBtnLoadSettings");
+                ComboBox slots = Find<ComboBox>(page, "LoadChannelSettingsSlotComboBox");
+                slots.SelectedIndex = 2;
+                Assert.Equal("3: Bridge A", slots.Text);
+                Find<Button>(page, "LoadChannelSettingChannelButton5").PerformClick();
+                Find<SwitchButton>(page, "LoadChannelSettingsOverwriteNamesSwitchButton").Value = true;
+                main.GetButtonF3().PerformClick();
+                Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
+
+                Assert.Equal(filters[0].ToString(), CommunicationManager.GetSelectedFilter(16).ToString());
+                Assert.Equal("Bridge", CommunicationManager.GetAllChannelNames()[4]);
+                // A slot never saved is refused
+                Assert.Equal("?", main.GetTCPClient().WriteLine("SLL42,0"));
             });
         }
 

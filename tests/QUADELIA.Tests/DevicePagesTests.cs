@@ -69,6 +69,71 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
+        public void DeviceInformationShowsTheVersionsAndTheOtherConnectedClients()
+        {
+            Form page = Open("SettingsSystemOnlyBtnInfo");
+            Assert.IsType<DeviceInformation>(page);
+            Assert.Equal(DMPConstants.VersionNumber, Find<Label>(page, "DeviceInformationSoftwareLabel").Text);
+            Assert.Equal("Windows Embedded", Find<Label>(page, "DeviceInformationOSLabel").Text);
+            Assert.Equal("QD41000417", Find<Label>(page, "DeviceInformationSerialNumberLabel").Text);
+            Label clients = Find<Label>(page, "DeviceInformatioNumberOfConnectedClientsLabel");
+            TCPClient other = new TCPClient("127.0.0.1", mWindow.GetTCPPort());
+            Assert.True(WaitFor(() => clients.Text == "1"));
+            other.Close();
+            Assert.True(WaitFor(() => clients.Text == "0"));
+        }
+
+        [Fact]
+        public void SyncStatusShowsNeitherMasterNorSlaveWithoutSynchronisationPartners()
+        {
+            // The amplifier's inputs name no synchronisation partner
+            Form page = Open("SettingsSystemOnlyBtnSyncStatus");
+            Assert.IsType<SyncStatus>(page);
+            Assert.True(WaitFor(() => Find<Label>(page, "SyncStatusMasterConnectorInfoLabel").Text == "Master not connected."));
+            Assert.Equal("Slave not connected.", Find<Label>(page, "SyncStatusSlaveConnectorInfoLabel").Text);
+        }
+
+        [Fact]
+        public void CertificateCopyFindsNoCertificateOrAsksForTheUsbStick()
+        {
+            Directory.CreateDirectory(DMPConstants.CertificateDirectoryOnDMPHW);
+            Form page = Open("SettingsSystemOnlyBtnDKDCertificate");
+            Click(page, "DKDCertificateSaveToUSBStickButton");
+            File.WriteAllText(Path.Combine(DMPConstants.CertificateDirectoryOnDMPHW, "Certificate.pdf"), "certificate");
+            Click(page, "DKDCertificateSaveToUSBStickButton");
+            Assert.Equal(new[] { "There is no certificate to copy to stick yet!", "Please insert USB stick and try again to copy the certificate!" }, mMessages);
+        }
+
+        [Fact]
+        public void ChangedPasswordReplacesTheOldOne()
+        {
+            Form page = Open("SettingsSystemOnlyBtnPassword");
+            Click(page, "PasswordChangePasswordButton");
+            Form change = (Form)mWindow.GetEmbeddedFormsStack().Peek();
+            Assert.IsType<PasswordChangeForm>(change);
+            Find<MaskedTextBox>(change, "PasswordChangeFormCurrentPasswordTextBox").Text = "1234";
+            Find<MaskedTextBox>(change, "PasswordChangeFormNewPassword1TextBox").Text = "abcd";
+            Find<MaskedTextBox>(change, "PasswordChangeFormNewPassword2TextBox").Text = "abcd";
+            mWindow.GetButtonF3().PerformClick();
+            Assert.Equal(new[] { "Password has been changed!" }, mMessages);
+            Assert.Same(page, mWindow.GetEmbeddedFormsStack().Peek());
+            Assert.False(CommunicationManager.IsPasswordCorrect("1234"));
+            Assert.True(CommunicationManager.IsPasswordCorrect("abcd"));
+        }
+
+        [Fact]
+        public void F5OpensTheHelpOfTheCurrentPageAtItsFile()
+        {
+            Open("SettingsSystemOnlyBtnInfo");
+            Raise(mWindow, "OnKeyDown", new KeyEventArgs(Keys.F5));
+            Form help = (Form)mWindow.GetEmbeddedFormsStack().Peek();
+            Assert.IsType<HelpForm>(help);
+            Assert.Equal(Path.Combine(Application.StartupPath, "Help", "EN", "DeviceInformation.htm"), Find<Label>(help, "HelpFormDummyLabel").Text.Replace('\\', '/'));
+            // The file ships beside the program
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(typeof(HelpForm).Assembly.Location), "Help", "EN", "DeviceInformation.htm")));
+        }
+
+        [Fact]
         public void FactorySettingsResetsDeviceAndInterfacesWithTheBacklightAfterTheQuestion()
         {
             CommunicationManager.SetDeviceName("Bench 7");

@@ -20,13 +20,9 @@ namespace QUADELIA.Tests
         public TCPServer Server;
         public int Port;
 
-        public DeviceFixture() : this("1 0.5\n2 -1.25\n")
+        public DeviceFixture()
         {
-        }
-
-        protected DeviceFixture(string inputs)
-        {
-            Folder = new Instrument.WorkingFolder(inputs, false);
+            Folder = new Instrument.WorkingFolder("1 0.5\n2 -1.25\n", false);
             Proxy = new HardwareProxy();
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -41,7 +37,7 @@ namespace QUADELIA.Tests
             return new TCPClient("127.0.0.1", Port);
         }
 
-        public virtual void Dispose()
+        public void Dispose()
         {
             Server.Stop();
             Proxy.Shutdown();
@@ -155,59 +151,24 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void ChannelNameReachesTheIniFileAfterTheSaveDelay()
-        {
-            TCPClient client = mDevice.Connect();
-            client.WriteLine("CHS4");
-            Assert.Equal("0", client.WriteLine("UCC\"Left arm\""));
-            client.WriteLine("CHS63");
-            Assert.Equal("Left arm", client.WriteLine("UCC?").Split(',')[2].Trim('"'));
-            client.Close();
-            string ini = Path.Combine(mDevice.Folder.Path, @"D:\SELDAVIK_QUADELIA\IniFiles\DMP41CurrentSettings.ini");
-            Assert.True(Eventually(() => File.ReadAllText(ini).Contains("Channel[3]=Left arm")));
-        }
-
-        [Fact]
-        public void ChannelSettingsAreCopiedAndResetToFactory()
+        public void FactoryResetOfChannelsRestoresTheirNamesAndTables()
         {
             TCPClient client = mDevice.Connect();
             client.WriteLine("CHS16");
             client.WriteLine("LTB2,0,0,1,5");
-            client.WriteLine("ENU2,\"KG  \"");
             client.WriteLine("UCC\"Fifth\"");
-            client.WriteLine("CHS32");
-            Assert.Equal("0", client.WriteLine("CPC5"));
-            Assert.Equal("2,0,0,1,5", client.WriteLine("LTB?"));
-            Assert.Equal("2,\"KG  \"", client.WriteLine("ENU?2"));
-            client.WriteLine("CHS48");
-            Assert.Equal("\"Fifth\",\"Channel6\"", client.WriteLine("UCC?"));
             Assert.Equal("0", client.WriteLine("DRS1"));
-            Assert.Equal("\"Channel5\",\"Channel6\"", client.WriteLine("UCC?"));
+            Assert.Equal("\"Channel5\"", client.WriteLine("UCC?"));
             Assert.Equal("2,0,0,2.5,1000000", client.WriteLine("LTB?"));
             client.Close();
         }
 
         [Fact]
-        public void PasswordChangeNeedsTheCurrentPassword()
+        public void PasswordChangeIsRefusedWithoutTheCurrentPassword()
         {
             TCPClient client = mDevice.Connect();
             Assert.Equal("?", client.WriteLine("CHP\"wrong\",\"new one\""));
             Assert.Equal(DMPConstants.ERROR_InvalidPassword, client.WriteLine("EST?"));
-            Assert.Equal("0", client.WriteLine("CHP\"1234\",\"new one\""));
-            Assert.Equal("0", client.WriteLine("CHP\"new one\",\"1234\""));
-            client.Close();
-        }
-
-        [Fact]
-        public void SerialSettingsAreCheckedAndKept()
-        {
-            TCPClient client = mDevice.Connect();
-            new RS232Server(mDevice.Proxy, "COM1").Start();
-            Assert.Equal("0", client.WriteLine("RS2?"));
-            Assert.Equal("0", client.WriteLine("BDR19200,1,2"));
-            Assert.Equal("19200,1,2,8", client.WriteLine("BDR?"));
-            Assert.Equal("?", client.WriteLine("BDR12345,0,1"));
-            Assert.Equal(DMPConstants.ERROR_ParameterValueError, client.WriteLine("EST?"));
             client.Close();
         }
 
@@ -223,11 +184,8 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void VersionAndDisplayInformationHaveTheirFields()
+        public void DisplayInformationHoldsTheMeasuredValues()
         {
-            string[] versions = Exchange("VIN?").Split(',');
-            Assert.Equal(6, versions.Length);
-            Assert.Equal("QD41000417", versions[5]);
             DisplayInformation information = new DisplayInformation(Exchange("CIN?"));
             Assert.Equal(6, information.NumberOfMeasurementChannels);
             Assert.Equal("0.500000", information.MeasurementValues[2][0]);

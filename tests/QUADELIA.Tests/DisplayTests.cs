@@ -1,9 +1,5 @@
-using System;
-using System.Drawing;
 using System.IO;
-using System.Windows.Forms;
 using QUADELIA;
-using QUADELIA.Controls.MeasurementDisplayPanel;
 using QUADELIA.Controls.MeasurementDisplayPanel.Views;
 using QUADELIA.Enums;
 using Xunit;
@@ -12,14 +8,6 @@ namespace QUADELIA.Tests
 {
     public class DisplayTests
     {
-        private class ClickablePanel : MeasurementPanel
-        {
-            public void ClickPanel()
-            {
-                OnClick(EventArgs.Empty);
-            }
-        }
-
         [Fact]
         public void DisplayLayoutSavedIsReadBack()
         {
@@ -52,81 +40,6 @@ namespace QUADELIA.Tests
             }
             Assert.Equal("6", read.Views[ViewType.Slots4].Slots[2].ChannelNo);
             Directory.Delete(dir, true);
-        }
-
-        [Fact]
-        public void PanelShowsViewOfItsTypeAndClickTogglesSelection()
-        {
-            using (Form form = new Form())
-            {
-                ClickablePanel first = new ClickablePanel { AutoHideFocusMark = true, MeasurementViewType = MeasurementPanel.ViewType.Medium };
-                ClickablePanel second = new ClickablePanel { MeasurementViewType = MeasurementPanel.ViewType.Large };
-                second.Top = 120;
-                form.Controls.Add(first);
-                form.Controls.Add(second);
-                form.Show();
-
-                Assert.IsType<MediumMeasurementView>(first.View);
-                Assert.Equal(first.View.Size, first.Size);
-                first.ClickPanel();
-                Application.DoEvents();
-                Assert.True(first.View.IsSelected);
-                Assert.True(first.View.IsMarked);
-
-                second.ClickPanel();
-                Application.DoEvents();
-                Assert.True(first.View.IsSelected);
-                Assert.False(first.View.IsMarked);
-                first.ClickPanel();
-                Application.DoEvents();
-                Assert.False(first.View.IsSelected);
-                Assert.True(second.View.IsSelected);
-                Assert.True(second.View.IsMarked);
-            }
-        }
-
-        [Fact]
-        public void MarkerFramesTheMarkedControlAndHidesOnNull()
-        {
-            using (Form form = new Form())
-            {
-                Button a = new Button { Bounds = new Rectangle(10, 10, 50, 20) };
-                Button b = new Button { Bounds = new Rectangle(100, 60, 80, 30) };
-                Marker marker = new Marker { FocusColor = Color.Red, MarkerSize = 2, Steps = 4 };
-                form.Controls.Add(a);
-                form.Controls.Add(b);
-                form.Controls.Add(marker);
-                form.Show();
-
-                marker.MarkControl(a);
-                Assert.Equal(new Rectangle(8, 8, 54, 24), Frame(form, a));
-                marker.MarkControl(b);
-                for (int i = 0; i < 100 && marker.Top != 58; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(10);
-                }
-                Assert.Equal(new Rectangle(98, 58, 84, 34), Frame(form, b));
-                Assert.Same(b, marker.LastSelectedControl);
-
-                marker.MarkControl(null);
-                Assert.Equal(Rectangle.Empty, Frame(form, b));
-            }
-        }
-
-        // The union of the visible marker edges; none may cover the marked control.
-        private static Rectangle Frame(Form form, Control marked)
-        {
-            Rectangle frame = Rectangle.Empty;
-            foreach (Control c in form.Controls)
-            {
-                if (c.Visible && c.BackColor == Color.Red)
-                {
-                    Assert.False(c.Bounds.IntersectsWith(marked.Bounds));
-                    frame = frame.IsEmpty ? c.Bounds : Rectangle.Union(frame, c.Bounds);
-                }
-            }
-            return frame;
         }
     }
 }

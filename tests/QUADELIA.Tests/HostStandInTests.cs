@@ -1,8 +1,6 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using QUADELIA;
-using QUADELIA.Controls.ConfigurationBar;
 using Xunit;
 using static QUADELIA.Tests.Instrument;
 
@@ -65,21 +63,7 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void MenuKeyOpensAndClosesTheConfigBar()
-        {
-            Start();
-            Measvals page = (Measvals)mWindow.GetEmbeddedFormsStack().Peek();
-            Control display = Find<Panel>(page, "panelContent").Controls[0];
-            ConfigBar bar = display.Controls.OfType<ConfigBar>().Single();
-
-            ((IEmbeddedForm)page).F4();
-            Assert.True(bar.Visible);
-            ((IEmbeddedForm)page).F4();
-            Assert.False(bar.Visible);
-        }
-
-        [Fact]
-        public void ChoosingANormalBrightnessSetsTheBoardBacklight()
+        public void ChosenNormalBrightnessSetsTheBoardBacklightAndIsSaved()
         {
             Start();
             Brightness page = new Brightness(mWindow);
@@ -90,6 +74,8 @@ namespace QUADELIA.Tests
             int backlight;
             Assert.Equal(Cgos.errNoError, Cgos.GetBacklightIntensity(out backlight));
             Assert.Equal(42, backlight);
+            mWindow.GetButtonF3().PerformClick();
+            Assert.Equal(42, CommunicationManager.GetBacklightSettings().NormalIntensity);
         }
     }
 }

@@ -117,12 +117,27 @@ namespace QUADELIA.Tests
         }
 
         /// <summary>
-        /// Raises the protected mouse handler (OnMouseDown, OnMouseUp) of a left-button tap.
+        /// Raises the protected handler (OnMouseDown, OnMouseUp, OnKeyDown, ...) with the
+        /// arguments given, by default those of a left-button tap.
         /// </summary>
-        public static void Raise(Control control, string method)
+        public static void Raise(Control control, string method, EventArgs arguments = null)
         {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { arguments ?? new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }
+
+        /// <summary>
+        /// Lets the window's timers run until the condition holds, at most five seconds.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
         }
 
         public static void Ip(string arguments)

@@ -171,6 +171,8 @@ namespace QUADELIA.Tests
 
             Assert.IsType<Settings>(mWindow.GetEmbeddedFormsStack().Peek());
             Assert.StartsWith("19200,1,", mWindow.GetTCPClient().WriteLine("BDR?"));
+            // The device refuses a baud rate the port does not offer
+            Assert.Equal("?", mWindow.GetTCPClient().WriteLine("BDR12345,0,1"));
         }
 
         [Fact]

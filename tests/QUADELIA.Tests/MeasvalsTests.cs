@@ -46,12 +46,15 @@ namespace QUADELIA.Tests
                 for (int layout = 0; layout < 4; layout++)
                 {
                     Control display = ShownDisplay(measvals);
-                    ((IConfigurable)display).ToggleConfigBar();
+                    // The menu key opens the config bar
+                    ((IEmbeddedForm)measvals).F4();
                     foreach (Control c in display.Controls)
                         Assert.True(c.Bottom <= 440, layout + " " + c.Name + " " + c.Bounds + " " + c.GetType().Name);
                     ConfigBar bar = (ConfigBar)display.Controls[0];
                     Assert.True(bar.Visible);
                     Assert.Equal(new Rectangle(0, 440 - bar.Height, 680, bar.Height), bar.Bounds);
+                    ((IEmbeddedForm)measvals).F4();
+                    Assert.False(bar.Visible);
                     ((IEmbeddedForm)measvals).F2();
                     Application.DoEvents();
                 }

@@ -33,6 +33,8 @@ namespace QUADELIA.Tests
                 Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
                 IndicationAdaptation adaptation = CommunicationManager.GetAllIndicationAdaptations(2)[1];
                 Assert.Equal(new[] { 5000, 1, 3 }, new[] { adaptation.DisplayEndValue, adaptation.PostDecimalPlaces, adaptation.Step });
+                // The device refuses a step beyond its table
+                Assert.Equal("?", main.GetTCPClient().WriteLine("IAD2,50000,2,11"));
 
                 page = Open(main, menu, "SettingsChannelOnlyBtnPrecision");
                 Assert.Equal("500.0", Find<MaskedTextBox>(page, "PrecisionEndValue2NUM_ONLYTextBox").Text);
