@@ -7,6 +7,8 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using QUADELIA.Properties;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using System.Threading;
 
 namespace QUADELIA

@@ -44,8 +44,8 @@ namespace QUADELIA
 
         private static string ClearUnit(string unit)
         {
-            int z = Array.IndexOf(DMPConstants.UnitsCoded, unit);
-            return z >= 0 ? DMPConstants.UnitsClear[z] : unit;
+            int unitIndex = Array.IndexOf(DMPConstants.UnitsCoded, unit);
+            return unitIndex >= 0 ? DMPConstants.UnitsClear[unitIndex] : unit;
         }
 
         public static bool HasAdminRights()
@@ -209,11 +209,11 @@ namespace QUADELIA
         public static List<ZeroInfo> GetAllZeroInfo()
         {
             SelectAllChannels();
-            string[] f = Send("ZIN?").Split(',');
+            string[] fields = Send("ZIN?").Split(',');
             List<ZeroInfo> zeroInfos = new List<ZeroInfo>();
-            for (int i = 0; i + 6 < f.Length; i += 7)
+            for (int i = 0; i + 6 < fields.Length; i += 7)
             {
-                zeroInfos.Add(new ZeroInfo(f[i].Replace("\"", ""), ClearUnit(f[i + 1].Replace("\"", "")), f[i + 2], f[i + 3], f[i + 4], f[i + 5], f[i + 6]));
+                zeroInfos.Add(new ZeroInfo(fields[i].Replace("\"", ""), ClearUnit(fields[i + 1].Replace("\"", "")), fields[i + 2], fields[i + 3], fields[i + 4], fields[i + 5], fields[i + 6]));
             }
             return zeroInfos;
         }
@@ -232,12 +232,12 @@ namespace QUADELIA
         public static List<ZeroInfo> GetAllZeroInfo2()
         {
             SelectAllChannels();
-            string[] f = Send("ZIA?").Split(',');
+            string[] fields = Send("ZIA?").Split(',');
             List<ZeroInfo> zeroInfos = new List<ZeroInfo>();
-            for (int i = 0; i + 4 < f.Length; i += 5)
+            for (int i = 0; i + 4 < fields.Length; i += 5)
             {
-                ZeroInfo zeroInfo = new ZeroInfo(f[i], f[i + 1].Replace("\"", ""), f[i + 2], f[i + 3]);
-                zeroInfo.UserUnit = ClearUnit(f[i + 4].Replace("\"", ""));
+                ZeroInfo zeroInfo = new ZeroInfo(fields[i], fields[i + 1].Replace("\"", ""), fields[i + 2], fields[i + 3]);
+                zeroInfo.UserUnit = ClearUnit(fields[i + 4].Replace("\"", ""));
                 zeroInfos.Add(zeroInfo);
             }
             return zeroInfos;

@@ -171,7 +171,7 @@ namespace QUADELIA
                 // editable.
                 mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController,ErrorMessageType.Warning, Properties.Resources.Ethernet_48px, _formTitle, Translator.GetTranslation("EthernetSettingsNotYetValid","LAN settings are not yet valid. Please make sure that DMP is connected to your LAN and that there are no conflicts (e.g. same IP addresses, improper USB LAN settings, etc.)."), false, false, false, true));
                 // While the constructor runs this page is not on the stack yet, so closing the
-                // message gave the buttons to the page beneath; they are claimed again.
+                // message hands the buttons to the page beneath; the page claims them again.
                 ((IEmbeddedForm)this).UpdateContent();
             }
         }

@@ -6,6 +6,8 @@ using System.Globalization;
 using System.Management;
 using System.Drawing;
 using System.IO;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using System.Security.Cryptography;
 
 

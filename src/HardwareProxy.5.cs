@@ -135,101 +135,124 @@ namespace QUADELIA
         /// Executes one command of mCurrentClientInfo. Returns the answer line, or null when the
         /// command has sent its answer itself.
         /// </summary>
-        private string ExecuteCommand(string[] p)
+        private string ExecuteCommand(string[] parameters)
         {
-            ClientInfo ci = mCurrentClientInfo;
-            string mnemonic = p.Length > 0 ? p[0].ToUpperInvariant() : "";
+            ClientInfo clientInfo = mCurrentClientInfo;
+            string mnemonic = parameters.Length > 0 ? parameters[0].ToUpperInvariant() : "";
             // Commands with a fixed parameter count (the mnemonic included); -1 = checked below.
             int count = -1;
             switch (mnemonic)
             {
-                case "RAR?": case "EST?": case "UCC?": case "LTB?": case "CPV": case "BDR?": case "RS2?": case "VIN?": case "CIN?":
-                    count = 1; break;
-                case "CHS": case "CHS?": case "COF": case "CMR": case "UCC": case "CPC": case "DRS": case "ISR":
-                    count = 2; break;
-                case "ENU": case "CHP": case "TEX":
-                    count = 3; break;
-                case "WWB?": case "BDR":
-                    count = 4; break;
+                case "RAR?":
+                case "EST?":
+                case "UCC?":
+                case "LTB?":
+                case "CPV":
+                case "BDR?":
+                case "RS2?":
+                case "VIN?":
+                case "CIN?":
+                    count = 1;
+                    break;
+                case "CHS":
+                case "CHS?":
+                case "COF":
+                case "CMR":
+                case "UCC":
+                case "CPC":
+                case "DRS":
+                case "ISR":
+                    count = 2;
+                    break;
+                case "ENU":
+                case "CHP":
+                case "TEX":
+                    count = 3;
+                    break;
+                case "WWB?":
+                case "BDR":
+                    count = 4;
+                    break;
                 case "STR":
-                    count = 5; break;
+                    count = 5;
+                    break;
             }
-            if (count >= 0 && p.Length != count)
+            if (count >= 0 && parameters.Length != count)
                 return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
 
             switch (mnemonic)
             {
                 case "RAR?":
-                    return ci.HasAdminRights ? "1" : "0";
+                    return clientInfo.HasAdminRights ? "1" : "0";
                 case "EST?":
-                    string error = ci.LastErrorNumberString;
-                    ci.LastErrorNumberString = DMPConstants.OK;
+                    string error = clientInfo.LastErrorNumberString;
+                    clientInfo.LastErrorNumberString = DMPConstants.OK;
                     return error;
                 case "CHS":
-                    int mask = int.Parse(p[1]);
+                    int mask = int.Parse(parameters[1]);
                     if (mask <= 0 || (mask & ~mFRInfo.PhysicallyAvailableMeasurementChannelsMask) != 0)
                         return Fail(DMPConstants.ERROR_ParameterValueError);
-                    ci.CHS = mask;
+                    clientInfo.CHS = mask;
                     return DMPConstants.OK;
                 case "CHS?":
-                    if (p[1] == "0") return mFRInfo.PhysicallyAvailableMeasurementChannelsMask.ToString();
-                    if (p[1] == "1") return ci.CHS.ToString();
+                    if (parameters[1] == "0") return mFRInfo.PhysicallyAvailableMeasurementChannelsMask.ToString();
+                    if (parameters[1] == "1") return clientInfo.CHS.ToString();
                     return Fail(DMPConstants.ERROR_ParameterValueError);
                 case "COF":
-                    int format = int.Parse(p[1]);
+                    int format = int.Parse(parameters[1]);
                     if (format < 0 || format > 5) return Fail(DMPConstants.ERROR_ParameterValueError);
-                    ci.COF = format;
+                    clientInfo.COF = format;
                     return DMPConstants.OK;
                 case "CMR":
-                    int range = int.Parse(p[1]);
+                    int range = int.Parse(parameters[1]);
                     if (range != 1 && range != 2) return Fail(DMPConstants.ERROR_ParameterValueError);
-                    foreach (int i in SelectedChannels(ci)) ci.CMR[i] = range;
+                    foreach (int i in SelectedChannels(clientInfo)) clientInfo.CMR[i] = range;
                     return DMPConstants.OK;
                 case "ISR":
-                    int step = int.Parse(p[1]);
+                    int step = int.Parse(parameters[1]);
                     if (step < 1) return Fail(DMPConstants.ERROR_ParameterValueError);
-                    ci.ISR = step;
+                    clientInfo.ISR = step;
                     return DMPConstants.OK;
                 case "TEX":
-                    int code = int.Parse(p[2]);
-                    if ((p[1] != "1" && p[1] != "2") || code < 1 || code > 127) return Fail(DMPConstants.ERROR_ParameterValueError);
-                    if (p[1] == "1") ci.TEX1 = ((char)code).ToString(); else ci.TEX2 = ((char)code).ToString();
+                    int code = int.Parse(parameters[2]);
+                    if ((parameters[1] != "1" && parameters[1] != "2") || code < 1 || code > 127) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    if (parameters[1] == "1") clientInfo.TEX1 = ((char)code).ToString(); else clientInfo.TEX2 = ((char)code).ToString();
                     return DMPConstants.OK;
                 case "MSV?":
-                    return ExecuteMSV(ci, p);
+                    return ExecuteMSV(clientInfo, parameters);
                 case "STR":
                 case "STR?":
-                    return ExecuteSTR(ci, p);
+                    return ExecuteSTR(clientInfo, parameters);
                 case "WWB?":
-                    return ConvertZeroAndTare(ci, p);
+                    return ConvertZeroAndTare(clientInfo, parameters);
                 case "LTB?":
-                    int channel = SelectedChannels(ci)[0];
+                    int channel = SelectedChannels(clientInfo)[0];
                     string table = mDMPParams.LTB[channel].NumberOfPoints.ToString();
                     for (int k = 0; k < mDMPParams.LTB[channel].NumberOfPoints; k++)
                         table += "," + mDMPParams.LTB[channel].X[k].ToString(IFP.Point) + "," + mDMPParams.LTB[channel].Y[k].ToString(IFP.Point);
                     return table;
                 case "LTB":
-                    return SetLinTable(ci, p);
+                    return SetLinTable(clientInfo, parameters);
                 case "UCC?":
                     string names = "";
-                    foreach (int i in SelectedChannels(ci)) names += (names == "" ? "" : ",") + "\"" + mDMPParams.ChannelNames[i] + "\"";
+                    foreach (int i in SelectedChannels(clientInfo)) names += (names == "" ? "" : ",") + "\"" + mDMPParams.ChannelNames[i] + "\"";
                     return names;
                 case "UCC":
-                    if (p[1].Contains(",")) return Fail(DMPConstants.ERROR_ParameterValueError);
-                    foreach (int i in SelectedChannels(ci)) mDMPParams.ChannelNames[i] = p[1];
+                    if (parameters[1].Contains(",")) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    foreach (int i in SelectedChannels(clientInfo)) mDMPParams.ChannelNames[i] = parameters[1];
                     MarkSettingsChanged();
                     return DMPConstants.OK;
                 case "ENU?":
-                    if (p.Length > 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
-                    int unitChannel = SelectedChannels(ci)[0];
-                    int unitRange = p.Length == 2 ? int.Parse(p[1]) : ci.CMR[unitChannel];
+                    if (parameters.Length > 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+                    int unitChannel = SelectedChannels(clientInfo)[0];
+                    int unitRange = parameters.Length == 2 ? int.Parse(parameters[1]) : clientInfo.CMR[unitChannel];
                     if (unitRange != 1 && unitRange != 2) return Fail(DMPConstants.ERROR_ParameterValueError);
                     return unitRange + ",\"" + (unitRange == 1 ? mDMPParams.Unit1[unitChannel] : mDMPParams.Unit2[unitChannel]) + "\"";
                 case "ENU":
-                    if ((p[1] != "1" && p[1] != "2") || p[2] == "" || p[2].Contains(",")) return Fail(DMPConstants.ERROR_ParameterValueError);
-                    foreach (int i in SelectedChannels(ci))
+                    if ((parameters[1] != "1" && parameters[1] != "2") || parameters[2] == "" || parameters[2].Contains(",")) return Fail(DMPConstants.ERROR_ParameterValueError);
+                    foreach (int i in SelectedChannels(clientInfo))
                     {
-                        if (p[1] == "1") mDMPParams.Unit1[i] = p[2]; else mDMPParams.Unit2[i] = p[2];
+                        if (parameters[1] == "1") mDMPParams.Unit1[i] = parameters[2]; else mDMPParams.Unit2[i] = parameters[2];
                     }
                     MarkSettingsChanged();
                     return DMPConstants.OK;
@@ -239,7 +262,7 @@ namespace QUADELIA
                     for (int i = 0; i < 7; i++)
                     {
                         if ((mFRInfo.MeasurementChannelsToMeasureMask & (1 << i)) == 0) continue;
-                        if ((ci.CHS & (1 << i)) != 0)
+                        if ((clientInfo.CHS & (1 << i)) != 0)
                         {
                             mFRInfo.MinValueOfChannel[slot] = Int32.MaxValue;
                             mFRInfo.MaxValueOfChannel[slot] = Int32.MinValue;
@@ -248,26 +271,26 @@ namespace QUADELIA
                     }
                     return DMPConstants.OK;
                 case "CPC":
-                    int source = int.Parse(p[1]);
+                    int source = int.Parse(parameters[1]);
                     if (source < 1 || source > mFRInfo.NumberOfPhysicallyAvailableMeasurementChannels) return Fail(DMPConstants.ERROR_ParameterValueError);
-                    mDMPParams.CopyCurrentChannelSettings(source, ci.CHS);
+                    mDMPParams.CopyCurrentChannelSettings(source, clientInfo.CHS);
                     ApplyChannelSettings();
                     return DMPConstants.OK;
                 case "DRS":
-                    if (p[1] == "1")
+                    if (parameters[1] == "1")
                     {
-                        mDMPParams.ReadFactoryParameters(ci.CHS);
-                        mDMPParams.ReadFactoryChannelNames(ci.CHS);
+                        mDMPParams.ReadFactoryParameters(clientInfo.CHS);
+                        mDMPParams.ReadFactoryChannelNames(clientInfo.CHS);
                         ApplyChannelSettings();
                     }
-                    else if (p[1] == "2")
+                    else if (parameters[1] == "2")
                     {
                         mDMPParams.ReadFactorySystemSettings();
                         // The board's backlight follows the reset setting at once, as with BGL.
                         Cgos.Open();
                         Cgos.SetBacklightIntensity(mDMPParams.BackLightSettings.NormalIntensity);
                     }
-                    else if (p[1] == "3")
+                    else if (parameters[1] == "3")
                     {
                         mDMPParams.ReadFactoryHardwareSettings();
                         mDMPParams.WriteLatestIPSettings();
@@ -280,7 +303,9 @@ namespace QUADELIA
                 case "BDR?":
                     return mDMPParams.BDR.Baudrate + "," + mDMPParams.BDR.Parity + "," + mDMPParams.BDR.StopBits + "," + SerialDataBits;
                 case "BDR":
-                    int baudrate = int.Parse(p[1]), parity = int.Parse(p[2]), stopBits = int.Parse(p[3]);
+                    int baudrate = int.Parse(parameters[1]);
+                    int parity = int.Parse(parameters[2]);
+                    int stopBits = int.Parse(parameters[3]);
                     if (Array.IndexOf(SerialBaudrates, baudrate) < 0 || parity < 0 || parity > 2 || stopBits < 1 || stopBits > 2)
                         return Fail(DMPConstants.ERROR_ParameterValueError);
                     mDMPParams.BDR.Baudrate = baudrate;
@@ -299,9 +324,9 @@ namespace QUADELIA
                     return DMPConstants.VersionNumber + "," + mDMPHardware.DeviceName.TrimEnd('\0') + ",," +
                            (identification.Length == 4 ? identification[3] : "") + "," + os + "," + mDMPHardware.SerialNumber.TrimEnd('\0');
                 case "CHP":
-                    if (p[1] != mDMPParams.Password) return Fail(DMPConstants.ERROR_InvalidPassword);
-                    if (p[2] == "") return Fail(DMPConstants.ERROR_ParameterValueError);
-                    mDMPParams.Password = p[2];
+                    if (parameters[1] != mDMPParams.Password) return Fail(DMPConstants.ERROR_InvalidPassword);
+                    if (parameters[2] == "") return Fail(DMPConstants.ERROR_ParameterValueError);
+                    mDMPParams.Password = parameters[2];
                     MarkSettingsChanged();
                     return DMPConstants.OK;
                 case "CIN?":
@@ -315,11 +340,11 @@ namespace QUADELIA
                 case "AFS?":
                 case "ASA?":
                     // Tables and states only the amplifier has.
-                    if (!AssertSelectedChannelsOfCurrentClientFitToSelectedChannelsOfDMP(ci))
+                    if (!AssertSelectedChannelsOfCurrentClientFitToSelectedChannelsOfDMP(clientInfo))
                         return Fail(DMPConstants.ERROR_CommandNotExecutable);
-                    return PipeCommandToDMP(ci.CurrentCommand);
+                    return PipeCommandToDMP(clientInfo.CurrentCommand);
             }
-            if (p.Length > 0 && ExecuteSettingsCommand(p))
+            if (parameters.Length > 0 && ExecuteSettingsCommand(parameters))
                 return null;
             return Fail(DMPConstants.ERROR_UnknownCommand);
         }
@@ -333,12 +358,12 @@ namespace QUADELIA
         /// <summary>
         /// Indexes of the client's selected channels, lowest first (never empty: CHS is at least 1).
         /// </summary>
-        private List<int> SelectedChannels(ClientInfo ci)
+        private List<int> SelectedChannels(ClientInfo clientInfo)
         {
             List<int> channels = new List<int>();
             for (int i = 0; i < mFRInfo.NumberOfPhysicallyAvailableMeasurementChannels; i++)
             {
-                if ((ci.CHS & (1 << i)) != 0) channels.Add(i);
+                if ((clientInfo.CHS & (1 << i)) != 0) channels.Add(i);
             }
             return channels;
         }
@@ -353,9 +378,9 @@ namespace QUADELIA
         {
             lock (myClientList)
             {
-                foreach (ClientInfo c in myClientList)
+                foreach (ClientInfo tmpClientInfo in myClientList)
                 {
-                    if (c.ClientObject is RS232Server) ConfigureSerialPort((c.ClientObject as RS232Server).mSerialPort);
+                    if (tmpClientInfo.ClientObject is RS232Server) ConfigureSerialPort((tmpClientInfo.ClientObject as RS232Server).mSerialPort);
                 }
             }
         }
@@ -365,24 +390,24 @@ namespace QUADELIA
         /// next command), one line every ISR lines, values separated by TEX1 and lines by TEX2.
         /// A single line is answered here; more lines are sent by a worker thread.
         /// </summary>
-        private string ExecuteMSV(ClientInfo ci, string[] p)
+        private string ExecuteMSV(ClientInfo clientInfo, string[] parameters)
         {
-            if (p.Length > 3) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
-            int signal = p.Length > 1 ? int.Parse(p[1]) : ci.MSVSignalNumber;
-            int responses = p.Length > 2 ? int.Parse(p[2]) : 1;
+            if (parameters.Length > 3) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+            int signal = parameters.Length > 1 ? int.Parse(parameters[1]) : clientInfo.MSVSignalNumber;
+            int responses = parameters.Length > 2 ? int.Parse(parameters[2]) : 1;
             if ((signal != 1 && signal != 2 && (signal < 13 || signal > 43)) || responses < 0)
                 return Fail(DMPConstants.ERROR_ParameterValueError);
-            ci.MSVSignalNumber = signal;
-            ci.MSVNumberOfResponses = responses;
+            clientInfo.MSVSignalNumber = signal;
+            clientInfo.MSVNumberOfResponses = responses;
             if (responses == 1)
             {
-                MSVWorker(ci);
+                MSVWorker(clientInfo);
                 return null;
             }
             Thread msvThread = new Thread(MSVWorker);
             msvThread.IsBackground = true;
-            mMSVThreads[ci.ClientObject] = msvThread;
-            msvThread.Start(ci);
+            mMSVThreads[clientInfo.ClientObject] = msvThread;
+            msvThread.Start(clientInfo);
             return null;
         }
 
@@ -391,35 +416,36 @@ namespace QUADELIA
         /// the channels of mask, the line status if asked, every rate-th line. STR? answers the
         /// number of lines ready, STR?n sends n of them as a #4 binary block.
         /// </summary>
-        private string ExecuteSTR(ClientInfo ci, string[] p)
+        private string ExecuteSTR(ClientInfo clientInfo, string[] parameters)
         {
-            if (p[0].ToUpperInvariant() == "STR")
+            if (parameters[0].ToUpperInvariant() == "STR")
             {
-                int mask = int.Parse(p[1]), rate = int.Parse(p[4]);
-                if (mask <= 0 || (mask & ~mFRInfo.MeasurementChannelsToMeasureMask) != 0 || (p[2] != "0" && p[2] != "1") || p[3] != "0" || rate < 1)
+                int mask = int.Parse(parameters[1]);
+                int rate = int.Parse(parameters[4]);
+                if (mask <= 0 || (mask & ~mFRInfo.MeasurementChannelsToMeasureMask) != 0 || (parameters[2] != "0" && parameters[2] != "1") || parameters[3] != "0" || rate < 1)
                     return Fail(DMPConstants.ERROR_ParameterValueError);
-                ci.STR_ChannelMask = mask;
-                ci.STR_GetStatusChannel = p[2] == "1";
-                ci.STR_TransmissionRate = rate;
-                ci.STR_NumberOfRequestedChannels = (ci.STR_GetStatusChannel && mFRInfo.AppendStatusToMeasval) ? 1 : 0;
+                clientInfo.STR_ChannelMask = mask;
+                clientInfo.STR_GetStatusChannel = parameters[2] == "1";
+                clientInfo.STR_TransmissionRate = rate;
+                clientInfo.STR_NumberOfRequestedChannels = (clientInfo.STR_GetStatusChannel && mFRInfo.AppendStatusToMeasval) ? 1 : 0;
                 for (int i = 0; i < 7; i++)
                 {
-                    if ((mask & (1 << i)) != 0) ci.STR_NumberOfRequestedChannels++;
+                    if ((mask & (1 << i)) != 0) clientInfo.STR_NumberOfRequestedChannels++;
                 }
-                ci.StartOfMeasvalLines = mRingbufferWriteToPosition;
+                clientInfo.StartOfMeasvalLines = mRingbufferWriteToPosition;
                 return DMPConstants.OK;
             }
-            if (ci.STR_ChannelMask == 0) return Fail(DMPConstants.ERROR_CommandNotExecutable);
-            if (p.Length > 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
-            int entries = (mRingbufferWriteToPosition - ci.StartOfMeasvalLines + 70000) % 70000;
-            ci.STR_NumberOfMeasvalLinesAvailableForClient = entries / mFRInfo.NumberOfChannelsToMeasure / ci.STR_TransmissionRate;
-            if (p.Length == 1) return ci.STR_NumberOfMeasvalLinesAvailableForClient.ToString();
-            int lines = int.Parse(p[1]);
-            if (lines < 0 || lines > ci.STR_NumberOfMeasvalLinesAvailableForClient || lines * ci.STR_NumberOfRequestedChannels * 4 > 9999)
+            if (clientInfo.STR_ChannelMask == 0) return Fail(DMPConstants.ERROR_CommandNotExecutable);
+            if (parameters.Length > 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+            int entries = (mRingbufferWriteToPosition - clientInfo.StartOfMeasvalLines + 70000) % 70000;
+            clientInfo.STR_NumberOfMeasvalLinesAvailableForClient = entries / mFRInfo.NumberOfChannelsToMeasure / clientInfo.STR_TransmissionRate;
+            if (parameters.Length == 1) return clientInfo.STR_NumberOfMeasvalLinesAvailableForClient.ToString();
+            int lines = int.Parse(parameters[1]);
+            if (lines < 0 || lines > clientInfo.STR_NumberOfMeasvalLinesAvailableForClient || lines * clientInfo.STR_NumberOfRequestedChannels * 4 > 9999)
                 return Fail(DMPConstants.ERROR_ParameterValueError);
             byte[] block;
             int length = BuildBinarySTRResponse(out block, lines);
-            SendAnswerToClient(ci, block, length);
+            SendAnswerToClient(clientInfo, block, length);
             return null;
         }
 
@@ -427,17 +453,17 @@ namespace QUADELIA
         /// WWB?0,zero,tare converts mV/V to the user unit of the lowest selected channel, WWB?1 back;
         /// the tare is taken on top of the zero, as in ComputeNULLAndTARAValuesInUserUnit.
         /// </summary>
-        private string ConvertZeroAndTare(ClientInfo ci, string[] p)
+        private string ConvertZeroAndTare(ClientInfo clientInfo, string[] parameters)
         {
-            int channel = SelectedChannels(ci)[0];
-            double zero = double.Parse(p[2], IFP.Point);
-            double zeroAndTare = zero + double.Parse(p[3], IFP.Point);
-            if (p[1] == "0")
+            int channel = SelectedChannels(clientInfo)[0];
+            double zero = double.Parse(parameters[2], IFP.Point);
+            double zeroAndTare = zero + double.Parse(parameters[3], IFP.Point);
+            if (parameters[1] == "0")
             {
                 DoLinTableUserScalingForOneMeasval(ref zero, channel);
                 DoLinTableUserScalingForOneMeasval(ref zeroAndTare, channel);
             }
-            else if (p[1] == "1")
+            else if (parameters[1] == "1")
             {
                 DoInverseLinTableScalingForOneUserScaledValue(ref zero, channel);
                 DoInverseLinTableScalingForOneUserScaledValue(ref zeroAndTare, channel);
@@ -451,24 +477,25 @@ namespace QUADELIA
         /// LTB&lt;n&gt;,x1,y1,...,xn,yn: 2 to 11 points, X ascending within the LTBX limits, for
         /// every selected channel.
         /// </summary>
-        private string SetLinTable(ClientInfo ci, string[] p)
+        private string SetLinTable(ClientInfo clientInfo, string[] parameters)
         {
-            int points = p.Length > 1 ? int.Parse(p[1]) : 0;
+            int points = parameters.Length > 1 ? int.Parse(parameters[1]) : 0;
             if (points < 2 || points > DMPConstants.LTBMaxPoints) return Fail(DMPConstants.ERROR_ParameterValueError);
-            if (p.Length != 2 + 2 * points) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
-            double[] x = new double[points], y = new double[points];
+            if (parameters.Length != 2 + 2 * points) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
+            double[] xValues = new double[points];
+            double[] yValues = new double[points];
             for (int k = 0; k < points; k++)
             {
-                x[k] = double.Parse(p[2 + 2 * k], IFP.Point);
-                y[k] = double.Parse(p[3 + 2 * k], IFP.Point);
-                if (x[k] < DMPConstants.LTBXMin || x[k] > DMPConstants.LTBXMax || (k > 0 && x[k] <= x[k - 1]))
+                xValues[k] = double.Parse(parameters[2 + 2 * k], IFP.Point);
+                yValues[k] = double.Parse(parameters[3 + 2 * k], IFP.Point);
+                if (xValues[k] < DMPConstants.LTBXMin || xValues[k] > DMPConstants.LTBXMax || (k > 0 && xValues[k] <= xValues[k - 1]))
                     return Fail(DMPConstants.ERROR_ParameterValueError);
             }
-            foreach (int i in SelectedChannels(ci))
+            foreach (int i in SelectedChannels(clientInfo))
             {
                 mDMPParams.LTB[i].NumberOfPoints = points;
-                Array.Copy(x, mDMPParams.LTB[i].X, points);
-                Array.Copy(y, mDMPParams.LTB[i].Y, points);
+                Array.Copy(xValues, mDMPParams.LTB[i].X, points);
+                Array.Copy(yValues, mDMPParams.LTB[i].Y, points);
             }
             SaveChangedSettings();
             return DMPConstants.OK;
@@ -480,31 +507,31 @@ namespace QUADELIA
         /// </summary>
         private string BuildDisplayInformation()
         {
-            int n = mFRInfo.NumberOfPhysicallyAvailableMeasurementChannels;
+            int numberOfChannels = mFRInfo.NumberOfPhysicallyAvailableMeasurementChannels;
             int position = mRingbufferWriteToPosition;
             MeasValLine line = GetMeasValLine(position);
             List<string> fields = new List<string>();
-            fields.Add(n.ToString());
+            fields.Add(numberOfChannels.ToString());
             fields.Add(line.MeasvalLineStatus.ToString());
             for (int t = 0; t < 6; t++)
             {
                 fields.Add((line.TemperatureValues[t] / 100.0).ToString("F2", IFP.Point));
                 fields.Add(line.TemperatureStatus[t].ToString());
             }
-            for (int i = 0; i < n; i++) fields.Add(mDMPParams.ChannelNames[i]);
-            for (int i = 0; i < n; i++)
+            for (int i = 0; i < numberOfChannels; i++) fields.Add(mDMPParams.ChannelNames[i]);
+            for (int i = 0; i < numberOfChannels; i++)
             {
                 DMPParameters.sASF filter = mDMPParams.AFS[i] == 2 ? mDMPParams.ASF2[i] : mDMPParams.ASF1[i];
                 fields.Add(filter.FilterCharacteristic.ToString());
                 fields.Add(filter.FilterFrequency.ToString());
             }
-            for (int i = 0; i < n; i++)
+            for (int i = 0; i < numberOfChannels; i++)
             {
                 fields.Add(mDMPParams.ASA[i].ExcitationVoltage.ToString());
                 fields.Add(mDMPParams.ASA[i].InputSensitivity.ToString());
             }
-            for (int i = 0; i < n; i++) fields.Add(mDMPParams.Unit2[i]);
-            for (int i = 0; i < n; i++) fields.Add(line.Status[i].ToString());
+            for (int i = 0; i < numberOfChannels; i++) fields.Add(mDMPParams.Unit2[i]);
+            for (int i = 0; i < numberOfChannels; i++) fields.Add(line.Status[i].ToString());
             ClientInfo blockClient = new ClientInfo(null);
             blockClient.CHS = mFRInfo.PhysicallyAvailableMeasurementChannelsMask;
             blockClient.COF = 1;
@@ -514,7 +541,7 @@ namespace QUADELIA
                 blockClient.MSVSignalNumber = signal;
                 GenerateMSVQueryResult(blockClient, block, NullValuesInUserUnit, TaraValuesInUserUnit);
                 fields.Add(FormatMSVQueryASCIIResult(blockClient, block));
-                for (int i = 0; i < n; i++) fields.Add(block.Status[i].ToString());
+                for (int i = 0; i < numberOfChannels; i++) fields.Add(block.Status[i].ToString());
             }
             return string.Join(",", fields);
         }

@@ -126,7 +126,9 @@ namespace QUADELIA
                                 adaptations[i].DecimalPointPosition.ToString() + "," + adaptations[i].Step.ToString()));
                             break;
                         }
-                        int endValue = int.Parse(parameters[2]), decimals = int.Parse(parameters[3]), step = int.Parse(parameters[4]);
+                        int endValue = int.Parse(parameters[2]);
+                        int decimals = int.Parse(parameters[3]);
+                        int step = int.Parse(parameters[4]);
                         if (endValue < 1 || decimals < 0 || decimals >= DMPConstants.Pow10y.Length || step < 1 || step > DMPConstants.IADSteps.Length)
                         {
                             answer = Fail(DMPConstants.ERROR_ParameterValueError);
@@ -171,7 +173,9 @@ namespace QUADELIA
                                  mDMPParams.BackLightSettings.SecondsUntilDimming.ToString();
                         break;
                     case "BGL":
-                        int normal = int.Parse(parameters[1]), dimmed = int.Parse(parameters[2]), seconds = int.Parse(parameters[3]);
+                        int normal = int.Parse(parameters[1]);
+                        int dimmed = int.Parse(parameters[2]);
+                        int seconds = int.Parse(parameters[3]);
                         if (normal < 0 || normal > 100 || dimmed < 0 || dimmed > 100 || seconds < 1 || seconds > 3600)
                         {
                             answer = Fail(DMPConstants.ERROR_ParameterValueError);

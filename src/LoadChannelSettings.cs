@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -55,25 +55,25 @@ namespace QUADELIA
         public Control LastSelectedControl { get; private set; }
 
         /// <summary>
-        /// Frames c, or hides the marker when c is null.
+        /// Frames controlToMark, or hides the marker when controlToMark is null.
         /// </summary>
-        public void MarkControl(Control c)
+        public void MarkControl(Control controlToMark)
         {
-            LastSelectedControl = c;
+            LastSelectedControl = controlToMark;
             _timer.Stop();
-            if (c == null || Parent == null)
+            if (controlToMark == null || Parent == null)
             {
                 ShowFrame(false);
                 return;
             }
 
             // The marked control's position in the marker's parent.
-            Point location = c.Location;
-            for (Control p = c.Parent; p != null && p != Parent; p = p.Parent)
+            Point location = controlToMark.Location;
+            for (Control parent = controlToMark.Parent; parent != null && parent != Parent; parent = parent.Parent)
             {
-                location.Offset(p.Location);
+                location.Offset(parent.Location);
             }
-            _to = new Rectangle(location, c.Size);
+            _to = new Rectangle(location, controlToMark.Size);
             _to.Inflate(MarkerSize, MarkerSize);
 
             foreach (Control edge in _edges)
@@ -111,14 +111,14 @@ namespace QUADELIA
             }
         }
 
-        private void SetFrame(Rectangle r)
+        private void SetFrame(Rectangle frame)
         {
-            _frame = r;
-            int m = MarkerSize;
-            Bounds = new Rectangle(r.X, r.Y, r.Width, m);
-            _edges[0].Bounds = new Rectangle(r.X, r.Bottom - m, r.Width, m);
-            _edges[1].Bounds = new Rectangle(r.X, r.Y, m, r.Height);
-            _edges[2].Bounds = new Rectangle(r.Right - m, r.Y, m, r.Height);
+            _frame = frame;
+            int size = MarkerSize;
+            Bounds = new Rectangle(frame.X, frame.Y, frame.Width, size);
+            _edges[0].Bounds = new Rectangle(frame.X, frame.Bottom - size, frame.Width, size);
+            _edges[1].Bounds = new Rectangle(frame.X, frame.Y, size, frame.Height);
+            _edges[2].Bounds = new Rectangle(frame.Right - size, frame.Y, size, frame.Height);
         }
 
         private void Timer_Tick(object sender, EventArgs e)

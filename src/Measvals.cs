@@ -138,8 +138,8 @@ namespace QUADELIA
             this._measurementDisplays.Add(fourSlotDisplay);
             this._measurementDisplays.Add(sixSlotDisplay);
 
-            // Like the pages (see MainNavigationForm.ShowEmbeddedForm), each display was scaled up
-            // for Mono's default font; it is scaled back with its config bar.
+            // Like the pages (see MainNavigationForm.ShowEmbeddedForm), each display comes scaled
+            // up for Mono's default font; it is scaled back with its config bar.
             foreach (ContainerControl display in this._measurementDisplays)
                 display.Scale(new SizeF(6F / display.AutoScaleDimensions.Width, 13F / display.AutoScaleDimensions.Height));
 

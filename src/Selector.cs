@@ -91,9 +91,9 @@ namespace QUADELIA
             {
                 // Scaled to fit the area above the caption, keeping its aspect ratio.
                 float scale = Math.Min((float)imageArea.Width / image.Width, (float)imageArea.Height / image.Height);
-                int w = (int)(image.Width * scale);
-                int h = (int)(image.Height * scale);
-                e.Graphics.DrawImage(image, (imageArea.Width - w) / 2, (imageArea.Height - h) / 2, w, h);
+                int width = (int)(image.Width * scale);
+                int height = (int)(image.Height * scale);
+                e.Graphics.DrawImage(image, (imageArea.Width - width) / 2, (imageArea.Height - height) / 2, width, height);
             }
             TextRenderer.DrawText(e.Graphics, _caption, Font, new Rectangle(0, Height - CAPTION_HEIGHT, Width, CAPTION_HEIGHT),
                 Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);

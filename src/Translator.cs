@@ -57,8 +57,7 @@ namespace QUADELIA
             // new language's file.
             mNewTranslationLines = new List<string>();
             mCurrentLanguage = Language;
-            // Path.Combine, so the table is beside the program on Linux too, not a file named
-            // "<folder>\TranslationTable_..." in the parent folder.
+            // The table lies beside the program; Path.Combine joins with the platform's separator.
             mTranslationTableFileName = Path.Combine(Application.StartupPath, "TranslationTable_" + Language + ".txt");
             // A missing table is created empty, so the reader below can open it and every key
             // falls back to its default.

@@ -7,6 +7,9 @@ using System.Management;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Security.Principal;
+using DevComponents;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
 using QUADELIA.Properties;
 
 namespace QUADELIA

@@ -4,6 +4,7 @@ namespace QUADELIA.Controls
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
+    using DevComponents.DotNetBar;
     using QUADELIA.Enums;
     using QUADELIA.Controls.ConfigurationBar;
     using QUADELIA.Controls.MeasurementDisplayPanel;

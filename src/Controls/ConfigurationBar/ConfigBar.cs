@@ -173,7 +173,8 @@ namespace QUADELIA.Controls.ConfigurationBar {
 			// bottom to top over 200 ms.
 			AnimateWindow(Handle, 200, AnimateWindowFlags.AW_SLIDE | AnimateWindowFlags.AW_ACTIVATE | AnimateWindowFlags.AW_VER_NEGATIVE);
 			// Added last, the bar lies beneath the slots it overlaps: it comes to the front, along
-			// the bottom edge (Mono keeps its MinimumSize when scaling, so it was placed too low).
+			// the bottom edge of its parent (its own height may differ from the designer's, since
+			// Mono keeps its MinimumSize when scaling).
 			Top = Parent.Height - Height;
 			BringToFront();
 			Visible = true;
