@@ -370,22 +370,27 @@ namespace QUADELIA
 
         /// <summary>
         /// Closes the pages first, so their display timers stop using the connection, then stops
-        /// what the device side started, so the process can end.
+        /// what the device side started, so the process can end. This runs once, when the window
+        /// is disposed: a close disposes it, and so does Application.Exit, which under Mono raises
+        /// FormClosing but not FormClosed.
         /// </summary>
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            while (mEmbeddedFormsStack.Count > 0)
-                DisposePage(mEmbeddedFormsStack.Pop());
-            if (mIsRunningOnDMP)
+            if (disposing && !IsDisposed)
             {
-                mTCPClient.Close();
-                mMulticastServer.AbortMulticastServer();
-                mRS232Server.Stop();
-                mTCPServer.Stop();
-                mHardwareProxy.Shutdown();
+                while (mEmbeddedFormsStack.Count > 0)
+                    DisposePage(mEmbeddedFormsStack.Pop());
+                if (mIsRunningOnDMP)
+                {
+                    mTCPClient.Close();
+                    mMulticastServer.AbortMulticastServer();
+                    mRS232Server.Stop();
+                    mTCPServer.Stop();
+                    mHardwareProxy.Shutdown();
+                }
+                Logger.EndLogging();
             }
-            Logger.EndLogging();
-            base.OnFormClosed(e);
+            base.Dispose(disposing);
         }
 
         #endregion

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using QUADELIA;
 using Xunit;
@@ -56,6 +58,41 @@ namespace QUADELIA.Tests
                 Assert.Equal("Measure", form.GetButtonF1().Text);
                 Assert.True(textBox.IsDisposed);
             }, login: false);
+        }
+
+        [Fact]
+        public void ExitLikeApplicationExitEndsTheDeviceSideAndTheNextStartBringsItUp()
+        {
+            using (new WorkingFolder())
+            {
+                MainNavigationForm main = Start();
+                Func<string, string, Thread> thread = (partName, threadName) =>
+                {
+                    object part = typeof(MainNavigationForm).GetField(partName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    return (Thread)part.GetType().GetField(threadName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(part);
+                };
+
+                // Mono's Application.Exit raises FormClosing, then disposes the window without FormClosed
+                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { closing });
+                Assert.False(closing.Cancel);
+                main.Dispose();
+                Assert.True(thread("mMulticastServer", "mMulticasterWorkerThread").Join(2000));
+                Assert.True(thread("mHardwareProxy", "mRingbufferWorkerThread").Join(2000));
+                Assert.True(thread("mHardwareProxy", "mSaveIniFileThread").Join(2000));
+
+                // The port is free again: the next start in the same folder serves it
+                main = Start();
+                try
+                {
+                    Assert.IsType<Measvals>(main.GetEmbeddedFormsStack().Peek());
+                    Assert.True(CommunicationManager.IsPasswordCorrect(DMPConstants.DefaultPassword));
+                }
+                finally
+                {
+                    main.Close();
+                }
+            }
         }
     }
 }
