@@ -1,12 +1,7 @@
 /* Stand-in for the Congatec board controller library (Cgos.dll) on these machines, built as
  * libCgos.so. One board: CgosBoardOpen gives its handle, and the backlight intensity (0..100) and
- * enable are kept in memory for the process. The running time meter is the machine's uptime in hours;
- * the temperature (millidegrees Celsius) comes from /sys/class/thermal/thermal_zone<unit>, or is a
- * fixed 40 degrees where the machine has no sensor. Functions return 1 on success, 0 on failure. */
-#define _POSIX_C_SOURCE 200809L
+ * enable are kept in memory for the process. Functions return 1 on success, 0 on failure. */
 #include <stdint.h>
-#include <stdio.h>
-#include <time.h>
 
 #define BOARD_HANDLE 0x43470001u
 
@@ -87,34 +82,5 @@ int CgosVgaGetBacklightEnable(uint32_t hCgos, uint32_t unit, uint32_t *pdwSettin
     if (!valid(hCgos, unit) || !pdwSetting)
         return 0;
     *pdwSetting = backlightEnable;
-    return 1;
-}
-
-int CgosBoardGetRunningTimeMeter(uint32_t hCgos, uint32_t *pdwCount)
-{
-    struct timespec ts;
-    if (!valid(hCgos, 0) || !pdwCount || clock_gettime(CLOCK_BOOTTIME, &ts) != 0)
-        return 0;
-    *pdwCount = (uint32_t)(ts.tv_sec / 3600);
-    return 1;
-}
-
-int CgosTemperatureGetCurrent(uint32_t hCgos, uint32_t dwUnit, uint32_t *pdwSetting, uint32_t *pdwStatus)
-{
-    char path[64];
-    long milli = 40000;
-    FILE *f;
-    if (openCount <= 0 || hCgos != BOARD_HANDLE || !pdwSetting || !pdwStatus)
-        return 0;
-    snprintf(path, sizeof path, "/sys/class/thermal/thermal_zone%u/temp", dwUnit);
-    f = fopen(path, "r");
-    if (f)
-    {
-        if (fscanf(f, "%ld", &milli) != 1)
-            milli = 40000;
-        fclose(f);
-    }
-    *pdwSetting = (uint32_t)milli;
-    *pdwStatus = 1;
     return 1;
 }

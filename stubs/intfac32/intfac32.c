@@ -14,7 +14,11 @@
  * Cal or Null, bit 27 set for Cal), STR?0 sends the last block again.
  * Inputs in mV/V come from intfac32-inputs.txt in the working folder, reread when it changes: per line
  * "<channel 1..6> <mV/V>", or plain numbers for channel 1, 2, ... in turn; # starts a comment.
- * Channels it does not name move on a slow sine around 0.1 mV/V * channel number. */
+ * Channels it does not name move on a slow sine around 0.1 mV/V * channel number. The same file
+ * gives the states of the transducers, the sync cable and the board, on lines of their own:
+ * "tid <channel> detected" or "tid <channel> error" (XST?), "sync <master 0..4> <slave 0..1>
+ * [<steps left>]" (SYN?, not connected without one) and "temperature <1..6> <degrees Celsius>"
+ * (MEV?, room temperature without one). */
 #define _POSIX_C_SOURCE 200809L
 #include <ctype.h>
 #include <math.h>
@@ -32,6 +36,9 @@
 #define MAXLINES 4096
 #define QUEUESIZE 65536
 #define CALMVV 2.0
+#define ROOMTEMPERATURE 23.0
+#define TIDDETECTED 0x0800
+#define TIDERROR 0x1000
 #define INPUTFILE "intfac32-inputs.txt"
 
 #define E_UNKNOWN "10003"
@@ -83,6 +90,9 @@ static uint32_t updateSum;
 
 static double fileInput[NCH];
 static int fileHas[NCH], fileSeen;
+static int fileTID[NCH], fileSync[3];
+static double fileTemperature[6];
+static int fileHasTemperature[6];
 static struct timespec fileTime;
 static off_t fileSize;
 
@@ -116,18 +126,26 @@ static void initialize(void)
     }
 }
 
+static void forgetInputs(void)
+{
+    memset(fileHas, 0, sizeof fileHas);
+    memset(fileTID, 0, sizeof fileTID);
+    memset(fileSync, 0, sizeof fileSync);
+    memset(fileHasTemperature, 0, sizeof fileHasTemperature);
+}
+
 /* Rereads the input file when its time stamp or size changed; a missing file leaves all defaults. */
 static void readInputs(void)
 {
     struct stat st;
     FILE *f;
-    char line[512], *s, *e, *hash;
-    double v[NCH + 1];
-    int n, i, next = 0;
+    char line[512], state[16], *s, *e, *hash;
+    double v[NCH + 1], degrees;
+    int n, i, next = 0, number, master, slave, steps;
 
     if (stat(INPUTFILE, &st) != 0)
     {
-        memset(fileHas, 0, sizeof fileHas);
+        forgetInputs();
         fileSeen = 0;
         return;
     }
@@ -139,12 +157,31 @@ static void readInputs(void)
     fileSeen = 1;
     fileTime = st.st_mtim;
     fileSize = st.st_size;
-    memset(fileHas, 0, sizeof fileHas);
+    forgetInputs();
     while (fgets(line, sizeof line, f))
     {
         hash = strchr(line, '#');
         if (hash)
             *hash = 0;
+        if (sscanf(line, " tid %d %15s", &number, state) == 2 && number >= 1 && number <= NCH)
+        {
+            fileTID[number - 1] = strcmp(state, "error") == 0 ? TIDDETECTED | TIDERROR : strcmp(state, "detected") == 0 ? TIDDETECTED : 0;
+            continue;
+        }
+        steps = 0;
+        if (sscanf(line, " sync %d %d %d", &master, &slave, &steps) >= 2)
+        {
+            fileSync[0] = master;
+            fileSync[1] = slave;
+            fileSync[2] = steps;
+            continue;
+        }
+        if (sscanf(line, " temperature %d %lf", &number, &degrees) == 2 && number >= 1 && number <= 6)
+        {
+            fileTemperature[number - 1] = degrees;
+            fileHasTemperature[number - 1] = 1;
+            continue;
+        }
         for (n = 0, s = line; n < NCH + 1; s = e)
         {
             v[n] = strtod(s, &e);
@@ -534,18 +571,21 @@ static int execute(char *command)
         streamQuery(p, np);
     else if (IS("MEV", 1))
     {
-        /* Six board temperatures in 1/100 degrees Celsius, each followed by its status 0 = valid. */
+        /* The asked ones of the six board temperatures in 1/100 degrees Celsius, each followed by its
+         * status 0 = valid: from the input file, else room temperature. */
         NEED(1);
         RANGE(p[0], 1, ALLCHANNELS);
+        readInputs();
         text[0] = 0;
         for (i = 0; i < 6; i++)
             if (p[0] & (1 << i))
-                sprintf(text + strlen(text), "%s%ld,0", text[0] ? "," : "", 3150 + 40 * i + lround(50 * sin(now() / 300 + i)));
+                sprintf(text + strlen(text), "%s%ld,0", text[0] ? "," : "", lround(100 * (fileHasTemperature[i] ? fileTemperature[i] : ROOMTEMPERATURE)));
         answer(text);
     }
     else if (IS("XST", 1))
     {
-        /* Per selected channel: 0x0020 overload now, 0x0200 settings changed since the last XST?. */
+        /* Per selected channel: 0x0010 signal beyond the measuring range now, 0x0200 settings changed
+         * since the last XST?, 0x0800 TID detected, with 0x1000 TID error (from the input file). */
         NEED(0);
         CHANNEL();
         readInputs();
@@ -553,16 +593,19 @@ static int execute(char *command)
         FOR_SELECTED(c)
         {
             counts(c, now(), &i);
-            sprintf(text + strlen(text), "%s%d", text[0] ? "," : "", (i ? 0x0020 : 0) | (channels[c].changed ? 0x0200 : 0));
+            sprintf(text + strlen(text), "%s%d", text[0] ? "," : "", (i ? 0x0010 : 0) | (channels[c].changed ? 0x0200 : 0) | fileTID[c]);
             channels[c].changed = 0;
         }
         answer(text);
     }
     else if (IS("SYN", 1))
     {
-        /* Master state 0 and slave state 0: this amplifier has no synchronisation partner. */
+        /* Master state and slave state from the input file (0,0: not connected); while the master
+         * synchronises (state 2) the steps left follow. */
         NEED(0);
-        answer("0,0");
+        readInputs();
+        sprintf(text, fileSync[0] == 2 ? "%d,%d,%d" : "%d,%d", fileSync[0], fileSync[1], fileSync[2]);
+        answer(text);
     }
     else if (IS("UPD", 0))
         update(p, np);

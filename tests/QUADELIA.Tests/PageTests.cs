@@ -42,7 +42,7 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void TIDShowsPerChannelWhetherTheDeviceReportsATransducerIdentification()
+        public void TIDShowsPerChannelTheTransducerIdentificationTheDeviceReports()
         {
             Instrument.Run(main =>
             {
@@ -51,16 +51,16 @@ namespace QUADELIA.Tests
                 Form page = Open(main, menu, "SettingsChannelOnlyBtnTID");
                 Assert.IsType<TID>(page);
 
-                // The amplifier stand-in has no transducer with identification on any channel.
+                // The amplifier's transducer on channel 2 has an identification, the one on 3 a faulty one.
                 List<string> names = CommunicationManager.GetAllChannelNames();
                 for (int c = 1; c <= CommunicationManager.GetChannelCount(); c++)
                 {
                     Assert.Equal(c.ToString() + ": " + names[c - 1], Find<Label>(page, "TIDChannel" + c + "Label").Text);
-                    Assert.Equal("No TID", Find<Label>(page, "TIDState" + c + "Label").Text);
+                    Assert.Equal(c == 2 ? "TID detected" : c == 3 ? "TID error" : "No TID", Find<Label>(page, "TIDState" + c + "Label").Text);
                 }
                 main.GetButtonF4().PerformClick();
                 Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
-            });
+            }, "tid 2 detected\ntid 3 error\n");
         }
 
         [Fact]
