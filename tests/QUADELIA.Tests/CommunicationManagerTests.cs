@@ -117,9 +117,6 @@ namespace QUADELIA.Tests
                 Assert.True(CommunicationManager.GetDeviceStartUpRights());
                 CommunicationManager.SetDeviceStartUpRights(false, "4321");
                 Assert.True(CommunicationManager.GetDeviceStartUpRights());
-                CommunicationManager.SetDeviceStartUpRights(false, "1234");
-                Assert.False(CommunicationManager.GetDeviceStartUpRights());
-                CommunicationManager.SetDeviceStartUpRights(true, "1234");
             }
             finally
             {

@@ -105,7 +105,7 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void ChangedPasswordReplacesTheOldOne()
+        public void ChangedPasswordReplacesTheOldOneForTheLoginAndTheStartUpRights()
         {
             Form page = Open("SettingsSystemOnlyBtnPassword");
             Click(page, "PasswordChangePasswordButton");
@@ -115,10 +115,18 @@ namespace QUADELIA.Tests
             Find<MaskedTextBox>(change, "PasswordChangeFormNewPassword1TextBox").Text = "abcd";
             Find<MaskedTextBox>(change, "PasswordChangeFormNewPassword2TextBox").Text = "abcd";
             mWindow.GetButtonF3().PerformClick();
-            Assert.Equal(new[] { "Password has been changed!" }, mMessages);
             Assert.Same(page, mWindow.GetEmbeddedFormsStack().Peek());
-            Assert.False(CommunicationManager.IsPasswordCorrect("1234"));
-            Assert.True(CommunicationManager.IsPasswordCorrect("abcd"));
+
+            MaskedTextBox password = Find<MaskedTextBox>(page, "PasswordFormPasswordTextBox");
+            password.Text = "1234";
+            mWindow.GetButtonF3().PerformClick();
+            Assert.Same(page, mWindow.GetEmbeddedFormsStack().Peek());
+            password.Text = "abcd";
+            Find<SwitchButton>(page, "PasswordFormStartAsAdminSwitchButton").Value = false;
+            mWindow.GetButtonF3().PerformClick();
+            Assert.Same(mMenu, mWindow.GetEmbeddedFormsStack().Peek());
+            Assert.Equal(new[] { "Password has been changed!", "Sorry... wrong password!" }, mMessages);
+            Assert.False(CommunicationManager.GetDeviceStartUpRights());
         }
 
         [Fact]
