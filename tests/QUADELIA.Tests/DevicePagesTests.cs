@@ -142,17 +142,20 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void FactorySettingsResetsDeviceAndInterfacesWithTheBacklightAfterTheQuestion()
+        public void FactorySettingsResetsChannelsDeviceAndInterfacesAfterTheQuestion()
         {
             CommunicationManager.SetDeviceName("Bench 7");
             CommunicationManager.SetBacklight(new Backlight { NormalIntensity = 30, DimmedIntensity = 10, IdleTimeUntilDimmingInSec = 60 });
             IniFile.WriteIniFileValue("IPSettingsLAN", "IPAddress", "169.254.33.44", mWindow.GetInifile());
+            CommunicationManager.SetChannelName(16, "Fifth");
             Form page = Open("SettingsSystemOnlyBtnFactorySettings");
+            Find<SwitchButton>(page, "FactorySettingsChannelSwitchButton").Value = true;
             Find<SwitchButton>(page, "FactorySettingsSystemSwitchButton").Value = true;
             Find<SwitchButton>(page, "FactorySettingsCommunicationSwitchButton").Value = true;
             mWindow.GetButtonF3().PerformClick();
             Assert.Same(mMenu, mWindow.GetEmbeddedFormsStack().Peek());
             Assert.Equal("DMP-DefaultName", CommunicationManager.GetDeviceName());
+            Assert.Equal("Channel5", CommunicationManager.GetAllChannelNames()[4]);
             int backlight;
             Cgos.GetBacklightIntensity(out backlight);
             Assert.Equal(75, backlight);

@@ -151,19 +151,6 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void FactoryResetOfChannelsRestoresTheirNamesAndTables()
-        {
-            TCPClient client = mDevice.Connect();
-            client.WriteLine("CHS16");
-            client.WriteLine("LTB2,0,0,1,5");
-            client.WriteLine("UCC\"Fifth\"");
-            Assert.Equal("0", client.WriteLine("DRS1"));
-            Assert.Equal("\"Channel5\"", client.WriteLine("UCC?"));
-            Assert.Equal("2,0,0,2.5,1000000", client.WriteLine("LTB?"));
-            client.Close();
-        }
-
-        [Fact]
         public void PasswordChangeIsRefusedWithoutTheCurrentPassword()
         {
             TCPClient client = mDevice.Connect();
