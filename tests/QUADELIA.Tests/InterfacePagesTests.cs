@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
@@ -57,9 +56,7 @@ namespace QUADELIA.Tests
             Click("SettingsBtnRS232");
             Find<ComboBox>("RS232SettingsBaudRateComboBox").SelectedItem = "38400";
             mWindow.GetButtonF3().PerformClick();
-            Stopwatch watch = Stopwatch.StartNew();
-            while (IniFile.ReadIniFileValue("RS232Settings", "Baudrate", "", mWindow.GetInifile()) != "38400" && watch.ElapsedMilliseconds < 5000)
-                System.Threading.Thread.Sleep(100);
+            Assert.True(WaitFor(() => IniFile.ReadIniFileValue("RS232Settings", "Baudrate", "", mWindow.GetInifile()) == "38400"));
         }
 
         [Fact]
