@@ -391,7 +391,22 @@ namespace QUADELIA.Controls
                 // selection can change between ticks.
                 ToggleConfigBarItemsVisibility();
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
+                // The views are filled on the UI thread: their setters repaint the panels and swap
+                // brushes, and GDI+ (libgdiplus under Mono) is not safe across threads.
+                BeginInvoke(new Action<DisplayInformation>(ShowDisplayInformation), info);
+            }
+            catch
+            {
+            }
+        }
 
+        /// <summary>
+        /// Fills the four views from one tick's display information; runs on the UI thread.
+        /// </summary>
+        private void ShowDisplayInformation(DisplayInformation info)
+        {
+            try
+            {
                 int channelNo;
                 Indizes infoIndizes;
                 foreach (var pnl in _measurementPanels)

@@ -414,6 +414,20 @@ namespace QUADELIA.Controls
                 // with the view unchanged.
                 var displayInfo = CommunicationManager.GetDisplayInformation();
 
+                // The view is filled on the UI thread: its setters repaint the panel and swap
+                // brushes, and GDI+ (libgdiplus under Mono) is not safe across threads.
+                BeginInvoke(new Action<DisplayInformation>(ShowDisplayInformation), displayInfo);
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Fills the view from one tick's display information; runs on the UI thread.
+        /// </summary>
+        private void ShowDisplayInformation(DisplayInformation displayInfo)
+        {
+            try
+            {
                 int channelNo;
                 bool isParsable = Int32.TryParse(_measurementPanel.View.ChannelNo, out channelNo);
                 if (isParsable)

@@ -290,6 +290,23 @@ namespace QUADELIA.Controls
             {
                 this.ToggleConfigBarItemsVisibility();
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
+                // The views are filled on the UI thread: their setters repaint the panels and swap
+                // brushes, and GDI+ (libgdiplus under Mono) is not safe across threads.
+                this.BeginInvoke(new Action<DisplayInformation>(this.ShowDisplayInformation), info);
+            }
+            catch
+            {
+                // do nothing
+            }
+        }
+
+        /// <summary>
+        /// Fills the six views from one tick's display information; runs on the UI thread.
+        /// </summary>
+        private void ShowDisplayInformation(DisplayInformation info)
+        {
+            try
+            {
                 foreach (var p in _measurementPanels)
                 {
 

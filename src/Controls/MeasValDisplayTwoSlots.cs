@@ -451,6 +451,21 @@ namespace QUADELIA.Controls
                 // One snapshot is fetched per tick and shared by both panels.
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
 
+                // The views are filled on the UI thread: their setters repaint the panels and swap
+                // brushes, and GDI+ (libgdiplus under Mono) is not safe across threads.
+                BeginInvoke(new Action<DisplayInformation>(ShowDisplayInformation), info);
+            }
+            catch
+            { }
+        }
+
+        /// <summary>
+        /// Fills both views from one tick's display information; runs on the UI thread.
+        /// </summary>
+        private void ShowDisplayInformation(DisplayInformation info)
+        {
+            try
+            {
                 int channelNumber;
                 Indizes infoIndizes;
                 foreach (MeasurementPanel measPanel in _measurementPanels)

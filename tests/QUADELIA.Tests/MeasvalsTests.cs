@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -54,6 +56,23 @@ namespace QUADELIA.Tests
                     Assert.Equal(new Rectangle(0, 440 - bar.Height, 680, bar.Height), bar.Bounds);
                     ((IEmbeddedForm)measvals).F2();
                     Application.DoEvents();
+                }
+            });
+        }
+
+        [Fact]
+        public void EveryLayoutFollowsTheInputs()
+        {
+            WithInstrument((main, measvals) =>
+            {
+                for (int layout = 0; layout < 4; layout++)
+                {
+                    string input = "1." + (layout + 2);
+                    File.WriteAllText("intfac32-inputs.txt", "1 " + input + "\n");
+                    BaseMeasurementView view = ShownDisplay(measvals).Controls.OfType<MeasurementPanel>()
+                        .Single(panel => panel.View.ChannelNo == "1").View;
+                    Assert.True(WaitFor(() => view.MeasurementValue == input + "00000"), layout + " " + view.MeasurementValue);
+                    ((IEmbeddedForm)measvals).F2();
                 }
             });
         }
