@@ -40,7 +40,7 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
-        public void PageAndEveryLayoutWithItsConfigBarFitThePageArea()
+        public void PageAndEveryLayoutWithItsConfigBarFitThePageAreaAndFollowTheInputs()
         {
             WithInstrument((main, measvals) =>
             {
@@ -57,25 +57,13 @@ namespace QUADELIA.Tests
                     Assert.Equal(new Rectangle(0, 440 - bar.Height, 680, bar.Height), bar.Bounds);
                     ((IEmbeddedForm)measvals).F4();
                     Assert.False(bar.Visible);
-                    ((IEmbeddedForm)measvals).F2();
-                    Application.DoEvents();
-                }
-            });
-        }
-
-        [Fact]
-        public void EveryLayoutFollowsTheInputs()
-        {
-            WithInstrument((main, measvals) =>
-            {
-                for (int layout = 0; layout < 4; layout++)
-                {
+                    // The slot of channel 1 follows its input
                     string input = "1." + (layout + 2);
                     File.WriteAllText("intfac32-inputs.txt", "1 " + input + "\n");
-                    BaseMeasurementView view = ShownDisplay(measvals).Controls.OfType<MeasurementPanel>()
-                        .Single(panel => panel.View.ChannelNo == "1").View;
+                    BaseMeasurementView view = display.Controls.OfType<MeasurementPanel>().Single(panel => panel.View.ChannelNo == "1").View;
                     Assert.True(WaitFor(() => view.MeasurementValue == input + "00000"), layout + " " + view.MeasurementValue);
                     ((IEmbeddedForm)measvals).F2();
+                    Application.DoEvents();
                 }
             });
         }
