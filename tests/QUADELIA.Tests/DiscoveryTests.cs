@@ -30,9 +30,7 @@ namespace QUADELIA.Tests
             mChooser = (ChooseDMPToConnectWith)mPc.GetEmbeddedFormsStack().Peek();
             mDevices = Instrument.Find<ComboBox>(mChooser, "ChooseDMPToConnectWithDevicesComboBox");
             // The chooser scans by itself shortly after it is shown
-            Stopwatch watch = Stopwatch.StartNew();
-            while (mDevices.Items.Count == 0 && watch.ElapsedMilliseconds < 5000)
-                Application.DoEvents();
+            Instrument.WaitFor(() => mDevices.Items.Count > 0);
         }
 
         public void Dispose()

@@ -127,12 +127,13 @@ namespace QUADELIA.Tests
         }
 
         /// <summary>
-        /// Lets the window's timers run until the condition holds, at most five seconds.
+        /// Lets the window's timers run until the condition holds, at most five seconds unless
+        /// told otherwise.
         /// </summary>
-        public static bool WaitFor(Func<bool> condition)
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 5000)
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);

@@ -59,6 +59,39 @@ namespace QUADELIA.Tests
             Assert.True(WaitFor(() => IniFile.ReadIniFileValue("RS232Settings", "Baudrate", "", mWindow.GetInifile()) == "38400"));
         }
 
+        /// <summary>
+        /// Runs test with a veth adapter (name + "0", its peer name + "1") at address, which the WMI
+        /// stand-in describes by the instrument's name for it; the adapter is deleted afterwards.
+        /// </summary>
+        private static void WithAdapter(string name, string description, string address, Action test)
+        {
+            // Only inside the test namespace of README.md, whose one interface is loopback
+            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback));
+            Ip("link add " + name + "0 type veth peer name " + name + "1");
+            try
+            {
+                Ip("link set " + name + "0 alias \"" + description + "\"");
+                Ip("addr add " + address + " dev " + name + "0");
+                Ip("link set " + name + "1 up");
+                Ip("link set " + name + "0 up");
+                test();
+            }
+            finally
+            {
+                Ip("link del " + name + "0");
+            }
+        }
+
+        /// <summary>
+        /// The adapter's settings as the program reads them, found by its description.
+        /// </summary>
+        private static Multicaster.NetworkProperties Adapter(string description)
+        {
+            Multicaster multicaster = new Multicaster();
+            Multicaster.NetworkProperties[] adapters = multicaster.GetNetworkProperties();
+            return adapters[multicaster.GetAdapterIndexOfGivenAdapterDescription(adapters, description)];
+        }
+
         [Fact]
         public void EthernetPageKeepsItsKeysAfterTheNotValidWarning()
         {
@@ -75,15 +108,8 @@ namespace QUADELIA.Tests
         [Fact]
         public void StaticAddressSavedOnTheEthernetPageIsShownByTheAdapterAndKeptByLaterSaves()
         {
-            // Only inside the test namespace of README.md, whose one interface is loopback
-            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback));
-            Ip("link add eth0 type veth peer name eth1");
-            try
+            WithAdapter("eth", "Realtek RTL8168", "169.254.10.20/16", () =>
             {
-                Ip("link set eth0 alias \"Realtek RTL8168\"");
-                Ip("addr add 169.254.10.20/16 dev eth0");
-                Ip("link set eth1 up");
-                Ip("link set eth0 up");
                 mWindow.GetButtonF1().PerformClick();
                 Click("SettingsBtnEthernet");
                 Find<SwitchButton>("EthernetSettingsDHCPSwitchButton").Value = false;
@@ -95,33 +121,20 @@ namespace QUADELIA.Tests
 
                 mWindow.GetButtonF3().PerformClick();
 
-                Multicaster multicaster = new Multicaster();
-                Multicaster.NetworkProperties[] adapters = multicaster.GetNetworkProperties();
-                Multicaster.NetworkProperties lan = adapters[multicaster.GetAdapterIndexOfGivenAdapterDescription(adapters, "Realtek RTL8168")];
+                Multicaster.NetworkProperties lan = Adapter("Realtek RTL8168");
                 Assert.Equal(values, new[] { lan.IPAddress, lan.NetMask, lan.Gateway });
                 Assert.False(lan.DHCPEnabled);
                 SaveSerialSettingsAndWaitForTheDeviceSave();
                 Assert.Equal("169.254.33.44", IniFile.ReadIniFileValue("IPSettingsLAN", "IPAddress", "", mWindow.GetInifile()));
                 Assert.Equal("NO", IniFile.ReadIniFileValue("IPSettingsLAN", "UseDHCP", "", mWindow.GetInifile()));
-            }
-            finally
-            {
-                Ip("link del eth0");
-            }
+            });
         }
 
         [Fact]
         public void UsbAddressTypedOnTheKeypadIsSavedToTheAdapterAndTheIniFile()
         {
-            // Only inside the test namespace of README.md, whose one interface is loopback
-            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback));
-            Ip("link add usb0 type veth peer name usb1");
-            try
+            WithAdapter("usb", "USB Client Ethernet Device", "169.254.77.1/16", () =>
             {
-                Ip("link set usb0 alias \"USB Client Ethernet Device\"");
-                Ip("addr add 169.254.77.1/16 dev usb0");
-                Ip("link set usb1 up");
-                Ip("link set usb0 up");
                 mWindow.GetButtonF1().PerformClick();
                 Click("SettingsBtnUSB");
                 MaskedTextBox part3 = Find<MaskedTextBox>("USBNDISSettingsIP3NUM_ONLYMTB");
@@ -141,19 +154,13 @@ namespace QUADELIA.Tests
                 Assert.Equal("42", part3.Text);
                 mWindow.GetButtonF3().PerformClick();
 
-                Multicaster multicaster = new Multicaster();
-                Multicaster.NetworkProperties[] adapters = multicaster.GetNetworkProperties();
-                Multicaster.NetworkProperties usb = adapters[multicaster.GetAdapterIndexOfGivenAdapterDescription(adapters, "USB Client Ethernet Device")];
+                Multicaster.NetworkProperties usb = Adapter("USB Client Ethernet Device");
                 Assert.Equal("192.168.42.110", usb.IPAddress);
                 Assert.Equal("192.168.42.110", IniFile.ReadIniFileValue("IPSettingsUSB", "IPAddress", "", mWindow.GetInifile()));
                 Assert.IsType<Settings>(mWindow.GetEmbeddedFormsStack().Peek());
                 SaveSerialSettingsAndWaitForTheDeviceSave();
                 Assert.Equal("192.168.42.110", IniFile.ReadIniFileValue("IPSettingsUSB", "IPAddress", "", mWindow.GetInifile()));
-            }
-            finally
-            {
-                Ip("link del usb0");
-            }
+            });
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using QUADELIA;
 using QUADELIA.Controls.ConfigurationBar;
@@ -22,16 +21,6 @@ namespace QUADELIA.Tests
         private static void WithInstrument(Action<MainNavigationForm, Form> test)
         {
             Instrument.Run(main => test(main, (Form)main.GetEmbeddedFormsStack().Peek()), "1 0.5\n");
-        }
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 300 && !condition(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return condition();
         }
 
         private static Control ShownDisplay(Form measvals)
@@ -61,7 +50,7 @@ namespace QUADELIA.Tests
                     string input = "1." + (layout + 2);
                     File.WriteAllText("intfac32-inputs.txt", "1 " + input + "\n");
                     BaseMeasurementView view = display.Controls.OfType<MeasurementPanel>().Single(panel => panel.View.ChannelNo == "1").View;
-                    Assert.True(WaitFor(() => view.MeasurementValue == input + "00000"), layout + " " + view.MeasurementValue);
+                    Assert.True(Instrument.WaitFor(() => view.MeasurementValue == input + "00000", 3000), layout + " " + view.MeasurementValue);
                     ((IEmbeddedForm)measvals).F2();
                     Application.DoEvents();
                 }
@@ -80,9 +69,9 @@ namespace QUADELIA.Tests
                     .GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bar);
 
                 item("ctxMenuItemNull").PerformClick();
-                Assert.True(WaitFor(() => view.SignalInfo == BaseMeasurementView.InfoType.Null && view.MeasurementValue == "0.000000"));
+                Assert.True(Instrument.WaitFor(() => view.SignalInfo == BaseMeasurementView.InfoType.Null && view.MeasurementValue == "0.000000", 3000));
                 item("ctxMenuItemAbs").PerformClick();
-                Assert.True(WaitFor(() => view.SignalInfo == BaseMeasurementView.InfoType.None && view.MeasurementValue == "0.500000"));
+                Assert.True(Instrument.WaitFor(() => view.SignalInfo == BaseMeasurementView.InfoType.None && view.MeasurementValue == "0.500000", 3000));
             });
         }
     }
