@@ -300,6 +300,10 @@ namespace QUADELIA
             try
             {
                 bool res = CgosTemperatureGetCurrent(hCgos, 0, out getCurrentTemperaturePdwSetting, out getCurrentTemperaturePdwStatus);
+                if (!res)
+                {
+                    return errUnknown; //Error in transfering information with cgoslibrary!
+                }
                 // The raw value is divided by 1000. For example, 45500 gives 45.5.
                 currentTemperature = Convert.ToDouble(getCurrentTemperaturePdwSetting/1000.0);
                 return errNoError;
