@@ -183,9 +183,11 @@ namespace QUADELIA
             {
                 components.Dispose();
             }
-            // The buffer and its context are freed whether or not disposing is true.
-            _backSurfaceContext.Dispose();
-            _backSurface.Dispose();
+            // The buffer is freed when disposing. The context is the shared one and is not owned here.
+            if (disposing)
+            {
+                _backSurface.Dispose();
+            }
 
             base.Dispose(disposing);
         }
