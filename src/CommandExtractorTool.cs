@@ -31,8 +31,8 @@ namespace QUADELIA {
             // The two-character breaks are replaced before a lone "\n" so that each pair gives one
             // separator. A lone "\r" is not a separator, and a ";" already in the text also
             // splits.
-            StringToAnalyze = StringToAnalyze.Replace("\n\r", ";");
             StringToAnalyze = StringToAnalyze.Replace("\r\n", ";");
+            StringToAnalyze = StringToAnalyze.Replace("\n\r", ";");
             StringToAnalyze = StringToAnalyze.Replace("\n", ";");
             if (!StringToAnalyze.Contains(";")) return null;
 
@@ -44,7 +44,7 @@ namespace QUADELIA {
                 // An odd quote count means an unclosed string, so a quote is added before the last
                 // character so that a final separator still splits. For example, 'SAY "HI;'
                 // becomes 'SAY "HI";'.
-                if ((DoubleQuotationCount & 1) == 1) StringToAnalyze = StringToAnalyze.Insert(StringToAnalyze.Length - 1, "\"");
+                if ((DoubleQuotationCount & 1) == 1 && StringToAnalyze.EndsWith(";")) StringToAnalyze = StringToAnalyze.Insert(StringToAnalyze.Length - 1, "\"");
             }
         
             List<string> cmds = new List<string>();

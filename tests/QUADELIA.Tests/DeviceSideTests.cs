@@ -93,6 +93,17 @@ namespace QUADELIA.Tests
         }
 
         [Fact]
+        public void ABlankLineFromATerminalIsAnEmptyCommandBetweenTwoWholeOnes()
+        {
+            TcpClient client = new TcpClient("127.0.0.1", mDevice.Port);
+            StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { AutoFlush = true };
+            StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII);
+            writer.Write("CHS?0\r\n\r\nCHS?0\r\n");
+            Assert.Equal(new[] { "63", "?", "63" }, new[] { reader.ReadLine(), reader.ReadLine(), reader.ReadLine() });
+            client.Close();
+        }
+
+        [Fact]
         public void AdminRightsGoToOneClientAndPassOnWhenItLeaves()
         {
             TCPClient first = mDevice.Connect();
