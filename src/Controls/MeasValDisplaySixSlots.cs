@@ -288,6 +288,11 @@ namespace QUADELIA.Controls
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new Action<object>(UpdateValues), o);
+                    return;
+                }
                 this.ToggleConfigBarItemsVisibility();
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
                 // The views are filled on the UI thread: their setters repaint the panels and swap
