@@ -134,7 +134,7 @@ namespace QUADELIA
             mEmbeddedFormController.GetButtonF3().Text = Translator.GetTranslation("CopyChannelSettingsF3", "Copy");
             mEmbeddedFormController.GetButtonF3().Image = Resources.Copy;
             // Copy stays disabled until the marks differ from the snapshot.
-            mEmbeddedFormController.GetButtonF3().Enabled = false;
+            mEmbeddedFormController.GetButtonF3().Enabled = AnySettingHasBeenChanged;
 
             mEmbeddedFormController.GetButtonF4().Text = Translator.GetTranslation("CopyChannelSettingsF4", "Back");
             mEmbeddedFormController.GetButtonF4().Image = Resources.back;

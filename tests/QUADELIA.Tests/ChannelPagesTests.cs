@@ -104,6 +104,14 @@ namespace QUADELIA.Tests
                 Find<ComboBox>(page, "CopyChannelSettingsChannelComboBox").SelectedIndex = 0;
                 Find<Button>(page, "CopyChannelSettingChannelButton5").PerformClick();
                 Find<SwitchButton>(page, "CopyChannelSettingsOverwriteNamesSwitchButton").Value = true;
+                // Back, and No to discarding the marks: the page returns with Copy still enabled
+                using (System.Windows.Forms.Timer no = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    no.Tick += (s, e) => { if (main.GetEmbeddedFormsStack().Peek() is ErrorMessageForm) main.GetButtonF3().PerformClick(); };
+                    no.Start();
+                    main.GetButtonF4().PerformClick();
+                }
+                Assert.Same(page, main.GetEmbeddedFormsStack().Peek());
                 main.GetButtonF3().PerformClick();
                 Assert.Same(menu, main.GetEmbeddedFormsStack().Peek());
 
