@@ -182,11 +182,11 @@ namespace QUADELIA
                     mEmbeddedFormController.ShowEmbeddedForm(emptyCertificateFileMessage);
                     return;
                 }
-                // Only the first removable drive in GetDrives order gets the files; the return
+                // Only the first ready removable drive in GetDrives order gets the files; the return
                 // after copying ends the loop.
                 foreach (DriveInfo drive in DriveInfo.GetDrives())
                 {
-                    if (drive.DriveType == DriveType.Removable)   //To check removable drive is there or not
+                    if (drive.DriveType == DriveType.Removable && drive.IsReady)   //To check removable drive is there or not
                     {
                         string deviceName = CommunicationManager.GetDeviceName();
                         // Quotes are stripped because Windows does not allow them in folder names.
@@ -217,7 +217,7 @@ namespace QUADELIA
 
                 }
 
-                // Reached only when no drive reports itself as removable.
+                // Reached only when no drive reports itself as removable and ready.
                 ErrorMessageForm noStickFoundMessage = new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Error, Resources.certificate48_2colors, _formTitle, Translator.GetTranslation("DKDCertificateNoStickFound", "Please insert USB stick and try again to copy the certificate!"));
                 mEmbeddedFormController.ShowEmbeddedForm(noStickFoundMessage);
 
