@@ -187,7 +187,7 @@ namespace QUADELIA
                         SELDAVIK_WritePort("EST?" + Environment.NewLine + "\0");
                         status = SELDAVIK_ReadPort(mAsciiAnswerReadBuffer, mAsciiAnswerUSBCount, out mAsciiAnswerUSBStatus, out mAsciiAnswerUSBBytesRead, mAsciiCommandUSBTerm);
                         mAsciiAnswerReadLine = mAsciiAnswerReadBuffer.ToString();
-                        Logger.WriteLogEntry(this, "DMPHArdware:SendCommand", Logger.LoggingType.ERROR, "DMP hardware sent '?' Send EST?, Result=" + mAsciiAnswerReadLine.Remove(mAsciiAnswerReadLine.Length - 2) + "; Next try...");
+                        Logger.WriteLogEntry(this, "DMPHArdware:SendCommand", Logger.LoggingType.ERROR, "DMP hardware sent '?' Send EST?, Result=" + (mAsciiAnswerReadLine.Length >= 2 ? mAsciiAnswerReadLine.Remove(mAsciiAnswerReadLine.Length - 2) : mAsciiAnswerReadLine) + "; Next try...");
                         retry -= 1;
                     }
                     else
