@@ -387,6 +387,7 @@ namespace QUADELIA
                     }
 
                     IniFile.WriteIniFileValue("FilterSelection", "FilterSelect[" + (i + 1).ToString() + "]", AFS[i].ToString(), InifileName);
+                    IniFile.WriteIniFileValue("SignalSelection", "SignalSelect[" + (i + 1).ToString() + "]", ASS[i].ToString(), InifileName);
 
                     IniFile.WriteIniFileValue("SensorAdaptation", "ExcitationVoltage[" + (i + 1).ToString() + "]", ASA[i].ExcitationVoltage.ToString(), InifileName);
                     IniFile.WriteIniFileValue("SensorAdaptation", "InputSensitivity[" + (i + 1).ToString() + "]", ASA[i].InputSensitivity.ToString(), InifileName);
@@ -721,6 +722,7 @@ namespace QUADELIA
                         LTB[i].X[p] = LTB[SourceChannel].X[p]; LTB[i].Y[p] = LTB[SourceChannel].Y[p];
                     }
                     AFS[i] = AFS[SourceChannel];
+                    ASS[i] = ASS[SourceChannel];
                     ASA[i].ExcitationVoltage = ASA[SourceChannel].ExcitationVoltage;
                     ASA[i].InputSensitivity = ASA[SourceChannel].InputSensitivity;
                     ASF1[i].FilterFrequency = ASF1[SourceChannel].FilterFrequency;

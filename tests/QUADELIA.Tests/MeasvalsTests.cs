@@ -70,6 +70,7 @@ namespace QUADELIA.Tests
 
                 item("ctxMenuItemNull").PerformClick();
                 Assert.True(Instrument.WaitFor(() => view.SignalInfo == BaseMeasurementView.InfoType.Null && view.MeasurementValue == "0.000000", 3000));
+                Assert.True(Instrument.WaitFor(() => IniFile.ReadIniFileValue("SignalSelection", "SignalSelect[1]", "", main.GetInifile()) == "3"));
                 item("ctxMenuItemAbs").PerformClick();
                 Assert.True(Instrument.WaitFor(() => view.SignalInfo == BaseMeasurementView.InfoType.None && view.MeasurementValue == "0.500000", 3000));
             });
