@@ -33,7 +33,7 @@ namespace QUADELIA
 
             // Not top-level, so the controller can host it as an embedded child.
             TopLevel = false;
-            _backSurfaceContext = BufferedGraphicsManager.Current;
+            _backSurfaceContext = new BufferedGraphicsContext();
             _backSurface = _backSurfaceContext.Allocate(this.CreateGraphics(),
                         this.ClientRectangle);
 
@@ -252,8 +252,8 @@ namespace QUADELIA
             {
                 components.Dispose();
             }
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
+            _backSurfaceContext.Dispose();
             base.Dispose(disposing);
         }
 
