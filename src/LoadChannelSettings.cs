@@ -38,7 +38,7 @@ namespace QUADELIA
             // The form is not top-level, so it can be placed inside another control as an embedded
             // page.
             TopLevel = false;
-            _backSurfaceContext = BufferedGraphicsManager.Current;
+            _backSurfaceContext = new BufferedGraphicsContext();
             // The background is drawn once into this buffer, and OnPaint only copies it. Opaque
             // stops Windows Forms from erasing the background first. The buffer keeps the client
             // size the form has at construction.
@@ -226,8 +226,8 @@ namespace QUADELIA
             {
                 components.Dispose();
             }
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
+            _backSurfaceContext.Dispose();
             base.Dispose(disposing);
         }
 
