@@ -98,11 +98,18 @@ namespace QUADELIA
                 return;
             // The list holds sizes in MB, and Logger takes bytes. For example, "10" becomes 10 *
             // 1024 * 1024 = 10485760.
-            Logger.MaxFileSize = int.Parse(LogfileSettingsMaxFileSizeComboBox.Items[LogfileSettingsMaxFileSizeComboBox.SelectedIndex].ToString()) * 1024 * 1024;
-            IniFile.WriteIniFileValue("Logging", "MaxFileSizeInMB", LogfileSettingsMaxFileSizeComboBox.Items[LogfileSettingsMaxFileSizeComboBox.SelectedIndex].ToString(), mEmbeddedFormController.GetInifile());
+            // A list with no item selected keeps its stored value.
+            if (LogfileSettingsMaxFileSizeComboBox.SelectedIndex >= 0)
+            {
+                Logger.MaxFileSize = int.Parse(LogfileSettingsMaxFileSizeComboBox.Items[LogfileSettingsMaxFileSizeComboBox.SelectedIndex].ToString()) * 1024 * 1024;
+                IniFile.WriteIniFileValue("Logging", "MaxFileSizeInMB", LogfileSettingsMaxFileSizeComboBox.Items[LogfileSettingsMaxFileSizeComboBox.SelectedIndex].ToString(), mEmbeddedFormController.GetInifile());
+            }
 
-            Logger.MaxLogEntrySize = int.Parse(LogfileSettingsMaxLengthComboBox.Items[LogfileSettingsMaxLengthComboBox.SelectedIndex].ToString());
-            IniFile.WriteIniFileValue("Logging", "MaxEntryLength", LogfileSettingsMaxLengthComboBox.Items[LogfileSettingsMaxLengthComboBox.SelectedIndex].ToString(), mEmbeddedFormController.GetInifile());
+            if (LogfileSettingsMaxLengthComboBox.SelectedIndex >= 0)
+            {
+                Logger.MaxLogEntrySize = int.Parse(LogfileSettingsMaxLengthComboBox.Items[LogfileSettingsMaxLengthComboBox.SelectedIndex].ToString());
+                IniFile.WriteIniFileValue("Logging", "MaxEntryLength", LogfileSettingsMaxLengthComboBox.Items[LogfileSettingsMaxLengthComboBox.SelectedIndex].ToString(), mEmbeddedFormController.GetInifile());
+            }
 
             // The mask is rebuilt from zero on each save. Some switches set two bits, but
             // FillControls tests only one bit of each pair. With all four switches on: 6 + 1536 +
@@ -237,7 +244,7 @@ namespace QUADELIA
             if (Logger.MaxFileSize == 10485760)
                 LogfileSettingsMaxFileSizeComboBox.SelectedIndex = 1;
             if (Logger.MaxFileSize == 104857600)
-                LogfileSettingsMaxFileSizeComboBox.SelectedIndex = 2;
+                LogfileSettingsMaxFileSizeComboBox.SelectedIndex = LogfileSettingsMaxFileSizeComboBox.FindStringExact("100");
 
             // FindStringExact returns -1 when the length is not in the list, which leaves no item
             // selected.

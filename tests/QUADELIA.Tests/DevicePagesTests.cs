@@ -165,12 +165,15 @@ namespace QUADELIA.Tests
         [Fact]
         public void LoggingSwitchedOnWritesTheCommandLogOfThisProcess()
         {
+            // A stored size of 100 MB, as MainNavigationForm reads [Logging] MaxFileSizeInMB
+            Logger.MaxFileSize = 100 * 1024 * 1024;
             Form page = Open("SettingsSystemOnlyBtnLogging");
             Find<SwitchButton>(page, "LogfileSettingsActivateLoggingSwitchButton").Value = true;
             Find<SwitchButton>(page, "LogfileSettingsLogTCPSwitchButton").Value = true;
             mWindow.GetButtonF3().PerformClick();
             Assert.Same(mMenu, mWindow.GetEmbeddedFormsStack().Peek());
             Assert.True(Logger.IsLogging);
+            Assert.Equal(100 * 1024 * 1024, Logger.MaxFileSize);
             CommunicationManager.GetDeviceName();
             Logger.EndLogging();
             Assert.Contains("DNM?", File.ReadAllText(DMPConstants.LogFileFullPathAndFilename));
