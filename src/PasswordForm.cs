@@ -44,7 +44,7 @@ namespace QUADELIA
 
             TopLevel = false;
 
-            _backSurfaceContext = BufferedGraphicsManager.Current;
+            _backSurfaceContext = new BufferedGraphicsContext();
             // Allocated once at the client size set by InitializeComponent, so the background is
             // never redrawn. A later resize or title change will not show.
             _backSurface = _backSurfaceContext.Allocate(this.CreateGraphics(), this.ClientRectangle);
@@ -216,8 +216,8 @@ namespace QUADELIA
                 components.Dispose();
             }
 
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
+            _backSurfaceContext.Dispose();
 
             base.Dispose(disposing);
         }
