@@ -249,6 +249,10 @@ namespace QUADELIA
             else
             {
                 // Save all local values of all changed settings objects
+                if (RS232SettingsBaudRateComboBox.SelectedIndex < 0 || RS232SettingsStopBitsComboBox.SelectedIndex < 0)
+                {
+                    return;
+                }
                 TCPClient tcpClient = mEmbeddedFormController.GetTCPClient();
                 // The command is "BDR" + baud + "," + parity index + "," + stop bits, e.g.
                 // "BDR9600,0,1". Parity uses the same index encoding as the BDR? reply. Baud rate
