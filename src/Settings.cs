@@ -39,7 +39,7 @@ namespace QUADELIA {
 			this.TopLevel = false;
 
 			// update GUI:
-			_backSurfaceContext = BufferedGraphicsManager.Current;
+			_backSurfaceContext = new BufferedGraphicsContext();
 			// The back surface is allocated once at the size ClientRectangle has now (680 x 440 as
 			// set in InitializeComponent). That is why InitializeComponent must run first. It is
 			// not reallocated if the form is resized later.
@@ -199,8 +199,8 @@ namespace QUADELIA {
 				}
 			}
 
-			_backSurfaceContext.Dispose();
 			_backSurface.Dispose();
+			_backSurfaceContext.Dispose();
 			base.Dispose(disposing);
 		}
 
