@@ -107,6 +107,9 @@ namespace QUADELIA
             mEmbeddedFormController.GetButtonF4().Image = QUADELIA.Properties.Resources.back;
             mEmbeddedFormController.GetButtonF4().Enabled = true;
 
+            // Resume polling whenever the form is shown again.
+            SyncStatusTimer.Enabled = true;
+
             // The constructor and every later call refresh the function keys. Everything below
             // runs only on the first call.
             if (contentHasAlreadyBeenUpdated)
