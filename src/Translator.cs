@@ -132,7 +132,8 @@ namespace QUADELIA
             StreamWriter sw = new StreamWriter(Path.Combine(Application.StartupPath, "TranslationTable_" + mCurrentLanguage + ".txt"), true, System.Text.Encoding.Unicode);
             foreach (string value in mNewTranslationLines)
             {
-                sw.WriteLine(value);
+                // A text line must stay a single file line, so line breaks are written as spaces.
+                sw.WriteLine(value.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' '));
             }
             sw.Flush();
             sw.Close();
