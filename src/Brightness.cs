@@ -458,7 +458,6 @@ namespace QUADELIA
             {
                 components.Dispose();
             }
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
             base.Dispose(disposing);
         }

@@ -157,7 +157,6 @@ namespace QUADELIA
                 components.Dispose();
             }
             // The back surface is released whether or not disposing is true.
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
             base.Dispose(disposing);
         }

@@ -304,7 +304,6 @@ namespace QUADELIA
 
         protected override void Dispose(bool disposing)
         {
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
             base.Dispose(disposing);
         }

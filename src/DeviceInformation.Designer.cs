@@ -37,7 +37,6 @@ namespace QUADELIA
                 components.Dispose();
             }
 
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
             base.Dispose(disposing);
         }

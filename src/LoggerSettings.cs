@@ -283,7 +283,6 @@ namespace QUADELIA
                 components.Dispose();
             }
             // The buffered graphics are released even when disposing is false.
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
             base.Dispose(disposing);
         }

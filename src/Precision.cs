@@ -451,7 +451,6 @@ namespace QUADELIA
 
         protected override void Dispose(bool disposing)
         {
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
             base.Dispose(disposing);
         }

@@ -406,7 +406,6 @@ namespace QUADELIA
             }
 
             // Clean up off-screen image resources
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
 
             base.Dispose(disposing);

@@ -174,7 +174,6 @@ namespace QUADELIA
                 components.Dispose();
             }
             // Don't keep excessive memory alive
-            _backSurfaceContext.Dispose();
             _backSurface.Dispose();
             base.Dispose(disposing);
         }

@@ -111,7 +111,6 @@ namespace QUADELIA
 				this.components.Dispose();
 			}
 
-			_backSurfaceContext.Dispose();
 			_backSurface.Dispose();
 			base.Dispose(disposing);
 		}

@@ -477,9 +477,8 @@ namespace QUADELIA
             {
                 components.Dispose();
             }
-            // The buffer and its context are created in the constructor, so they are released here
-            // whatever the value of disposing is.
-            _backSurfaceContext.Dispose();
+            // The buffer is created in the constructor, so it is released here whatever the value
+            // of disposing is. The context is the shared one and is not owned here.
             _backSurface.Dispose();
             base.Dispose(disposing);
         }
