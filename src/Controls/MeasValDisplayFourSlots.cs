@@ -388,6 +388,11 @@ namespace QUADELIA.Controls
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new Action<object>(UpdateValues), o);
+                    return;
+                }
                 // Command visibility is refreshed on every tick, because admin rights and panel
                 // selection can change between ticks.
                 ToggleConfigBarItemsVisibility();

@@ -407,6 +407,11 @@ namespace QUADELIA.Controls
             
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new Action<object>(UpdateValues), o);
+                    return;
+                }
                 // set enable state of context menu items
                 ToggleConfigBarItemsVisibility();
 

@@ -444,6 +444,11 @@ namespace QUADELIA.Controls
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new Action<object>(UpdateValues), o);
+                    return;
+                }
                 // This runs on every tick, so a change in admin rights or selection updates the
                 // bar buttons within one interval.
                 ToggleConfigBarItemsVisibility();
