@@ -304,12 +304,12 @@ namespace QUADELIA
                     return;
                 }
 
-                // The first removable drive with enough free space receives the copy and ends the
-                // method. A drive that is too small shows a warning and the loop moves on. If no
+                // The first ready removable drive with enough free space receives the copy and ends
+                // the method. A drive that is too small shows a warning and the loop moves on. If no
                 // drive succeeds, the error after the loop is shown as well.
                 foreach (System.IO.DriveInfo drive in System.IO.DriveInfo.GetDrives())
                 {
-                    if (drive.DriveType == System.IO.DriveType.Removable)
+                    if (drive.DriveType == System.IO.DriveType.Removable && drive.IsReady)
                     {
                         long usbStickSize = drive.TotalFreeSpace;
                         System.IO.FileInfo logFile = new System.IO.FileInfo(@"D:\SELDAVIK_QUADELIA\Logfile\QUADELIA_CommandLog.txt");
