@@ -67,6 +67,9 @@ namespace QUADELIA
             mEmbeddedFormController.GetButtonF4().Image = Resources.back;
             mEmbeddedFormController.GetButtonF4().Enabled = true;
 
+            // Resume polling whenever the form is shown again.
+            ChannelInformationXSTTimer.Enabled = true;
+
             String[] response = mEmbeddedFormController.GetTCPClient().WriteLine("VIN?").Split(',');
 
             // Button setup and the admin query run on every call. Everything below runs once per
