@@ -6,7 +6,7 @@ using QUADELIA.Enums;
 
 namespace QUADELIA
 {
-    // Device commands of the settings jobs, answered in HardwareProxy.6.cs for the channels selected
+    // Device commands of the settings jobs, answered in HardwareProxy.SettingsCommands.cs for the channels selected
     // with CHS ("0" = done, "?" = failed, EST? gives the error):
     //   TAR / ZER               tare / zero on the current value; LEC? gives the mask of the channels that failed
     //   ASS<1 Cal|2 meas.|3 Null>, ASF<n>,<freq>,<type>, AFS<n>, ASA<excitation>,<sensitivity>
