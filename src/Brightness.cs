@@ -419,12 +419,11 @@ namespace QUADELIA
 
             // Check for valid idle time
             int idleTimeSec = -1;
-            bool inputWasCorrect = false;
-            // Despite its name, the flag is set when the text is not an integer or lies outside
-            // 1..3600, and a set flag blocks saving.
-            if (int.TryParse(this.BrightnessIdleTimeInSecondsNUM_ONLYTextBox.Text, out idleTimeSec) == false) inputWasCorrect = true;
-            if (idleTimeSec > 3600 || idleTimeSec < 1) inputWasCorrect = true;
-            if (inputWasCorrect)
+            bool inputIsInvalid = false;
+            // Set when the text is not an integer in 1..3600; a set flag blocks saving.
+            if (int.TryParse(this.BrightnessIdleTimeInSecondsNUM_ONLYTextBox.Text, out idleTimeSec) == false) inputIsInvalid = true;
+            if (idleTimeSec > 3600 || idleTimeSec < 1) inputIsInvalid = true;
+            if (inputIsInvalid)
             {
                 mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Error, Resources.Brightness_48px, _formTitle, Translator.GetTranslation("BrightnessIdleTimeDescription", "Please enter an idle time between 1 and 3600 seconds!"),
                     true, false, false, false));

@@ -19,11 +19,11 @@ namespace QUADELIA
         private BufferedGraphics _backSurface;
         private string _formTitle;
 
-        static int test;
+        static int successfulPollCount;
 
         void IEmbeddedForm.F1()
         {
-            test = 0;
+            successfulPollCount = 0;
             // The poll timer is stopped before leaving so the device is not queried while the page
             // is away.
             ChannelInformationXSTTimer.Enabled = false;
@@ -45,7 +45,7 @@ namespace QUADELIA
 
         void IEmbeddedForm.F4()
         {
-            test = 0;
+            successfulPollCount = 0;
             ChannelInformationXSTTimer.Enabled = false;
             mEmbeddedFormController.HideEmbeddedForm();
         }
@@ -322,7 +322,7 @@ namespace QUADELIA
                 // constructor does not reach the embedded page under Mono.
                 Invalidate();
 
-                test++;
+                successfulPollCount++;
 
             }
             catch (Exception exp)

@@ -285,7 +285,7 @@ namespace QUADELIA
         //*************************************
         //           Clicked Events
         //*************************************                       
-        private void LoadChannelSettingChannelButton1_Click(object sender, EventArgs e)
+        private void CopyChannelSettingsChannelButton_Click(object sender, EventArgs e)
         {
             // All six channel buttons share this handler, and the sender is the button that was
             // toggled.
@@ -308,7 +308,7 @@ namespace QUADELIA
             DoCopyChannelSettings();
         }
                 
-        private void LoadChannelSettingsSlotComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void CopyChannelSettingsChannelComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Stores the 1-based number so the next opening preselects this channel.
             mEmbeddedFormController.SetLastSelectedChannelNumber(CopyChannelSettingsChannelComboBox.SelectedIndex + 1);
@@ -379,7 +379,7 @@ namespace QUADELIA
             this.CopyChannelSettingsChannelComboBox.Name = "CopyChannelSettingsChannelComboBox";
             this.CopyChannelSettingsChannelComboBox.Size = new System.Drawing.Size(468, 41);
             this.CopyChannelSettingsChannelComboBox.TabIndex = 121;
-            this.CopyChannelSettingsChannelComboBox.SelectedIndexChanged += new System.EventHandler(this.LoadChannelSettingsSlotComboBox_SelectedIndexChanged);
+            this.CopyChannelSettingsChannelComboBox.SelectedIndexChanged += new System.EventHandler(this.CopyChannelSettingsChannelComboBox_SelectedIndexChanged);
             this.CopyChannelSettingsChannelComboBox.Enter += new System.EventHandler(this.Control_Enter);
             this.CopyChannelSettingsChannelComboBox.MouseEnter += new System.EventHandler(this.Control_Enter);
             // 
@@ -399,7 +399,7 @@ namespace QUADELIA
             this.CopyChannelSettingChannelButton1.UseCompatibleTextRendering = true;
             this.CopyChannelSettingChannelButton1.UseVisualStyleBackColor = false;
             this.CopyChannelSettingChannelButton1.Visible = false;
-            this.CopyChannelSettingChannelButton1.Click += new System.EventHandler(this.LoadChannelSettingChannelButton1_Click);
+            this.CopyChannelSettingChannelButton1.Click += new System.EventHandler(this.CopyChannelSettingsChannelButton_Click);
             this.CopyChannelSettingChannelButton1.Enter += new System.EventHandler(this.Control_Enter);
             this.CopyChannelSettingChannelButton1.MouseEnter += new System.EventHandler(this.Control_Enter);
             // 
@@ -419,7 +419,7 @@ namespace QUADELIA
             this.CopyChannelSettingChannelButton2.UseCompatibleTextRendering = true;
             this.CopyChannelSettingChannelButton2.UseVisualStyleBackColor = false;
             this.CopyChannelSettingChannelButton2.Visible = false;
-            this.CopyChannelSettingChannelButton2.Click += new System.EventHandler(this.LoadChannelSettingChannelButton1_Click);
+            this.CopyChannelSettingChannelButton2.Click += new System.EventHandler(this.CopyChannelSettingsChannelButton_Click);
             this.CopyChannelSettingChannelButton2.Enter += new System.EventHandler(this.Control_Enter);
             this.CopyChannelSettingChannelButton2.MouseEnter += new System.EventHandler(this.Control_Enter);
             // 
@@ -439,7 +439,7 @@ namespace QUADELIA
             this.CopyChannelSettingChannelButton3.UseCompatibleTextRendering = true;
             this.CopyChannelSettingChannelButton3.UseVisualStyleBackColor = false;
             this.CopyChannelSettingChannelButton3.Visible = false;
-            this.CopyChannelSettingChannelButton3.Click += new System.EventHandler(this.LoadChannelSettingChannelButton1_Click);
+            this.CopyChannelSettingChannelButton3.Click += new System.EventHandler(this.CopyChannelSettingsChannelButton_Click);
             this.CopyChannelSettingChannelButton3.Enter += new System.EventHandler(this.Control_Enter);
             this.CopyChannelSettingChannelButton3.MouseEnter += new System.EventHandler(this.Control_Enter);
             // 
@@ -459,7 +459,7 @@ namespace QUADELIA
             this.CopyChannelSettingChannelButton4.UseCompatibleTextRendering = true;
             this.CopyChannelSettingChannelButton4.UseVisualStyleBackColor = false;
             this.CopyChannelSettingChannelButton4.Visible = false;
-            this.CopyChannelSettingChannelButton4.Click += new System.EventHandler(this.LoadChannelSettingChannelButton1_Click);
+            this.CopyChannelSettingChannelButton4.Click += new System.EventHandler(this.CopyChannelSettingsChannelButton_Click);
             this.CopyChannelSettingChannelButton4.Enter += new System.EventHandler(this.Control_Enter);
             this.CopyChannelSettingChannelButton4.MouseEnter += new System.EventHandler(this.Control_Enter);
             // 
@@ -479,7 +479,7 @@ namespace QUADELIA
             this.CopyChannelSettingChannelButton5.UseCompatibleTextRendering = true;
             this.CopyChannelSettingChannelButton5.UseVisualStyleBackColor = false;
             this.CopyChannelSettingChannelButton5.Visible = false;
-            this.CopyChannelSettingChannelButton5.Click += new System.EventHandler(this.LoadChannelSettingChannelButton1_Click);
+            this.CopyChannelSettingChannelButton5.Click += new System.EventHandler(this.CopyChannelSettingsChannelButton_Click);
             this.CopyChannelSettingChannelButton5.Enter += new System.EventHandler(this.Control_Enter);
             this.CopyChannelSettingChannelButton5.MouseEnter += new System.EventHandler(this.Control_Enter);
             // 
@@ -499,7 +499,7 @@ namespace QUADELIA
             this.CopyChannelSettingChannelButton6.UseCompatibleTextRendering = true;
             this.CopyChannelSettingChannelButton6.UseVisualStyleBackColor = false;
             this.CopyChannelSettingChannelButton6.Visible = false;
-            this.CopyChannelSettingChannelButton6.Click += new System.EventHandler(this.LoadChannelSettingChannelButton1_Click);
+            this.CopyChannelSettingChannelButton6.Click += new System.EventHandler(this.CopyChannelSettingsChannelButton_Click);
             this.CopyChannelSettingChannelButton6.Enter += new System.EventHandler(this.Control_Enter);
             this.CopyChannelSettingChannelButton6.MouseEnter += new System.EventHandler(this.Control_Enter);
             // 

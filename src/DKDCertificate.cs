@@ -191,12 +191,12 @@ namespace QUADELIA
                         // Quotes are stripped because Windows does not allow them in folder names.
                         deviceName = deviceName.Replace("\"", "");
                         string serialNumber = CommunicationManager.GetSerialNumber();
-                        string fileName = FormatTools.MakeFilenameValid(deviceName + "(" + serialNumber + ")");
+                        string dirName = FormatTools.MakeFilenameValid(deviceName + "(" + serialNumber + ")");
                         // RootDirectory.FullName already ends in a backslash, so device "X" with
                         // serial "123" gives a folder like "E:\X(123)".
-                        fileName = drive.RootDirectory.FullName + fileName;
+                        dirName = drive.RootDirectory.FullName + dirName;
                         // Does nothing if the folder already exists from an earlier copy.
-                        System.IO.Directory.CreateDirectory(fileName);
+                        System.IO.Directory.CreateDirectory(dirName);
 
                         long freeSpaceInStick = drive.TotalFreeSpace;
 
@@ -205,7 +205,7 @@ namespace QUADELIA
                             // Overwrite is on, so copying again replaces same-named files in the
                             // folder. If one copy fails, the files copied before it stay on the
                             // stick.
-                            System.IO.File.Copy(files[i], fileName + "\\" + Path.GetFileName(files[i]), true);
+                            System.IO.File.Copy(files[i], dirName + "\\" + Path.GetFileName(files[i]), true);
                         }
 
 

@@ -257,12 +257,12 @@ namespace QUADELIA
                 int bytesread = 0;
 
                 // This value is passed in the Term position of SELDAVIK_ReadPortBinary.
-                int timeout = 0;
+                int term = 0;
 
                 SELDAVIK_WritePort(command + Environment.NewLine + "\0");
                 Logger.WriteLogEntry(this, "", Logger.LoggingType.WRITE_USB, command);
 
-                SELDAVIK_ReadPortBinary(ref BinaryReadBuf[0], ExpectedNumberOfBytes + 8, out status, out bytesread, timeout);
+                SELDAVIK_ReadPortBinary(ref BinaryReadBuf[0], ExpectedNumberOfBytes + 8, out status, out bytesread, term);
                 Logger.WriteLogEntry(this, "", Logger.LoggingType.READ_USB, BinaryReadBuf, 0, (int)bytesread);
 
                 // '?' is tested before the length, so a short syntax error reply reports
@@ -334,7 +334,7 @@ namespace QUADELIA
                 }
                 int bytesread = 0;
 
-                int timeout = 0;
+                int term = 0;
 
                 while (retry > 0)
                 {
@@ -351,7 +351,7 @@ namespace QUADELIA
 
                     // status ends up as the return value of the call; the value written through
                     // the out argument is replaced.
-                    status = SELDAVIK_ReadPortBinary(ref BinaryReadBuf[0], ExpectedNumberOfBytes + 8, out status, out bytesread, timeout);
+                    status = SELDAVIK_ReadPortBinary(ref BinaryReadBuf[0], ExpectedNumberOfBytes + 8, out status, out bytesread, term);
                     Logger.WriteLogEntry(this, "", Logger.LoggingType.READ_USB, BinaryReadBuf, 0, (int)bytesread);
 
                     // A '?' reply or a timeout flushes, sends EST? and retries. On the last

@@ -48,7 +48,7 @@ namespace QUADELIA {
 		/// </summary>
 		private void FillRingbufferWorker(object data) {
 			byte swapByte; int numberOfValuesReadFromDMP = 0; 
-			int totalNumberOfValuesReadFromDMP = 0, readThisHere = 256;
+			int totalNumberOfValuesReadFromDMP = 0, numberOfValuesToRead = 256;
 			byte[] RawDMPAnswerInByte;
 			DMPHardware.ReceiveBinaryResult tmpReceiveBinaryResult;
 
@@ -57,7 +57,7 @@ namespace QUADELIA {
 			// slots and 28 bytes per line, so a 256-line read expects 7168 bytes.
 			int numberOfBytesPerMeasval = 4 * ((FillRingBufferInfo)data).NumberOfChannelsToMeasure; // Anzahl der Channels * Anzahl der Bytes pro Messwert (z.B. pro Kanal einer)
 			int CurrentWriteInRingbufferPosition = 0, tmpWrite = 0;
-			int WriteTemperatureToBufferPosition = 0;
+			int LinesSinceTemperatureQuery = 0;
 			string Temperatures = "";
 			string[] Temps;
 			string tmpAnswerFromDMP = "";
@@ -90,16 +90,16 @@ namespace QUADELIA {
 						// as 256, 256 and 88.
 						if (numberOfValuesReadFromDMP - totalNumberOfValuesReadFromDMP > 256)
 						{
-							readThisHere = 256;
+							numberOfValuesToRead = 256;
 						}
 						else
 						{
-							readThisHere = numberOfValuesReadFromDMP - totalNumberOfValuesReadFromDMP;
+							numberOfValuesToRead = numberOfValuesReadFromDMP - totalNumberOfValuesReadFromDMP;
 						}
-						tmpReceiveBinaryResult = mDMPHardware.SendCommand("STR?" + readThisHere.ToString(), numberOfBytesPerMeasval * readThisHere, out RawDMPAnswerInByte);
+						tmpReceiveBinaryResult = mDMPHardware.SendCommand("STR?" + numberOfValuesToRead.ToString(), numberOfBytesPerMeasval * numberOfValuesToRead, out RawDMPAnswerInByte);
 						if (tmpReceiveBinaryResult == DMPHardware.ReceiveBinaryResult.OK) {
-							totalNumberOfValuesReadFromDMP += readThisHere;
-							for (int relativePosInByte = 0; relativePosInByte < numberOfBytesPerMeasval*readThisHere; relativePosInByte += 4) { //alle Messwerte eines Messwertpaares/Zeilen um 3 bytes drehen => die 4ten bytes sind die status bytes                    
+							totalNumberOfValuesReadFromDMP += numberOfValuesToRead;
+							for (int relativePosInByte = 0; relativePosInByte < numberOfBytesPerMeasval*numberOfValuesToRead; relativePosInByte += 4) { //alle Messwerte eines Messwertpaares/Zeilen um 3 bytes drehen => die 4ten bytes sind die status bytes                    
 								// Each 4-byte word is reversed (0↔3, 1↔2) so BitConverter reads it
 								// in little-endian order. The status byte ends up at offset 3.
 								swapByte = RawDMPAnswerInByte[relativePosInByte + 0];
@@ -110,7 +110,7 @@ namespace QUADELIA {
 								RawDMPAnswerInByte[relativePosInByte + 1] = swapByte;
 							}
 							tmpWrite = mRingbufferWriteToPosition;
-							for (int iChannel = 0; iChannel < ((FillRingBufferInfo)data).NumberOfChannelsToMeasure*readThisHere; iChannel++) {
+							for (int iChannel = 0; iChannel < ((FillRingBufferInfo)data).NumberOfChannelsToMeasure*numberOfValuesToRead; iChannel++) {
 								// iChannel counts slots across all lines of the chunk, so this
 								// picks the last slot of every line, which holds the full 32-bit
 								// status word.
@@ -138,10 +138,10 @@ namespace QUADELIA {
 								}
 							}
 							//Min Max Werte ermitteln, bevor sie später ins Json/String-Format gewandelt werden                 
-							CurrentWriteInRingbufferPosition = tmpWrite - ((FillRingBufferInfo)data).NumberOfChannelsToMeasure*readThisHere;
+							CurrentWriteInRingbufferPosition = tmpWrite - ((FillRingBufferInfo)data).NumberOfChannelsToMeasure*numberOfValuesToRead;
 							if (CurrentWriteInRingbufferPosition < 0) { CurrentWriteInRingbufferPosition = CurrentWriteInRingbufferPosition + 70000; }
 							//alle Line durchlaufen
-							for (int iLine = 0; iLine < readThisHere; iLine++) {
+							for (int iLine = 0; iLine < numberOfValuesToRead; iLine++) {
 								//alle Kanäle im MV-Paket
 								for (int iChannel = 0; iChannel < ((FillRingBufferInfo)data).NumberOfChannelsToMeasure; iChannel++) {
 									//Check ob ganz an das Ende des RingBuffers gekommen!
@@ -164,12 +164,12 @@ namespace QUADELIA {
 							// scanned, so readers never advance into a half-written chunk.
 							mRingbufferWriteToPosition = tmpWrite;
 							//Temperaturen bei jedem x-ten der Messwerte abfragen.
-							WriteTemperatureToBufferPosition += totalNumberOfValuesReadFromDMP;
+							LinesSinceTemperatureQuery += totalNumberOfValuesReadFromDMP;
 							// The counter is reset before the query, so a failing or malformed
 							// answer is logged and not retried on every following chunk.
-							if (WriteTemperatureToBufferPosition >= 450) {
+							if (LinesSinceTemperatureQuery >= 450) {
 								try {
-									WriteTemperatureToBufferPosition = 0;
+									LinesSinceTemperatureQuery = 0;
 									// The answer is read as 12 comma-separated integers: value
 									// then status for each of six temperatures. A shorter answer
 									// throws after the earlier pairs are already stored.

@@ -311,11 +311,11 @@ namespace QUADELIA
                 {
                     if (drive.DriveType == System.IO.DriveType.Removable && drive.IsReady)
                     {
-                        long usbStickSize = drive.TotalFreeSpace;
+                        long freeSpaceInStick = drive.TotalFreeSpace;
                         System.IO.FileInfo logFile = new System.IO.FileInfo(@"D:\SELDAVIK_QUADELIA\Logfile\QUADELIA_CommandLog.txt");
                         // The check is strict: a file exactly as large as the free space is
                         // rejected.
-                        if (logFile.Length < usbStickSize)
+                        if (logFile.Length < freeSpaceInStick)
                         {
                             string deviceName = CommunicationManager.GetDeviceName().Replace("\"", "");
                             string serialnumber = CommunicationManager.GetSerialNumber();

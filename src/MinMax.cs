@@ -150,15 +150,15 @@ namespace QUADELIA
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            string LocationString = "";
+            string command = "";
             {
                 // The channel is picked by a bit mask, not by number: index 0 sends "CHS1", index
                 // 2 sends "CHS4". This must go before the MSV? queries below, because they read
                 // whichever channel was selected last.
-                LocationString = "CHS" + (1 << MinMaxChannelComboBox.SelectedIndex).ToString();
-                mEmbeddedFormController.GetTCPClient().WriteLine(LocationString);
-                LocationString = "COF0";
-                mEmbeddedFormController.GetTCPClient().WriteLine(LocationString);
+                command = "CHS" + (1 << MinMaxChannelComboBox.SelectedIndex).ToString();
+                mEmbeddedFormController.GetTCPClient().WriteLine(command);
+                command = "COF0";
+                mEmbeddedFormController.GetTCPClient().WriteLine(command);
             }
 
             string[] MeasurementStatusResult;
@@ -211,12 +211,12 @@ namespace QUADELIA
             if (!ClientHasAdminRights())
                 return;
 
-            string LocationString = "";
+            string command = "";
             {
-                LocationString = "CHS" + (1 << MinMaxChannelComboBox.SelectedIndex).ToString();
-                mEmbeddedFormController.GetTCPClient().WriteLine(LocationString);
-                LocationString = "CPV";
-                mEmbeddedFormController.GetTCPClient().WriteLine(LocationString);
+                command = "CHS" + (1 << MinMaxChannelComboBox.SelectedIndex).ToString();
+                mEmbeddedFormController.GetTCPClient().WriteLine(command);
+                command = "CPV";
+                mEmbeddedFormController.GetTCPClient().WriteLine(command);
             }
             //Give some time to server to clear peak values
             System.Threading.Thread.Sleep(200);
@@ -232,11 +232,11 @@ namespace QUADELIA
             // channel. The refresh below selects the displayed channel again before reading.
             for (int i = 0; i < MinMaxChannelComboBox.Items.Count; i++)
             {
-                string LocationString = "";
-                LocationString = "CHS" + (1 << i).ToString();
-                mEmbeddedFormController.GetTCPClient().WriteLine(LocationString);
-                LocationString = "CPV";
-                mEmbeddedFormController.GetTCPClient().WriteLine(LocationString);
+                string command = "";
+                command = "CHS" + (1 << i).ToString();
+                mEmbeddedFormController.GetTCPClient().WriteLine(command);
+                command = "CPV";
+                mEmbeddedFormController.GetTCPClient().WriteLine(command);
             }
             //Give some time to server to clear peak values
             System.Threading.Thread.Sleep(200);

@@ -242,10 +242,10 @@ namespace QUADELIA
                                 XmlNode identification = Resource.SelectSingleNode("Request/Scan/Id");
                                 if (identification != null) id = identification.InnerText;
 
-                                XmlNode seconds = Resource.SelectSingleNode("Request/Scan/Ttl");
+                                XmlNode ttlNode = Resource.SelectSingleNode("Request/Scan/Ttl");
                                 // Ttl is optional; when it is absent, ttl keeps the value it
                                 // already holds.
-                                if (seconds != null) ttl = int.Parse(seconds.InnerText);
+                                if (ttlNode != null) ttl = int.Parse(ttlNode.InnerText);
 
                                 // Replies only when the request has a non-empty Id. The Id is
                                 // echoed back so the requester can match the response.

@@ -511,16 +511,16 @@ namespace QUADELIA
                     }
 
                     // Stays true while the MAC is new. Only then is the entry added.
-                    bool DoubleEntry = true;
+                    bool MacAddressIsNew = true;
                     foreach(NetworkProperties CheckFor in outputList)
                     {
                         if (CheckFor.MACAddress == temp.MACAddress)
                         {
-                            DoubleEntry = false;
+                            MacAddressIsNew = false;
                             break;
                         }
                     }
-                    if (DoubleEntry == true)
+                    if (MacAddressIsNew == true)
                     {
                         outputList.Add(temp);
                     }

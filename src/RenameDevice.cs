@@ -196,9 +196,9 @@ namespace QUADELIA
          */
         private Boolean SaveSettings()
         {
-            Boolean save = CommunicationManager.HasAdminRights();
+            Boolean hasAdminRights = CommunicationManager.HasAdminRights();
 
-            if (save == false)
+            if (hasAdminRights == false)
             {
                 mEmbeddedFormController.ShowGetBackAdminRightsDialog(QUADELIA.Properties.Resources.ChannelName_48px, _formTitle);
                 DialogResult dialogResult = mEmbeddedFormController.GetLastDialogResult();

@@ -469,19 +469,19 @@ namespace QUADELIA
             {
                 command = "CHS" + (1 << chIndex).ToString();
                 mEmbeddedFormController.GetTCPClient().WriteLine(command);
-                string test = LinearizationInfos[chIndex].Unit;
+                string unitToSend = LinearizationInfos[chIndex].Unit;
                 // A unit not in UnitsClear, such as a user-defined one, is sent as it is.
                 for (int i = 0; i < DMPConstants.UnitsClear.Length; i++)
                 {
-                    if (test == DMPConstants.UnitsClear[i])
+                    if (unitToSend == DMPConstants.UnitsClear[i])
                     {
-                        test = DMPConstants.UnitsCoded[i];
+                        unitToSend = DMPConstants.UnitsCoded[i];
                         break;
                     }
                 }
 
                 // The unit is sent quoted; the reply to this command is not checked.
-                command = "ENU2,\"" + test + "\"";
+                command = "ENU2,\"" + unitToSend + "\"";
                 mEmbeddedFormController.GetTCPClient().WriteLine(command);
             }
 
@@ -712,14 +712,14 @@ namespace QUADELIA
             // Get all linearizations, answer format of "LTB?":
             // 5,0.000,0.000,2.000,2.000,4.000,4.000,6.000,6.000,8.000,8.000,10.000,10.000
             LinearizationInfos = new LinearizationInfo[ChannelNames.Length];
-            string dummy="";
+            string reply="";
             for (int i = 0; i < ChannelNames.Length; i++)
             {
                 // Each channel is selected by bit mask before its table and unit are queried.
                 ChannelFeedback = mEmbeddedFormController.GetTCPClient().WriteLine("CHS" + (1 << i).ToString());       
 
-                dummy = mEmbeddedFormController.GetTCPClient().WriteLine("LTB?");
-                string[] Points = dummy.Split(new Char[] { ',' });
+                reply = mEmbeddedFormController.GetTCPClient().WriteLine("LTB?");
+                string[] Points = reply.Split(new Char[] { ',' });
                 LinearizationInfos[i] = new LinearizationInfo();
                 LinearizationInfos[i].Channelname = ChannelNamesClean[i];
                 // The first field is the point count, and point j follows at 2j+1 and 2j+2. For
@@ -743,14 +743,14 @@ namespace QUADELIA
                     LinearizationInfos[i].Y[j] = "";
                 }
 
-                dummy = mEmbeddedFormController.GetTCPClient().WriteLine("ENU?2");
+                reply = mEmbeddedFormController.GetTCPClient().WriteLine("ENU?2");
                 // The first two characters of the ENU?2 reply are dropped and the quotes removed.
                 // A coded unit becomes its clear name; an unknown unit stays as it was read.
-                dummy = dummy.Substring(2).Replace("\"", "");
-                LinearizationInfos[i].Unit = dummy;
+                reply = reply.Substring(2).Replace("\"", "");
+                LinearizationInfos[i].Unit = reply;
                     for(int j=0 ; j< DMPConstants.UnitsCoded.Length;j++)
                     {
-                        if (dummy == DMPConstants.UnitsCoded[j]) { LinearizationInfos[i].Unit = DMPConstants.UnitsClear[j]; break; }
+                        if (reply == DMPConstants.UnitsCoded[j]) { LinearizationInfos[i].Unit = DMPConstants.UnitsClear[j]; break; }
                     }
 
 

@@ -275,7 +275,7 @@ namespace QUADELIA
                 int PPPcrc = 0;
                 const int MAX_DATA_SIZE_PER_PACKET_IN_BYTE = 16 * 1024; //MUSS 16kB sein!
                 int NumberOfHexFileEntryBeforeFirstAddressOfNeededMemoryArea = 0;
-                int LineToTransfer = 0;
+                int NewPercent = 0;
                 int ActualPercent = -1;
                 int ByteCount, RecordType, Offset16Bit, HighNibble = 0, Data, EndOfFileRecord = 0, Checksum, SumOfBytes;
                 ArrayList DataAddrList = new ArrayList();
@@ -426,12 +426,12 @@ namespace QUADELIA
                             mEmbeddedFormController.GetTCPClient().WriteLine("UPD" + DataAddrList[i] + "," + DataList[i]);
                             PPPcrc = PPPcrc + (int)DataList[i];
                         }
-                        LineToTransfer = (int)(100 / (double)(DataAddrList.Count - NumberOfHexFileEntryBeforeFirstAddressOfNeededMemoryArea) * (((i - NumberOfHexFileEntryBeforeFirstAddressOfNeededMemoryArea)) + 1));
-                        if (ActualPercent != LineToTransfer)
+                        NewPercent = (int)(100 / (double)(DataAddrList.Count - NumberOfHexFileEntryBeforeFirstAddressOfNeededMemoryArea) * (((i - NumberOfHexFileEntryBeforeFirstAddressOfNeededMemoryArea)) + 1));
+                        if (ActualPercent != NewPercent)
                         {
-                            ActualPercent = LineToTransfer;
-                            SoftwareUpdateCircularProgress.Value = LineToTransfer;
-                            SoftwareUpdateProgressBarX.Value = LineToTransfer;
+                            ActualPercent = NewPercent;
+                            SoftwareUpdateCircularProgress.Value = NewPercent;
+                            SoftwareUpdateProgressBarX.Value = NewPercent;
                             Application.DoEvents();
 
                         }

@@ -52,7 +52,7 @@ namespace QUADELIA
             // SyncStatusTimer
             // 
             this.SyncStatusTimer.Enabled = true;
-            this.SyncStatusTimer.Tick += new System.EventHandler(this.ChannelInformationXSTTimer_Tick);
+            this.SyncStatusTimer.Tick += new System.EventHandler(this.SyncStatusTimer_Tick);
             // 
             // SyncStatusSlaveConnectorLabel
             // 

@@ -193,7 +193,7 @@ namespace QUADELIA
         /// The designer enables the timer without setting an interval, so it polls at the WinForms
         /// default of 100 ms, about ten requests a second, for as long as the form is shown.
         /// </summary>
-        private void ChannelInformationXSTTimer_Tick(object sender, EventArgs e)
+        private void SyncStatusTimer_Tick(object sender, EventArgs e)
         {
             try
             {

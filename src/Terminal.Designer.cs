@@ -96,7 +96,7 @@ namespace QUADELIA
 			this.TerminalHiddenCommandButton.Text = "Execute command 1000 times";
 			this.TerminalHiddenCommandButton.UseVisualStyleBackColor = true;
 			this.TerminalHiddenCommandButton.Visible = false;
-			this.TerminalHiddenCommandButton.Click += new System.EventHandler(this.button1_Click);
+			this.TerminalHiddenCommandButton.Click += new System.EventHandler(this.TerminalHiddenCommandButton_Click);
 			// 
 			// marker1
 			// 

@@ -166,7 +166,7 @@ namespace QUADELIA
 			TerminalProtocolTextBox.Clear();
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void TerminalHiddenCommandButton_Click(object sender, EventArgs e)
 		{
 			System.Diagnostics.Stopwatch stopWatch = new System.Diagnostics.Stopwatch();
 			long elapsedMilliseconds = 0;

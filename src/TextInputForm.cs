@@ -238,12 +238,12 @@ namespace QUADELIA
         }
 
         /// <summary>
-        /// The parameters and the local SpecialKeys hide the fields of the same names.
+        /// The parameters hide the fields of the same names.
         /// </summary>
         private void TransformKeyPad(bool ShiftPressed, Button[] NumberKeys, Button[] LetterKeys)
         {
             string NormalKeys = "1234567890";
-            string SpecialKeys = "!/()<>%#*+";
+            string ShiftedKeys = "!/()<>%#*+";
 
             foreach (Button Key in LetterKeys)
             {
@@ -261,7 +261,7 @@ namespace QUADELIA
             for (int buttonCounter = 0; buttonCounter < NumberKeys.Length; buttonCounter++)
             {
                 if (ShiftPressed)
-                    NumberKeys[buttonCounter].Text = SpecialKeys.Substring(buttonCounter, 1);
+                    NumberKeys[buttonCounter].Text = ShiftedKeys.Substring(buttonCounter, 1);
                 else
                     NumberKeys[buttonCounter].Text = NormalKeys.Substring(buttonCounter, 1);
             }

@@ -212,7 +212,7 @@ namespace QUADELIA.Controls
 
         private void _configBar_ConfigItemSelected(object sender, ConfigItemSelectedEventArgs e)
         {
-            int measSignalType;
+            int channelID;
             foreach (var measPnl in _measurementPanels)
             {
                 if (measPnl.View.IsSelected)
@@ -250,8 +250,8 @@ namespace QUADELIA.Controls
                             // empty-panel check above has already passed.
                             if (measPnl.View.SignalInfo == BaseMeasurementView.InfoType.Cal || measPnl.View.SignalInfo == BaseMeasurementView.InfoType.Null)
                             {
-                                measSignalType = ConvertChannelNumberToID(int.Parse(measPnl.View.ChannelNo));
-                                CommunicationManager.SetMeasuringSignal(measSignalType);
+                                channelID = ConvertChannelNumberToID(int.Parse(measPnl.View.ChannelNo));
+                                CommunicationManager.SetMeasuringSignal(channelID);
                             }
                             // Ids 100 to 102 map to Abs, Gross and Net. Other ids leave the signal
                             // type unchanged.
@@ -535,7 +535,7 @@ namespace QUADELIA.Controls
                 bool transducerError = IsBitSet(status, 7);
                 bool initializing = IsBitSet(status, 6);
                 bool overflow = IsBitSet(status, 5);
-                bool noTransducer = IsBitSet(status, 4);
+                bool transducerFault = IsBitSet(status, 4);
 
                 // measurement value error state
                 bool filterSetteling = false;
@@ -550,7 +550,7 @@ namespace QUADELIA.Controls
                     {
                         measPanel.View.Error = BaseMeasurementView.ErrorType.Overflow;
                     }
-                    else if (noTransducer)
+                    else if (transducerFault)
                     {
                         measPanel.View.Error = BaseMeasurementView.ErrorType.TransducerError;
                     }
@@ -563,7 +563,7 @@ namespace QUADELIA.Controls
                 {
                     measPanel.View.Error = BaseMeasurementView.ErrorType.None;
                     // Bit 4 means filter settling only when bit 7 is clear.
-                    filterSetteling = noTransducer;
+                    filterSetteling = transducerFault;
                     if (initializing || overflow)
                     {
                         info_type = BaseMeasurementView.InfoType.Warn;
