@@ -513,7 +513,7 @@ namespace QUADELIA
             {
                 // The preview writes the value to the ini file and sets the hardware backlight
                 // before saving. This only happens when running on the device.
-                IniFile.WriteIniFileValue("BacklightSettings", "NormalIntensity", ((int)((sender as ComboBox).SelectedIndex + 1)).ToString(), mEmbeddedFormController.GetInifile());
+                IniFile.WriteIniFileValue("BacklightSettings", "NormalIntensity", ((sender as ComboBox).SelectedIndex + 1).ToString(), mEmbeddedFormController.GetInifile());
                 Cgos.Open();
                 Cgos.SetBacklightIntensity((BrightnessNormalBrightnessComboBox.SelectedIndex + 1));
             }

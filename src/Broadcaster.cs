@@ -55,8 +55,7 @@ class Broadcaster
     {
         // No receive timeout is set, so this waits indefinitely when no device answers.
         Byte[] receiveBytes = myUDPClientToReceive.Receive(ref myIPEndPointToReceiveFrom);
-        string returnData = Encoding.ASCII.GetString(receiveBytes, 0, receiveBytes.Length);
-        return returnData;
+        return Encoding.ASCII.GetString(receiveBytes, 0, receiveBytes.Length);
     }
     /// <summary>
     /// Closes the networking resources.
@@ -76,8 +75,7 @@ class Broadcaster
         while (myUDPClientToReceive.Available > 0)
         {
             Byte[] receiveBytes = myUDPClientToReceive.Receive(ref myIPEndPointToReceiveFrom);
-            string returnData = Encoding.ASCII.GetString(receiveBytes, 0, receiveBytes.Length);
-            allResponses.Add(returnData);
+            allResponses.Add(Encoding.ASCII.GetString(receiveBytes, 0, receiveBytes.Length));
         }
         return allResponses.ToArray();
     }

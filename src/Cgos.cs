@@ -299,13 +299,12 @@ namespace QUADELIA
             currentTemperature = 0;
             try
             {
-                bool res = CgosTemperatureGetCurrent(hCgos, 0, out getCurrentTemperaturePdwSetting, out getCurrentTemperaturePdwStatus);
-                if (!res)
+                if (!CgosTemperatureGetCurrent(hCgos, 0, out getCurrentTemperaturePdwSetting, out getCurrentTemperaturePdwStatus))
                 {
                     return errUnknown; //Error in transfering information with cgoslibrary!
                 }
                 // The raw value is divided by 1000. For example, 45500 gives 45.5.
-                currentTemperature = Convert.ToDouble(getCurrentTemperaturePdwSetting/1000.0);
+                currentTemperature = getCurrentTemperaturePdwSetting/1000.0;
                 return errNoError;
             }
             catch

@@ -263,7 +263,7 @@ namespace QUADELIA
                 Logger.WriteLogEntry(this, "", Logger.LoggingType.WRITE_USB, command);
 
                 SELDAVIK_ReadPortBinary(ref BinaryReadBuf[0], ExpectedNumberOfBytes + 8, out status, out bytesread, term);
-                Logger.WriteLogEntry(this, "", Logger.LoggingType.READ_USB, BinaryReadBuf, 0, (int)bytesread);
+                Logger.WriteLogEntry(this, "", Logger.LoggingType.READ_USB, BinaryReadBuf, 0, bytesread);
 
                 // '?' is tested before the length, so a short syntax error reply reports
                 // CommmandSyntaxError and not TransmitError.
@@ -352,7 +352,7 @@ namespace QUADELIA
                     // status ends up as the return value of the call; the value written through
                     // the out argument is replaced.
                     status = SELDAVIK_ReadPortBinary(ref BinaryReadBuf[0], ExpectedNumberOfBytes + 8, out status, out bytesread, term);
-                    Logger.WriteLogEntry(this, "", Logger.LoggingType.READ_USB, BinaryReadBuf, 0, (int)bytesread);
+                    Logger.WriteLogEntry(this, "", Logger.LoggingType.READ_USB, BinaryReadBuf, 0, bytesread);
 
                     // A '?' reply or a timeout flushes, sends EST? and retries. On the last
                     // attempt both cases return CommmandSyntaxError, timeouts included.

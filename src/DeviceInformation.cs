@@ -76,8 +76,7 @@ namespace QUADELIA
             mEmbeddedFormController.GetButtonF4().Image = Properties.Resources.back;
             mEmbeddedFormController.GetButtonF4().Enabled = true;
 
-            string retVal = mEmbeddedFormController.GetTCPClient().WriteLine("VIN?");
-            string[] lines = retVal.Split(',');
+            string[] lines = mEmbeddedFormController.GetTCPClient().WriteLine("VIN?").Split(',');
 
             // Fields are taken only when the reply splits into exactly six comma-separated parts,
             // in the order software, hardware, FPGA, firmware, OS and serial number. Any other

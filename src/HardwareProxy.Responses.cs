@@ -573,9 +573,8 @@ namespace QUADELIA
         /// </summary>
         public void EndBinaryTransmission(ClientInfo ClientInfo)
         {
-            ClientInfo ci = ClientInfo;
             byte[] RetvalArr = { 0x0d, 0x0a };
-            SendAnswerToClient(ci, RetvalArr, 2);
+            SendAnswerToClient(ClientInfo, RetvalArr, 2);
         }
 
         /// <summary>

@@ -87,11 +87,10 @@ namespace QUADELIA
                 return;
             }
 
-            var mTCPClient = mEmbeddedFormController.GetTCPClient();
             // The instrument receives CHP"current","new". Double quotes delimit the two fields, so
             // neither password may contain one. Example: current abc and new xyz send
             // CHP"abc","xyz".
-            var answer = mTCPClient.WriteLine("CHP\"" + PasswordChangeFormCurrentPasswordTextBox.Text + "\",\"" +
+            var answer = mEmbeddedFormController.GetTCPClient().WriteLine("CHP\"" + PasswordChangeFormCurrentPasswordTextBox.Text + "\",\"" +
                                               PasswordChangeFormNewPassword1TextBox.Text + "\"");
             // Any reply other than "0" is reported as a wrong password, whatever the instrument's
             // reason was.

@@ -15,11 +15,10 @@ namespace QUADELIA
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            AppDomain Onlyhere = AppDomain.CurrentDomain;
             // AppDomain.UnhandledException covers worker threads, and Application.ThreadException
             // covers the UI message loop. On .NET 4 an unhandled exception on another thread still
             // terminates the process after the handler returns.
-            Onlyhere.UnhandledException += new UnhandledExceptionEventHandler(LastRescueExceptionHandler);
+            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(LastRescueExceptionHandler);
             Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
             try
             {

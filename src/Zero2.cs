@@ -29,7 +29,7 @@ namespace QUADELIA
             // to Measvals.
             if (ZeroInfosChanged())
             {
-                mEmbeddedFormController.ShowDiscardChangesAndExitDialog((System.Drawing.Bitmap)QUADELIA.Properties.Resources.Zero_48px, _formTitle);
+                mEmbeddedFormController.ShowDiscardChangesAndExitDialog(QUADELIA.Properties.Resources.Zero_48px, _formTitle);
                 if (mEmbeddedFormController.GetLastDialogResult() == DialogResult.Yes)
                 {
                     // Switches to Measvals only if that form is already on the controller's stack.
@@ -67,7 +67,7 @@ namespace QUADELIA
           HasAdminRights = mEmbeddedFormController.GetTCPClient().WriteLine("RAR?") == "1";
           if (!HasAdminRights)
           {
-            mEmbeddedFormController.ShowGetBackAdminRightsDialog((System.Drawing.Bitmap)QUADELIA.Properties.Resources.Zero_48px, _formTitle);
+            mEmbeddedFormController.ShowGetBackAdminRightsDialog(QUADELIA.Properties.Resources.Zero_48px, _formTitle);
             DialogResult result = mEmbeddedFormController.GetLastDialogResult();
             // Yes leads to the password form with the edits still in memory. No closes the page
             // without saving. Any other result stays on the page.
@@ -93,7 +93,7 @@ namespace QUADELIA
             // Same discard prompt as F1, but Yes closes the page instead of switching forms.
             if (ZeroInfosChanged())
             {
-                mEmbeddedFormController.ShowDiscardChangesAndExitDialog((System.Drawing.Bitmap)QUADELIA.Properties.Resources.Zero_48px, _formTitle);
+                mEmbeddedFormController.ShowDiscardChangesAndExitDialog(QUADELIA.Properties.Resources.Zero_48px, _formTitle);
                 if (mEmbeddedFormController.GetLastDialogResult() == DialogResult.Yes)
                     mEmbeddedFormController.HideEmbeddedForm();
             }
@@ -278,11 +278,9 @@ namespace QUADELIA
 
         private bool ZeroInfosChanged()
         {
-            string CurrentSaveCondition;
-            CurrentSaveCondition = GetCurrentSaveCondition();
             // True as soon as any channel's zero or tare, at 7 decimals, differs from the state at
             // load. Editing a value back to its original counts as unchanged.
-            return CurrentSaveCondition != SaveConditionWhenStarted;
+            return GetCurrentSaveCondition() != SaveConditionWhenStarted;
         }
 
         private string GetCurrentSaveCondition()
@@ -308,7 +306,7 @@ namespace QUADELIA
             // partial set.
             if (Math.Abs(ZeroInfos[i].NullValueInMVPerV) > 10.1 || Math.Abs(ZeroInfos[i].TaraValueInMVPerV) > 10.1)
             {
-              mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Error, (Bitmap)QUADELIA.Properties.Resources.Zero_48px, _formTitle, Translator.GetTranslation("ZeroProblemWithZeroParametersOccurred", "Zero or tara value is out of range! Please adapt settings for channel number ") + (i + 1).ToString() + " !", false, false, false, true));
+              mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Error, QUADELIA.Properties.Resources.Zero_48px, _formTitle, Translator.GetTranslation("ZeroProblemWithZeroParametersOccurred", "Zero or tara value is out of range! Please adapt settings for channel number ") + (i + 1).ToString() + " !", false, false, false, true));
               // Changing the selection reloads the boxes for that channel through
               // SelectedIndexChanged.
               Zero2ChannelComboBox.SelectedIndex = i; //set to wrong channel, that the user can adapt immediately 
@@ -471,7 +469,7 @@ namespace QUADELIA
                 Zero2ZeroValueNUM_ONLYTextBox.Text = value;
             }
             else
-                mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Warning, (Bitmap)QUADELIA.Properties.Resources.Zero_48px, _formTitle, Translator.GetTranslation("ZeroGettingMeasvalError", "Measurement value is not valid at the moment. Please check status and try again!"), false, false, false, true));
+                mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Warning, QUADELIA.Properties.Resources.Zero_48px, _formTitle, Translator.GetTranslation("ZeroGettingMeasvalError", "Measurement value is not valid at the moment. Please check status and try again!"), false, false, false, true));
         }
 
         private void ZeroMeasureTaraValueButton_Click(object sender, EventArgs e)
@@ -487,7 +485,7 @@ namespace QUADELIA
                 Zero2TaravalueNUM_ONLYTextBox.Text = string.Format(IFP.Point, "{0:F7}", value1 - ZeroInfos[Zero2ChannelComboBox.SelectedIndex].NullValueInMVPerV);
             }
             else
-              mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Warning, (Bitmap)QUADELIA.Properties.Resources.Zero_48px, _formTitle, Translator.GetTranslation("ZeroGettingMeasvalError", "Measurement value is not valid at the moment. Please check status and try again!"), false, false, false, true));
+              mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Warning, QUADELIA.Properties.Resources.Zero_48px, _formTitle, Translator.GetTranslation("ZeroGettingMeasvalError", "Measurement value is not valid at the moment. Please check status and try again!"), false, false, false, true));
         }
 
         /// <summary>

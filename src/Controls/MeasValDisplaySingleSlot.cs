@@ -785,7 +785,7 @@ namespace QUADELIA.Controls
             // Subtraction binds tighter than the shift, so this is 1 << (channelNo - 1): channel 1
             // gives 1, channel 3 gives 4 (binary 100), channel 8 gives 128. Callers pass 1-based
             // numbers; 0 would give a shift count of -1, which C# masks to 31.
-            return (1 << (int)channelNo - 1);
+            return (1 << channelNo - 1);
         }
 
 

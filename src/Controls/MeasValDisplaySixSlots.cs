@@ -349,7 +349,7 @@ namespace QUADELIA.Controls
             try
             {
                 // Channel numbers are 1-based and the info arrays are 0-based.
-                int index = (int)(channelNo - 1);
+                int index = channelNo - 1;
                 measPanel.View.ChannelName = info.ChannelNames[index];
                 var excitation = info.Excitations[index];
                 measPanel.View.Excitation = excitation.ExcitationName;
@@ -371,7 +371,7 @@ namespace QUADELIA.Controls
         {
             try
             {
-                int index = (int)(channelNo - 1);
+                int index = channelNo - 1;
                 measPanel.View.Unit = (measPanel.View.IsUserUnit) ? info.UserUnits[index] : DEFAULT_MEASVAL_UNIT;
 
                 measPanel.View.MeasurementValue = info.MeasurementValues[infoIndizes.IndexMeasurementValue][index]; // [0] = Brutto, [1] = Netto, [2] = Abs
@@ -391,7 +391,7 @@ namespace QUADELIA.Controls
         {
             try
             {
-                int index = (int)(channelNo - 1);
+                int index = channelNo - 1;
                 // The status row uses the same index as the measurement value, so the status
                 // matches the signal type and unit being shown.
                 int status = info.Status[infoIndizes.IndexMeasurementValue][index];

@@ -771,8 +771,7 @@ namespace QUADELIA.Controls
         {
             int channel;
             // Surrounding whitespace is ignored. Any text that is not an integer counts as empty.
-            bool empty = int.TryParse(panel.View.ChannelNo.Trim(), out channel) == false;
-            return empty;
+            return int.TryParse(panel.View.ChannelNo.Trim(), out channel) == false;
         }
 
         /// <summary>

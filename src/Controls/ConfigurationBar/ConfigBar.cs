@@ -485,10 +485,9 @@ namespace QUADELIA.Controls.ConfigurationBar {
 				direction = ToolStripDropDownDirection.AboveRight;
 			} else if (Convert.ToInt32(ctl.Tag) == 6) {
 				// for the last button
-				Size sz = Size;
 				// Anchors at the bar's right edge (680) and opens AboveLeft, so the menu's right
 				// edge lines up with the bar's right edge.
-				displacement = new Point(sz.Width, 0);
+				displacement = new Point(Size.Width, 0);
 				direction = ToolStripDropDownDirection.AboveLeft;
 			} else {
 				// Centres the menu over the button, in the bar's coordinates. For btnUnitSelect (X

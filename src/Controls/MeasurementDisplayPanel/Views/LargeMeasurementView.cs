@@ -164,8 +164,7 @@ namespace QUADELIA.Controls.MeasurementDisplayPanel.Views
         internal override Rectangle SetupOptionalFieldsBar()
         {
             this.HideAllOptionalFields();
-            BaseMeasurementView.OptionalField showOptionalField = base.ShowOptionalField;
-            switch (showOptionalField)
+            switch (base.ShowOptionalField)
             {
                 case QUADELIA.Controls.MeasurementDisplayPanel.Views.BaseMeasurementView.OptionalField.Min:
                     {
