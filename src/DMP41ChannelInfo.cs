@@ -255,9 +255,9 @@ namespace QUADELIA
             // Abs, Brutto and Netto map to MSV? arguments 15, 13 and 14.
             switch (mSignalType)
             {
-                case ("Abs"): { mMeasval = mClient.WriteLine("MSV?" + 15.ToString()); break; } 
-                case ("Brutto"): { mMeasval = mClient.WriteLine("MSV?" + 13.ToString()); break; }
-                case ("Netto"): { mMeasval = mClient.WriteLine("MSV?" + 14.ToString()); break; }
+                case ("Abs"): { mMeasval = mClient.WriteLine("MSV?" + DMPConstants.MSV_AbsDyn.ToString()); break; } 
+                case ("Brutto"): { mMeasval = mClient.WriteLine("MSV?" + DMPConstants.MSV_BruttoDyn.ToString()); break; }
+                case ("Netto"): { mMeasval = mClient.WriteLine("MSV?" + DMPConstants.MSV_NettoDyn.ToString()); break; }
                 default: { mMeasval = "WrongSignal!"; break; }
             }
         }

@@ -161,8 +161,8 @@ namespace QUADELIA
             {
                 // Room for 11 linearisation points per channel; NumberOfPoints must not exceed
                 // this.
-                LTB[i].X = new double[11];
-                LTB[i].Y = new double[11];
+                LTB[i].X = new double[DMPConstants.LTBMaxPoints];
+                LTB[i].Y = new double[DMPConstants.LTBMaxPoints];
             }
 
             AFS = new int[MaxMeasurementChannels];

@@ -72,7 +72,7 @@ namespace QUADELIA
                 climiter = 2; // First behind measurement channel numbers
 
                 //parsing of temperatures
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < DMPConstants.NumberOfTemperatureChannels; i++)
                 {
                     // Pair i uses fields 2 + 2i and 3 + 2i, so the six pairs end at field 13. A
                     // non-integer status throws inside Temperature.

@@ -259,7 +259,7 @@ namespace QUADELIA
                 case "CPV":
                     // The peak values are kept per ring buffer slot, one slot per measured channel.
                     int slot = 0;
-                    for (int i = 0; i < 7; i++)
+                    for (int i = 0; i < DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus; i++)
                     {
                         if ((mFRInfo.MeasurementChannelsToMeasureMask & (1 << i)) == 0) continue;
                         if ((clientInfo.CHS & (1 << i)) != 0)
@@ -395,7 +395,7 @@ namespace QUADELIA
             if (parameters.Length > 3) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
             int signal = parameters.Length > 1 ? int.Parse(parameters[1]) : clientInfo.MSVSignalNumber;
             int responses = parameters.Length > 2 ? int.Parse(parameters[2]) : 1;
-            if ((signal != 1 && signal != 2 && (signal < 13 || signal > 43)) || responses < 0)
+            if ((signal != DMPConstants.MSV_Brutto && signal != DMPConstants.MSV_Netto && (signal < DMPConstants.MSV_BruttoDyn || signal > DMPConstants.MSV_ADU)) || responses < 0)
                 return Fail(DMPConstants.ERROR_ParameterValueError);
             clientInfo.MSVSignalNumber = signal;
             clientInfo.MSVNumberOfResponses = responses;
@@ -428,7 +428,7 @@ namespace QUADELIA
                 clientInfo.STR_GetStatusChannel = parameters[2] == "1";
                 clientInfo.STR_TransmissionRate = rate;
                 clientInfo.STR_NumberOfRequestedChannels = (clientInfo.STR_GetStatusChannel && mFRInfo.AppendStatusToMeasval) ? 1 : 0;
-                for (int i = 0; i < 7; i++)
+                for (int i = 0; i < DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus; i++)
                 {
                     if ((mask & (1 << i)) != 0) clientInfo.STR_NumberOfRequestedChannels++;
                 }
@@ -437,7 +437,7 @@ namespace QUADELIA
             }
             if (clientInfo.STR_ChannelMask == 0) return Fail(DMPConstants.ERROR_CommandNotExecutable);
             if (parameters.Length > 2) return Fail(DMPConstants.ERROR_InvalidNumberOfParameters);
-            int entries = (mRingbufferWriteToPosition - clientInfo.StartOfMeasvalLines + 70000) % 70000;
+            int entries = (mRingbufferWriteToPosition - clientInfo.StartOfMeasvalLines + DMPConstants.RingbufferSize) % DMPConstants.RingbufferSize;
             clientInfo.STR_NumberOfMeasvalLinesAvailableForClient = entries / mFRInfo.NumberOfChannelsToMeasure / clientInfo.STR_TransmissionRate;
             if (parameters.Length == 1) return clientInfo.STR_NumberOfMeasvalLinesAvailableForClient.ToString();
             int lines = int.Parse(parameters[1]);
@@ -513,7 +513,7 @@ namespace QUADELIA
             List<string> fields = new List<string>();
             fields.Add(numberOfChannels.ToString());
             fields.Add(line.MeasvalLineStatus.ToString());
-            for (int t = 0; t < 6; t++)
+            for (int t = 0; t < DMPConstants.NumberOfTemperatureChannels; t++)
             {
                 fields.Add((line.TemperatureValues[t] / 100.0).ToString("F2", IFP.Point));
                 fields.Add(line.TemperatureStatus[t].ToString());

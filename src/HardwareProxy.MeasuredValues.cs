@@ -102,7 +102,7 @@ namespace QUADELIA
                 //MSV x;-1;1 Minimum, Maximum und Mittelwert werden bei x=15(?MSV15) versehentlich noch mit dem NULL- und
                 // TARA- Offset bei Kraftsensoren verrechnet, obwohl Min,Max, und Mittelwert nie als Messergebnis
                 //zur彋kgeliefert werden d黵fen:
-                case 15:
+                case DMPConstants.MSV_AbsDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         // Only CMR 2 is linearised here, not every value other than 1. The table
@@ -119,7 +119,7 @@ namespace QUADELIA
                 //MSV x;-1;2 Minimum, Maximum und Mittelwert werden bei x=25(?MSV25) versehentlich noch mit dem NULL- und
                 // TARA- Offset bei Kraftsensoren verrechnet, obwohl Min,Max, und Mittelwert nie als Messergebnis
                 //zur彋kgeliefert werden d黵fen:
-                case 25:
+                case DMPConstants.MSV_ABSmVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = ((Measvals.MeasValsInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1]) *
@@ -128,8 +128,8 @@ namespace QUADELIA
                     break;
                 // MSV x;4;1 und MSV x;13;1
                 // auf NULL bezogener Mittelwert(Max,Min) bei Kraftsensoren:
-                case 1:
-                case 13:
+                case DMPConstants.MSV_Brutto:
+                case DMPConstants.MSV_BruttoDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -151,7 +151,7 @@ namespace QUADELIA
                     }
                     break;
                 // MSV x;-4;1 Minimum, Maximum und Mittelwert werden bei x=23(?MSV23) NULL- und Offset bei Kraftsensoren verrechnet:
-                case 23:
+                case DMPConstants.MSV_BruttomVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = ((Measvals.MeasValsInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1] -
@@ -161,8 +161,8 @@ namespace QUADELIA
                 // MSV x;4;2 und x;13;2
                 // auf Tara bezogener Mittelwert (Max,Min) bei Kraftsensoren:
                 //
-                case 2:
-                case 14:
+                case DMPConstants.MSV_Netto:
+                case DMPConstants.MSV_NettoDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if(CurrentClientInfo.CMR[i] == 1)
@@ -182,7 +182,7 @@ namespace QUADELIA
                 // MSV x;4;2 und x;13;2
                 // auf Tara bezogener Mittelwert (Max,Min) bei Kraftsensoren:
                 //
-                case 24:
+                case DMPConstants.MSV_NettomVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = ((Measvals.MeasValsInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1] -
@@ -190,7 +190,7 @@ namespace QUADELIA
                     }
                     break;
                 // MSV x;0|-2|-3|-6;1 Mittelwert:
-                case 35:
+                case DMPConstants.MSV_ABSUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         // SignReversal is applied before the whole array is scaled by
@@ -200,7 +200,7 @@ namespace QUADELIA
                     DoLinTableUserScaling(ref Measvals.MSVQueryResult);
                     break;
                 // MSV x;-6|-2|-3;1 Mittelwert mit Nullabgleich:
-                case 33:
+                case DMPConstants.MSV_BruttoUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MeasValsInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -209,7 +209,7 @@ namespace QUADELIA
                     }
                     break;
                 // MSV x;0|-2|-3|-6;2 Mittelwert mit Tara-Abgleich:
-                case 34:
+                case DMPConstants.MSV_NettoUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MeasValsInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -218,7 +218,7 @@ namespace QUADELIA
                     }
                     break;
                 // MSV x;4;0 Min
-                case 16:
+                case DMPConstants.MSV_MinBruttoDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -238,7 +238,7 @@ namespace QUADELIA
                 // MSV x;4;0 Min
                 // Obsolete since unipol firmware version 2.0:
                 // Minimum, Mittelwert und Tara-Offset wird wegen A/D-Wandlerdefekt beachtet
-                case 17:
+                case DMPConstants.MSV_MinNettoDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -256,7 +256,7 @@ namespace QUADELIA
                     }
                     break;
                 //MSV x;4;0  Min 
-                case 18:
+                case DMPConstants.MSV_MinAbsDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -273,7 +273,7 @@ namespace QUADELIA
                     }
                     break;
                 //MSV x;4;0 Max
-                case 19:
+                case DMPConstants.MSV_MaxBruttoDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -293,7 +293,7 @@ namespace QUADELIA
                 // Obsolete since unipol firmware version 2.0:
                 // MSV x;4;0 Max
                 // Maximum, Mittelwert und Tara-Offset wird wegen A/D-Wandlerdefekt beachtet:
-                case 20:
+                case DMPConstants.MSV_MaxNettoDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -310,7 +310,7 @@ namespace QUADELIA
                     }
                     break;
                 // MSV x;4;0 Max                 
-                case 21:
+                case DMPConstants.MSV_MaxAbsDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -326,7 +326,7 @@ namespace QUADELIA
                     }
                     break;
                 // MSV x,4,0 Offset
-                case 22:
+                case DMPConstants.MSV_PeakToPeakDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -350,7 +350,7 @@ namespace QUADELIA
                     }
                     break;
                 //MSV x?4?0  Min 
-                case 26:
+                case DMPConstants.MSV_MinBruttomVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = (Measvals.MinInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1]
@@ -360,7 +360,7 @@ namespace QUADELIA
                 // MSV x;-4;0 Min
                 // Obsolete since unipol firmware version 2.0:
                 // Minimum, Mittelwert und Tara-Offset wird wegen A/D-Wandlerdefekt beachtet
-                case 27:
+                case DMPConstants.MSV_MinNettomVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = ((Measvals.MinInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1]) -
@@ -368,14 +368,14 @@ namespace QUADELIA
                     }
                     break;
                 //MSV x?4?0 Min
-                case 28:
+                case DMPConstants.MSV_MinAbsmVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = ((Measvals.MinInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1]);
                     }
                     break;
                 //MSV x?4?0 Max
-                case 29:
+                case DMPConstants.MSV_MaxBruttomVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = ((Measvals.MaxInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1]) -
@@ -384,7 +384,7 @@ namespace QUADELIA
                     break;
                 // Obsolete since unipol firmware version 2.0:
                 //MSV x?4?0 Max
-                case 30:
+                case DMPConstants.MSV_MaxNettomVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = ((Measvals.MaxInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1]) -
@@ -392,20 +392,20 @@ namespace QUADELIA
                     }
                     break;
                     //MSV x?4?0 Max
-                case 31:
+                case DMPConstants.MSV_MaxAbsmVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = (Measvals.MaxInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
                     }
                     break;
                 //MSV x?4?0 Offset
-                case 32:
+                case DMPConstants.MSV_PeakToPeakmVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVQueryResult[i] = ((Measvals.MaxInADU[i] - Measvals.MinInADU[i]) / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
                     }
                     break;
-                case 36: // MSV x;-6|-2|-3;0 Min      (x=0 .. ?)
+                case DMPConstants.MSV_MinBruttoUnit2: // MSV x;-6|-2|-3;0 Min      (x=0 .. ?)
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MinInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -413,7 +413,7 @@ namespace QUADELIA
                         Measvals.MSVQueryResult[i] = Temp - mDMPParams.NullValuesInUserUnit[i];
                     }
                     break;
-                case 37:
+                case DMPConstants.MSV_MinNettoUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MinInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -421,7 +421,7 @@ namespace QUADELIA
                         Measvals.MSVQueryResult[i] = Temp - mDMPParams.NullValuesInUserUnit[i] - mDMPParams.TaraValuesInUserUnit[i];
                     }
                     break;
-                case 38:
+                case DMPConstants.MSV_MinAbsUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MinInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -429,7 +429,7 @@ namespace QUADELIA
                         Measvals.MSVQueryResult[i] = Temp;
                     }
                     break;
-                case 39:
+                case DMPConstants.MSV_MaxBruttoUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MaxInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -437,7 +437,7 @@ namespace QUADELIA
                         Measvals.MSVQueryResult[i] = Temp - mDMPParams.NullValuesInUserUnit[i];
                     }
                     break;
-                case 40:
+                case DMPConstants.MSV_MaxNettoUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MaxInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -445,7 +445,7 @@ namespace QUADELIA
                         Measvals.MSVQueryResult[i] = Temp - mDMPParams.NullValuesInUserUnit[i] - mDMPParams.TaraValuesInUserUnit[i];
                     }
                     break;
-                case 41:
+                case DMPConstants.MSV_MaxAbsUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MaxInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -453,7 +453,7 @@ namespace QUADELIA
                         Measvals.MSVQueryResult[i] = Temp;
                     }
                     break;
-                case 42:
+                case DMPConstants.MSV_PeakToPeakUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Temp = (Measvals.MaxInADU[i] / 7.68e+06) * DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1];
@@ -466,7 +466,7 @@ namespace QUADELIA
                         Measvals.MSVQueryResult[i] -= Temp;
                     }
                     break;
-                case 43:                  //MSV x;Offset;x-Status (hardware offset without lintable taking into account!!!!!!)
+                case DMPConstants.MSV_ADU:                  //MSV x;Offset;x-Status (hardware offset without lintable taking into account!!!!!!)
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         // Raw counts are copied without range scaling, table or offsets.
@@ -481,18 +481,18 @@ namespace QUADELIA
             //
             switch (CurrentClientInfo.MSVSignalNumber)
             {
-                case 1:
-                case 2:
-                case 13:
-                case 14:
-                case 15:
-                case 16:
-                case 17:
-                case 18:
-                case 19:
-                case 20:
-                case 21:
-                case 22:
+                case DMPConstants.MSV_Brutto:
+                case DMPConstants.MSV_Netto:
+                case DMPConstants.MSV_BruttoDyn:
+                case DMPConstants.MSV_NettoDyn:
+                case DMPConstants.MSV_AbsDyn:
+                case DMPConstants.MSV_MinBruttoDyn:
+                case DMPConstants.MSV_MinNettoDyn:
+                case DMPConstants.MSV_MinAbsDyn:
+                case DMPConstants.MSV_MaxBruttoDyn:
+                case DMPConstants.MSV_MaxNettoDyn:
+                case DMPConstants.MSV_MaxAbsDyn:
+                case DMPConstants.MSV_PeakToPeakDyn:
 
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
@@ -505,37 +505,37 @@ namespace QUADELIA
                             // Example: with 3 decimals, 123456.789 gives 123456789 >= 1e+8. Bit 32
                             // is set and the value becomes 99999999/1000 = 99999.999 with the
                             // original sign.
-                            if (Math.Abs(Measvals.MSVQueryResult[i] * DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition]) >= 1e+8)
+                            if (Math.Abs(Measvals.MSVQueryResult[i] * DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition]) >= DMPConstants.OverflowBorder)
                             {
                                 // Bit 32 is only ever ORed in; this method never clears it, so the
                                 // caller must reset Status before a new result.
-                                Measvals.Status[i] = Measvals.Status[i] | 32;	// Error-Bit setzen
-                                Measvals.MSVQueryResult[i] = Math.Sign(Measvals.MSVQueryResult[i]) * ((1e+8 - 1) / DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition]);
+                                Measvals.Status[i] = Measvals.Status[i] | DMPConstants.OverflowBitMask;	// Error-Bit setzen
+                                Measvals.MSVQueryResult[i] = Math.Sign(Measvals.MSVQueryResult[i]) * (DMPConstants.OverflowLastValue / DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition]);
                             }
                         }
 
                     }
                     break;
-                case 33:
-                case 34:
-                case 35:
-                case 36:
-                case 37:
-                case 38:
-                case 39:
-                case 40:
-                case 41:
-                case 42:
+                case DMPConstants.MSV_BruttoUnit2:
+                case DMPConstants.MSV_NettoUnit2:
+                case DMPConstants.MSV_ABSUnit2:
+                case DMPConstants.MSV_MinBruttoUnit2:
+                case DMPConstants.MSV_MinNettoUnit2:
+                case DMPConstants.MSV_MinAbsUnit2:
+                case DMPConstants.MSV_MaxBruttoUnit2:
+                case DMPConstants.MSV_MaxNettoUnit2:
+                case DMPConstants.MSV_MaxAbsUnit2:
+                case DMPConstants.MSV_PeakToPeakUnit2:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         // Parameters with OUT-UNIT and with Bit 7 of status word not set
                         //  are checked
                         if ((Measvals.Status[i] & 128) == 0)
                         {
-                            if (Math.Abs(Measvals.MSVQueryResult[i] * DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition]) >= 1e+8)
+                            if (Math.Abs(Measvals.MSVQueryResult[i] * DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition]) >= DMPConstants.OverflowBorder)
                             {
-                                Measvals.Status[i] = Measvals.Status[i] | 32;	// Error-Bit setzen
-                                Measvals.MSVQueryResult[i] = Math.Sign(Measvals.MSVQueryResult[i]) * ((1e+8 - 1) / DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition]);
+                                Measvals.Status[i] = Measvals.Status[i] | DMPConstants.OverflowBitMask;	// Error-Bit setzen
+                                Measvals.MSVQueryResult[i] = Math.Sign(Measvals.MSVQueryResult[i]) * (DMPConstants.OverflowLastValue / DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition]);
                             }
                         }
                     }
@@ -546,18 +546,18 @@ namespace QUADELIA
 
             switch (CurrentClientInfo.MSVSignalNumber)
             {
-                case 1:
-                case 2:
-                case 13:
-                case 14:
-                case 15:
-                case 16:
-                case 17:
-                case 18:
-                case 19:
-                case 20:
-                case 21:
-                case 22:
+                case DMPConstants.MSV_Brutto:
+                case DMPConstants.MSV_Netto:
+                case DMPConstants.MSV_BruttoDyn:
+                case DMPConstants.MSV_NettoDyn:
+                case DMPConstants.MSV_AbsDyn:
+                case DMPConstants.MSV_MinBruttoDyn:
+                case DMPConstants.MSV_MinNettoDyn:
+                case DMPConstants.MSV_MinAbsDyn:
+                case DMPConstants.MSV_MaxBruttoDyn:
+                case DMPConstants.MSV_MaxNettoDyn:
+                case DMPConstants.MSV_MaxAbsDyn:
+                case DMPConstants.MSV_PeakToPeakDyn:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         if (CurrentClientInfo.CMR[i] == 1)
@@ -575,31 +575,31 @@ namespace QUADELIA
                         }
                     }
                     break;
-                case 23:
-                case 24:
-                case 25:
-                case 26:
-                case 27:
-                case 28:
-                case 29:
-                case 30:
-                case 31:
-                case 32:
+                case DMPConstants.MSV_BruttomVV:
+                case DMPConstants.MSV_NettomVV:
+                case DMPConstants.MSV_ABSmVV:
+                case DMPConstants.MSV_MinBruttomVV:
+                case DMPConstants.MSV_MinNettomVV:
+                case DMPConstants.MSV_MinAbsmVV:
+                case DMPConstants.MSV_MaxBruttomVV:
+                case DMPConstants.MSV_MaxNettomVV:
+                case DMPConstants.MSV_MaxAbsmVV:
+                case DMPConstants.MSV_PeakToPeakmVV:
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
                         Measvals.MSVADUQueryResult[i] = (int)((Measvals.MSVQueryResult[i] / DMPConstants.MeasuringRange[mDMPParams.ASA[i].InputSensitivity - 1]) * 7.68e+06);
                     }
                     break;
-                case 33:
-                case 34:
-                case 35:
-                case 36:
-                case 37:
-                case 38:
-                case 39:
-                case 40:
-                case 41:
-                case 42:
+                case DMPConstants.MSV_BruttoUnit2:
+                case DMPConstants.MSV_NettoUnit2:
+                case DMPConstants.MSV_ABSUnit2:
+                case DMPConstants.MSV_MinBruttoUnit2:
+                case DMPConstants.MSV_MinNettoUnit2:
+                case DMPConstants.MSV_MinAbsUnit2:
+                case DMPConstants.MSV_MaxBruttoUnit2:
+                case DMPConstants.MSV_MaxNettoUnit2:
+                case DMPConstants.MSV_MaxAbsUnit2:
+                case DMPConstants.MSV_PeakToPeakUnit2:
                     //Revert the linear interpolation without decimal point!!!!!!!!!!
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
@@ -607,7 +607,7 @@ namespace QUADELIA
                         Measvals.MSVADUQueryResult[i] = (int)((Measvals.MSVQueryResult[i] / (mDMPParams.IAD2[i].EndValWithoutDecPoint / DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition])) * 7.68e+06);
                     }
                     break;
-                case 43:                //MSV x?Offset?x-Status (hardware offset without lintable taking into account!!!!!!)
+                case DMPConstants.MSV_ADU:                //MSV x?Offset?x-Status (hardware offset without lintable taking into account!!!!!!)
 
                     for (i = 0; i < mFRInfo.NumberOfChannelsToMeasureWithoutStatusChannel; i++)
                     {
@@ -632,12 +632,12 @@ namespace QUADELIA
                         if (Measvals.MSVADUQueryResult[i] > 8388607)
                         {
                             Measvals.MSVADUQueryResult[i] = 8388607;
-                            Measvals.Status[i] = Measvals.Status[i] | 32;	// Error-Bit setzen
+                            Measvals.Status[i] = Measvals.Status[i] | DMPConstants.OverflowBitMask;	// Error-Bit setzen
                         }
                         if (Measvals.MSVADUQueryResult[i] < -8388608)
                         {
                             Measvals.MSVADUQueryResult[i] = -8388608;
-                            Measvals.Status[i] = Measvals.Status[i] | 32;	// Error-Bit setzen
+                            Measvals.Status[i] = Measvals.Status[i] | DMPConstants.OverflowBitMask;	// Error-Bit setzen
                         }
                     }
                 }

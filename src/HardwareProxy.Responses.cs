@@ -99,7 +99,7 @@ namespace QUADELIA
                 // mask of 0b0101 and a client mask of 0b0100, channel 2 is read at offset 1.
                 ChannelOffset = -1;
 
-                for (int I_Channel = 0; I_Channel < 7; I_Channel++)
+                for (int I_Channel = 0; I_Channel < DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus; I_Channel++)
                 {
                     /*********************************************************
                     * The ringbufferarray is sorted for MeasvalLines
@@ -134,8 +134,8 @@ namespace QUADELIA
             mCurrentClientInfo.StartOfMeasvalLines = mCurrentClientInfo.StartOfMeasvalLines + numberOfMeasvalLinesAccordingToClientRate * mCurrentClientInfo.STR_TransmissionRate * mFRInfo.NumberOfChannelsToMeasure;
 
             //enables a wraparound of the startindex for the personal measval lines of the current client
-            if (mCurrentClientInfo.StartOfMeasvalLines > 70000)
-                mCurrentClientInfo.StartOfMeasvalLines = mCurrentClientInfo.StartOfMeasvalLines - 70000;
+            if (mCurrentClientInfo.StartOfMeasvalLines > DMPConstants.RingbufferSize)
+                mCurrentClientInfo.StartOfMeasvalLines = mCurrentClientInfo.StartOfMeasvalLines - DMPConstants.RingbufferSize;
 
             // Hands out the shared mReturnBuffer itself. Only the first ReturnArrayLength bytes
             // belong to this response, and the next call overwrites them.
@@ -151,8 +151,8 @@ namespace QUADELIA
         /// <param name="ReturnBufferStartIndex">Index of the first byte where the measval should be written to in the returnbuffer</param>
         public void CopyChannelMeasValFromRingbufferToReturnBuffer(int RingBufferIndex, int ReturnBufferStartIndex)
         {
-            if (RingBufferIndex >= 70000)
-                RingBufferIndex = RingBufferIndex - 70000;
+            if (RingBufferIndex >= DMPConstants.RingbufferSize)
+                RingBufferIndex = RingBufferIndex - DMPConstants.RingbufferSize;
 
             // Sends the status as its low byte, then the low three bytes of Measval, most
             // significant first. BitConverter returns bytes in machine order, which is least
@@ -170,8 +170,8 @@ namespace QUADELIA
         /// </summary>
         public void CopyMeasValLineStatusFromRingbufferToReturnBuffer(int RingBufferIndex, int ReturnBufferStartIndex)
         {
-            if (RingBufferIndex >= 70000)
-                RingBufferIndex = RingBufferIndex - 70000;
+            if (RingBufferIndex >= DMPConstants.RingbufferSize)
+                RingBufferIndex = RingBufferIndex - DMPConstants.RingbufferSize;
 
             // All four status bytes are sent, most significant first.
             byte[] Status = BitConverter.GetBytes(mRingbuffer[RingBufferIndex].Status);
@@ -300,18 +300,18 @@ namespace QUADELIA
                     // format string of the previous channel, or F2 for the first channel.
                     switch (ClientInfo.MSVSignalNumber)
                     {
-                        case 1:
-                        case 2:
-                        case 13:
-                        case 14:
-                        case 15:
-                        case 16:
-                        case 17:
-                        case 18:
-                        case 19:
-                        case 20:
-                        case 21:
-                        case 22:
+                        case DMPConstants.MSV_Brutto:
+                        case DMPConstants.MSV_Netto:
+                        case DMPConstants.MSV_BruttoDyn:
+                        case DMPConstants.MSV_NettoDyn:
+                        case DMPConstants.MSV_AbsDyn:
+                        case DMPConstants.MSV_MinBruttoDyn:
+                        case DMPConstants.MSV_MinNettoDyn:
+                        case DMPConstants.MSV_MinAbsDyn:
+                        case DMPConstants.MSV_MaxBruttoDyn:
+                        case DMPConstants.MSV_MaxNettoDyn:
+                        case DMPConstants.MSV_MaxAbsDyn:
+                        case DMPConstants.MSV_PeakToPeakDyn:
                             // These signals are ALWAYS scaled depending on IAD type 1 or 2
                             if (ClientInfo.CMR[i] == 1) //für all gesetzten IAD1/2
                             {
@@ -334,16 +334,16 @@ namespace QUADELIA
                                 MeasvalLine.MSVQueryResult[i] = MeasvalLine.MSVQueryResult[i] / DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition];
                             }
                             break;
-                        case 23:
-                        case 24:
-                        case 25:
-                        case 26:
-                        case 27:
-                        case 28:
-                        case 29:
-                        case 30:
-                        case 31:
-                        case 32:
+                        case DMPConstants.MSV_BruttomVV:
+                        case DMPConstants.MSV_NettomVV:
+                        case DMPConstants.MSV_ABSmVV:
+                        case DMPConstants.MSV_MinBruttomVV:
+                        case DMPConstants.MSV_MinNettomVV:
+                        case DMPConstants.MSV_MinAbsmVV:
+                        case DMPConstants.MSV_MaxBruttomVV:
+                        case DMPConstants.MSV_MaxNettomVV:
+                        case DMPConstants.MSV_MaxAbsmVV:
+                        case DMPConstants.MSV_PeakToPeakmVV:
                             // These signals are ALWAYS scaled depending on IAD type 1
                             FormatCharacter = "{0:F" + mDMPParams.IAD1[i].DecimalPointPosition.ToString() + "}";
                             MeasvalLine.MSVQueryResult[i] = MeasvalLine.MSVQueryResult[i] * DMPConstants.Pow10y[mDMPParams.IAD1[i].DecimalPointPosition];
@@ -351,16 +351,16 @@ namespace QUADELIA
                                                                             (0.5 * ((MeasvalLine.MSVQueryResult[i] >= 0) ? (1) : ((-1)))))) * DMPConstants.IADSteps[mDMPParams.IAD1[i].Step - 1];
                             MeasvalLine.MSVQueryResult[i] = MeasvalLine.MSVQueryResult[i] / DMPConstants.Pow10y[mDMPParams.IAD1[i].DecimalPointPosition];
                             break;
-                        case 33:
-                        case 34:
-                        case 35:
-                        case 36:
-                        case 37:
-                        case 38:
-                        case 39:
-                        case 40:
-                        case 41:
-                        case 42:
+                        case DMPConstants.MSV_BruttoUnit2:
+                        case DMPConstants.MSV_NettoUnit2:
+                        case DMPConstants.MSV_ABSUnit2:
+                        case DMPConstants.MSV_MinBruttoUnit2:
+                        case DMPConstants.MSV_MinNettoUnit2:
+                        case DMPConstants.MSV_MinAbsUnit2:
+                        case DMPConstants.MSV_MaxBruttoUnit2:
+                        case DMPConstants.MSV_MaxNettoUnit2:
+                        case DMPConstants.MSV_MaxAbsUnit2:
+                        case DMPConstants.MSV_PeakToPeakUnit2:
                             // These signals are ALWAYS scaled depending on IAD type 2
                             FormatCharacter = "{0:F" + mDMPParams.IAD2[i].DecimalPointPosition.ToString() + "}";
                             MeasvalLine.MSVQueryResult[i] = MeasvalLine.MSVQueryResult[i] * DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition];
@@ -368,7 +368,7 @@ namespace QUADELIA
                                                                            (0.5 * ((MeasvalLine.MSVQueryResult[i] >= 0) ? (1) : ((-1)))))) * DMPConstants.IADSteps[mDMPParams.IAD2[i].Step - 1];
                             MeasvalLine.MSVQueryResult[i] = MeasvalLine.MSVQueryResult[i] / DMPConstants.Pow10y[mDMPParams.IAD2[i].DecimalPointPosition];
                             break;
-                        case 43:
+                        case DMPConstants.MSV_ADU:
                             FormatCharacter = "{0:F0}";
                             break;
                     }
@@ -396,7 +396,7 @@ namespace QUADELIA
             FormatCharacter = "{0:F2}";
             // There are six temperature channels, stored in hundredths. A stored 2345 prints as
             // "23.45".
-            for (j = 0; j < 6; j++)
+            for (j = 0; j < DMPConstants.NumberOfTemperatureChannels; j++)
             {
                 if ((ClientInfo.MSVTemperatureCHS & (1 << j)) != 0) //für all gesetzten Kanäle des Clients
                 {

@@ -133,19 +133,19 @@ namespace QUADELIA {
 								tmpWrite++;
 								// Wrapping is done per entry. 70000 holds exactly 10000 lines of 7
 								// slots, but with other slot counts a line can straddle the end.
-								if (tmpWrite >= 70000) {
-									tmpWrite = tmpWrite - 70000;
+								if (tmpWrite >= DMPConstants.RingbufferSize) {
+									tmpWrite = tmpWrite - DMPConstants.RingbufferSize;
 								}
 							}
 							//Min Max Werte ermitteln, bevor sie später ins Json/String-Format gewandelt werden                 
 							CurrentWriteInRingbufferPosition = tmpWrite - ((FillRingBufferInfo)data).NumberOfChannelsToMeasure*numberOfValuesToRead;
-							if (CurrentWriteInRingbufferPosition < 0) { CurrentWriteInRingbufferPosition = CurrentWriteInRingbufferPosition + 70000; }
+							if (CurrentWriteInRingbufferPosition < 0) { CurrentWriteInRingbufferPosition = CurrentWriteInRingbufferPosition + DMPConstants.RingbufferSize; }
 							//alle Line durchlaufen
 							for (int iLine = 0; iLine < numberOfValuesToRead; iLine++) {
 								//alle Kanäle im MV-Paket
 								for (int iChannel = 0; iChannel < ((FillRingBufferInfo)data).NumberOfChannelsToMeasure; iChannel++) {
 									//Check ob ganz an das Ende des RingBuffers gekommen!
-									if (CurrentWriteInRingbufferPosition >= 70000) CurrentWriteInRingbufferPosition = 0;
+									if (CurrentWriteInRingbufferPosition >= DMPConstants.RingbufferSize) CurrentWriteInRingbufferPosition = 0;
 									// The status slot and the value -8388608 are left out.
 									// Extremes persist across chunks and across restarts of the
 									// stream, because nothing here resets them.
@@ -167,7 +167,7 @@ namespace QUADELIA {
 							LinesSinceTemperatureQuery += totalNumberOfValuesReadFromDMP;
 							// The counter is reset before the query, so a failing or malformed
 							// answer is logged and not retried on every following chunk.
-							if (LinesSinceTemperatureQuery >= 450) {
+							if (LinesSinceTemperatureQuery >= DMPConstants.TemperatureChannelCheckRatio) {
 								try {
 									LinesSinceTemperatureQuery = 0;
 									// The answer is read as 12 comma-separated integers: value
@@ -175,7 +175,7 @@ namespace QUADELIA {
 									// throws after the earlier pairs are already stored.
 									Temperatures = mDMPHardware.SendCommand("MEV?63");
 									Temps = Temperatures.Split(",".ToCharArray());
-									for (int i = 0; i < 6; i++) {
+									for (int i = 0; i < DMPConstants.NumberOfTemperatureChannels; i++) {
 										mFRInfo.TemperatureValue[i] = int.Parse(Temps[i * 2]);
 										mFRInfo.TemperatureStatus[i] = int.Parse(Temps[i * 2 + 1]);
 									}
@@ -236,7 +236,7 @@ namespace QUADELIA {
 			public FillRingBufferInfo(string NewCommandString, int PhysicallyAvailableMeasurementChannelsMask) {
 				this.PhysicallyAvailableMeasurementChannelsMask = PhysicallyAvailableMeasurementChannelsMask;
 				NumberOfPhysicallyAvailableMeasurementChannels = 0;
-				for (int c = 0; c < 7; c++) {
+				for (int c = 0; c < DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus; c++) {
 					if ((this.PhysicallyAvailableMeasurementChannelsMask & (1 << c)) != 0) { NumberOfPhysicallyAvailableMeasurementChannels++; }
 				}
 
@@ -257,7 +257,7 @@ namespace QUADELIA {
 				if (AppendStatusToMeasval) NumberOfChannelsToMeasure = 1; //mstatus-channel channel (1)
 				else NumberOfChannelsToMeasure = 0;
 
-				for (int c = 0; c < 7; c++) {
+				for (int c = 0; c < DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus; c++) {
 					if ((MeasurementChannelsToMeasureMask & (1 << c)) != 0) { NumberOfChannelsToMeasure++; } //+6 + Statuschannel
 				}
 				if (AppendStatusToMeasval) { NumberOfChannelsToMeasureWithoutStatusChannel = NumberOfChannelsToMeasure - 1; }
@@ -272,8 +272,8 @@ namespace QUADELIA {
 					MaxValueOfChannel[i] = Int32.MinValue;
 				}
 				// Six entries, matching the six pairs parsed from the "MEV?63" answer.
-				TemperatureValue = new int[6];
-				TemperatureStatus = new int[6];
+				TemperatureValue = new int[DMPConstants.NumberOfTemperatureChannels];
+				TemperatureStatus = new int[DMPConstants.NumberOfTemperatureChannels];
 			}
 		}
 		public struct RingbufferEntry {
@@ -332,7 +332,7 @@ namespace QUADELIA {
 					// Entries written since the last returned line, corrected for wrap. E.g. start
 					// 69990 and write position 20 give 30.
 					DistanceBetweenBufferStartAndNewestResult = NewestValueInRingbuffer - CurrentLoopStartInRingBufferPosition;
-					if (DistanceBetweenBufferStartAndNewestResult < 0) DistanceBetweenBufferStartAndNewestResult = DistanceBetweenBufferStartAndNewestResult + 70000;
+					if (DistanceBetweenBufferStartAndNewestResult < 0) DistanceBetweenBufferStartAndNewestResult = DistanceBetweenBufferStartAndNewestResult + DMPConstants.RingbufferSize;
 
 					// Only whole lines count. With ISR 3 and 10 lines ready, 3 lines are returned
 					// and the one left over counts toward the next pass.
@@ -340,8 +340,8 @@ namespace QUADELIA {
 					MeasvalLinesToBeReturned = TempMeasVals / Outputdata.ISR;
 
 					for (int i = 0; i < TempMeasVals - 1; i++) {
-						int pos1 = CurrentLoopStartInRingBufferPosition + i * mFRInfo.NumberOfChannelsToMeasure; if (pos1 > 70000) { pos1 -= 70000; }
-						int pos2 = CurrentLoopStartInRingBufferPosition + (i + 1) * mFRInfo.NumberOfChannelsToMeasure; if (pos2 > 70000) { pos2 -= 70000; }
+						int pos1 = CurrentLoopStartInRingBufferPosition + i * mFRInfo.NumberOfChannelsToMeasure; if (pos1 > DMPConstants.RingbufferSize) { pos1 -= DMPConstants.RingbufferSize; }
+						int pos2 = CurrentLoopStartInRingBufferPosition + (i + 1) * mFRInfo.NumberOfChannelsToMeasure; if (pos2 > DMPConstants.RingbufferSize) { pos2 -= DMPConstants.RingbufferSize; }
 						// The low 16 bits of consecutive line statuses must rise by exactly one,
 						// and a next status of 0 is always accepted. Without a status slot both
 						// values are 0, so the check passes. A gap ends the worker with error
@@ -364,7 +364,7 @@ namespace QUADELIA {
 						// Advance first, because GetMeasValLine reads the line that ends just
 						// before the given position.
 						CurrentLoopStartInRingBufferPosition = CurrentLoopStartInRingBufferPosition + Outputdata.ISR * mFRInfo.NumberOfChannelsToMeasure;
-						if (CurrentLoopStartInRingBufferPosition > 70000) CurrentLoopStartInRingBufferPosition -= 70000;
+						if (CurrentLoopStartInRingBufferPosition > DMPConstants.RingbufferSize) CurrentLoopStartInRingBufferPosition -= DMPConstants.RingbufferSize;
 
 						tmpMeasValLine = GetMeasValLine(CurrentLoopStartInRingBufferPosition);
 						
@@ -419,9 +419,9 @@ namespace QUADELIA {
 			MeasValLine TempMeasValLine = new MeasValLine(mFRInfo.NumberOfChannelsToMeasure);
 
 			int StartPos = RingBufferPosition - mFRInfo.NumberOfChannelsToMeasure;
-			if (StartPos < 0) StartPos = StartPos + 70000;
+			if (StartPos < 0) StartPos = StartPos + DMPConstants.RingbufferSize;
 			for (int i = 0; i < mFRInfo.NumberOfChannelsToMeasure; i++) {
-				if (StartPos >= 70000) StartPos = 0;
+				if (StartPos >= DMPConstants.RingbufferSize) StartPos = 0;
 				TempMeasValLine.MeasValsInADU[i] = mRingbuffer[StartPos].Measval;
 				TempMeasValLine.Status[i] = mRingbuffer[StartPos].Status; StartPos++;
 			}

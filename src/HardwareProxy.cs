@@ -20,8 +20,8 @@ namespace QUADELIA
         /// <summary>
         /// Fixed capacity of 70000 entries, independent of the channel count.
         /// </summary>
-        private RingbufferEntry[] mRingbuffer = new RingbufferEntry[70000];
-        private byte[] mReturnBuffer = new byte[100000];
+        private RingbufferEntry[] mRingbuffer = new RingbufferEntry[DMPConstants.RingbufferSize];
+        private byte[] mReturnBuffer = new byte[DMPConstants.ReturnBufferSize];
         private FillRingBufferInfo mFRInfo;
         private Thread mRingbufferWorkerThread;
         private int mRingbufferWriteToPosition;
@@ -29,7 +29,7 @@ namespace QUADELIA
         private System.Text.ASCIIEncoding mASCIIEncoder = new ASCIIEncoding();
 
         //Stores the actual values of the DMP-Parameters
-        private DMPParameters mDMPParams = new DMPParameters(7);
+        private DMPParameters mDMPParams = new DMPParameters(DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus);
 
         //Stores tempmeasurements
         private int mCurrentCHS;
@@ -43,9 +43,9 @@ namespace QUADELIA
         private string Inifile = @"D:\SELDAVIK_QUADELIA\IniFiles\DMP41CurrentSettings.ini";
 
         //Stores the NULL and TARA-Values in Userunit
-        public double[] NullValuesInUserUnit = new double[7]; //Usernull
-        public double[] TaraValuesInUserUnit = new double[7]; //TaraBruttoDisplaymode
-        public double[] UserScaledValueAtNullMVPerV = new double[7]; //not NULL!!!; ScaledValueAtNUll
+        public double[] NullValuesInUserUnit = new double[DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus]; //Usernull
+        public double[] TaraValuesInUserUnit = new double[DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus]; //TaraBruttoDisplaymode
+        public double[] UserScaledValueAtNullMVPerV = new double[DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus]; //not NULL!!!; ScaledValueAtNUll
 
         //mRingbufferLastStatus storesthe last status assigned by the Ringbuffer 
         //Means if something has happened with the ringbuffer between two calls the HarwareProxy
@@ -89,7 +89,7 @@ namespace QUADELIA
                 
                 // Sized for 7 channels, like the other per-channel arrays, whatever count CHS?0
                 // reported.
-                mTempMeasvals = new int[7];
+                mTempMeasvals = new int[DMPConstants.MaxNumberOfMeasurementChannelsWithoutStatus];
 
                 // Compute the values for the Nullvalues, taravalues and the NULLValues on Value 0 V(usernull), which means the ScaledValueForNullmVPTvVal (also in Usernull)
                 ComputeNULLAndTARAValuesInUserUnit(ref NullValuesInUserUnit, ref TaraValuesInUserUnit, ref UserScaledValueAtNullMVPerV);

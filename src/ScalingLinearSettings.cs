@@ -256,7 +256,7 @@ namespace QUADELIA
             {
                 // The last window starts at index 8 and shows rows 9..11, the end of the 11-row
                 // table.
-                if (FirstVisiblePoint + 3 < 11)
+                if (FirstVisiblePoint + 3 < DMPConstants.LTBMaxPoints)
                 {
                     RecognizingChangesActivated = false;
                     FirstVisiblePoint++;
@@ -371,7 +371,7 @@ namespace QUADELIA
             {
                 if (LinearizationInfos[iChannel].Unit != LinearizationInfosAtStartup[iChannel].Unit) { return true; }
 
-                for (int iRow = 0; iRow < 11; iRow++)
+                for (int iRow = 0; iRow < DMPConstants.LTBMaxPoints; iRow++)
                 {
                     if (FormatTools.FormatNumber(LinearizationInfos[iChannel].X[iRow], 7, 7) != FormatTools.FormatNumber(LinearizationInfosAtStartup[iChannel].X[iRow], 7, 7)) { return true; }
                     if (FormatTools.FormatNumber(LinearizationInfos[iChannel].Y[iRow], 7, 7) != FormatTools.FormatNumber(LinearizationInfosAtStartup[iChannel].Y[iRow], 7, 7)) { return true; }
@@ -389,7 +389,7 @@ namespace QUADELIA
         {
             for (int iChannel = 0; iChannel < LinearizationInfos.Length; iChannel++)
             {
-                for (int iRow = 0; iRow < 11; iRow++)
+                for (int iRow = 0; iRow < DMPConstants.LTBMaxPoints; iRow++)
                 {
                     if (((LinearizationInfos[iChannel].X[iRow] == "") && (LinearizationInfos[iChannel].Y[iRow] != "")) || 
                         ((LinearizationInfos[iChannel].X[iRow] != "") && (LinearizationInfos[iChannel].Y[iRow] == "")) ||
@@ -428,7 +428,7 @@ namespace QUADELIA
 
                 mEmbeddedFormController.GetTCPClient().WriteLine(command);
 
-                for (int rowIndex = 0; rowIndex < 11; rowIndex++)
+                for (int rowIndex = 0; rowIndex < DMPConstants.LTBMaxPoints; rowIndex++)
                 {
                     // Rows with an empty X are skipped, so gaps close up. For example, rows
                     // ("0","0"), ("",""), ("2","4") send "LTB2,0,0,2,4".
@@ -726,8 +726,8 @@ namespace QUADELIA
                 // example, point 1 has X at Points[3] and Y at Points[4]. The count must not
                 // exceed 11, the array size.
                 LinearizationInfos[i].NumberOfPoints = Convert.ToInt32(Points[0]);
-                LinearizationInfos[i].X = new string[11];
-                LinearizationInfos[i].Y = new string[11];
+                LinearizationInfos[i].X = new string[DMPConstants.LTBMaxPoints];
+                LinearizationInfos[i].Y = new string[DMPConstants.LTBMaxPoints];
                 for (int j = 0; j < LinearizationInfos[i].NumberOfPoints; j++)
                 {
                     // The text is parsed and rewritten with IFP.Point on both sides, so the stored
@@ -737,7 +737,7 @@ namespace QUADELIA
                 }
                 // Unused rows hold "" and never null, because the problem check and the save loop
                 // compare against "".
-                for (int j = LinearizationInfos[i].NumberOfPoints; j < 11; j++)
+                for (int j = LinearizationInfos[i].NumberOfPoints; j < DMPConstants.LTBMaxPoints; j++)
                 {
                     LinearizationInfos[i].X[j] = "";
                     LinearizationInfos[i].Y[j] = "";
@@ -767,9 +767,9 @@ namespace QUADELIA
                 LinearizationInfosAtStartup[i] = new LinearizationInfo();
                 LinearizationInfosAtStartup[i].Channelname = LinearizationInfos[i].Channelname;
                 LinearizationInfosAtStartup[i].NumberOfPoints = LinearizationInfos[i].NumberOfPoints;
-                LinearizationInfosAtStartup[i].X = new string[11];
-                LinearizationInfosAtStartup[i].Y = new string[11];
-                for (int j = 0; j < 11; j++)
+                LinearizationInfosAtStartup[i].X = new string[DMPConstants.LTBMaxPoints];
+                LinearizationInfosAtStartup[i].Y = new string[DMPConstants.LTBMaxPoints];
+                for (int j = 0; j < DMPConstants.LTBMaxPoints; j++)
                 {
                     LinearizationInfosAtStartup[i].X[j] = LinearizationInfos[i].X[j];
                     LinearizationInfosAtStartup[i].Y[j] = LinearizationInfos[i].Y[j];

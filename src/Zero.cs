@@ -101,8 +101,8 @@ namespace QUADELIA
             {
                 // The limit is ±10.1 mV/V, and 10.1 itself passes. The first failing channel is
                 // selected so its values appear, and nothing is written to the device.
-                if ((Math.Abs(ZeroInfos[index].NullValueInMVPerV) > 10.1) ||
-                    (Math.Abs(ZeroInfos[index].TaraValueInMVPerV) > 10.1))
+                if ((Math.Abs(ZeroInfos[index].NullValueInMVPerV) > DMPConstants.MaxMVPerVAllowedForTareAndNull) ||
+                    (Math.Abs(ZeroInfos[index].TaraValueInMVPerV) > DMPConstants.MaxMVPerVAllowedForTareAndNull))
                 {
                     mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Error, Properties.Resources.Zero_48px, _formTitle, Translator.GetTranslation("ZeroProblemWithZeroParametersOccurred", "Zero or tara value is out of range! Please adapt settings for channel number ") + (index + 1).ToString() + " !", false, false, false, true));
                     ZeroChannelComboBox.SelectedIndex = index;
@@ -175,7 +175,7 @@ namespace QUADELIA
 
             // The channel number is 1-based. The returned string goes straight into the text box,
             // so TextChanged cleans and parses it like typed input.
-            if (CommunicationManager.GetMeasurementValue(ZeroChannelComboBox.SelectedIndex + 1, 25, out measuredValue))
+            if (CommunicationManager.GetMeasurementValue(ZeroChannelComboBox.SelectedIndex + 1, DMPConstants.MSV_ABSmVV, out measuredValue))
             {
                 ZeroZeroValueNUM_ONLYTextBox.Text = measuredValue;
             }
@@ -189,7 +189,7 @@ namespace QUADELIA
         {
             string measuredValue;
 
-            if (CommunicationManager.GetMeasurementValue(ZeroChannelComboBox.SelectedIndex + 1, 25, out measuredValue))  // Getting max precision for measured value
+            if (CommunicationManager.GetMeasurementValue(ZeroChannelComboBox.SelectedIndex + 1, DMPConstants.MSV_ABSmVV, out measuredValue))  // Getting max precision for measured value
             {
                 // Tare is stored relative to the current zero. A reading of 1.250000 with zero
                 // 0.200000 gives tare 1.050000.

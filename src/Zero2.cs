@@ -304,7 +304,7 @@ namespace QUADELIA
             // Both offsets of every channel must lie within ±10.1 mV/V. The first channel that
             // violates this stops the save before anything is sent, so the device never receives a
             // partial set.
-            if (Math.Abs(ZeroInfos[i].NullValueInMVPerV) > 10.1 || Math.Abs(ZeroInfos[i].TaraValueInMVPerV) > 10.1)
+            if (Math.Abs(ZeroInfos[i].NullValueInMVPerV) > DMPConstants.MaxMVPerVAllowedForTareAndNull || Math.Abs(ZeroInfos[i].TaraValueInMVPerV) > DMPConstants.MaxMVPerVAllowedForTareAndNull)
             {
               mEmbeddedFormController.ShowEmbeddedForm(new ErrorMessageForm(mEmbeddedFormController, ErrorMessageType.Error, QUADELIA.Properties.Resources.Zero_48px, _formTitle, Translator.GetTranslation("ZeroProblemWithZeroParametersOccurred", "Zero or tara value is out of range! Please adapt settings for channel number ") + (i + 1).ToString() + " !", false, false, false, true));
               // Changing the selection reloads the boxes for that channel through
