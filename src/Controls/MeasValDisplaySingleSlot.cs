@@ -407,6 +407,9 @@ namespace QUADELIA.Controls
             
             try
             {
+                // The tick runs on the UI thread: the config bar and the view are controls, their
+                // setters repaint and swap brushes, and GDI+ (libgdiplus under Mono) is not safe
+                // across threads.
                 if (InvokeRequired)
                 {
                     BeginInvoke(new Action<object>(UpdateValues), o);
@@ -419,9 +422,7 @@ namespace QUADELIA.Controls
                 // with the view unchanged.
                 var displayInfo = CommunicationManager.GetDisplayInformation();
 
-                // The view is filled on the UI thread: its setters repaint the panel and swap
-                // brushes, and GDI+ (libgdiplus under Mono) is not safe across threads.
-                BeginInvoke(new Action<DisplayInformation>(ShowDisplayInformation), displayInfo);
+                ShowDisplayInformation(displayInfo);
             }
             catch { }
         }

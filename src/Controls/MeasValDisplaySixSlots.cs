@@ -288,6 +288,9 @@ namespace QUADELIA.Controls
         {
             try
             {
+                // The tick runs on the UI thread: the config bar and the views are controls, their
+                // setters repaint and swap brushes, and GDI+ (libgdiplus under Mono) is not safe
+                // across threads.
                 if (this.InvokeRequired)
                 {
                     this.BeginInvoke(new Action<object>(UpdateValues), o);
@@ -295,9 +298,7 @@ namespace QUADELIA.Controls
                 }
                 this.ToggleConfigBarItemsVisibility();
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
-                // The views are filled on the UI thread: their setters repaint the panels and swap
-                // brushes, and GDI+ (libgdiplus under Mono) is not safe across threads.
-                this.BeginInvoke(new Action<DisplayInformation>(this.ShowDisplayInformation), info);
+                this.ShowDisplayInformation(info);
             }
             catch
             {

@@ -444,6 +444,9 @@ namespace QUADELIA.Controls
         {
             try
             {
+                // The tick runs on the UI thread: the config bar and the views are controls, their
+                // setters repaint and swap brushes, and GDI+ (libgdiplus under Mono) is not safe
+                // across threads.
                 if (InvokeRequired)
                 {
                     BeginInvoke(new Action<object>(UpdateValues), o);
@@ -456,9 +459,7 @@ namespace QUADELIA.Controls
                 // One snapshot is fetched per tick and shared by both panels.
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
 
-                // The views are filled on the UI thread: their setters repaint the panels and swap
-                // brushes, and GDI+ (libgdiplus under Mono) is not safe across threads.
-                BeginInvoke(new Action<DisplayInformation>(ShowDisplayInformation), info);
+                ShowDisplayInformation(info);
             }
             catch
             { }
