@@ -400,20 +400,7 @@ namespace QUADELIA.Controls
                 // selection can change between ticks.
                 ToggleConfigBarItemsVisibility();
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
-                ShowDisplayInformation(info);
-            }
-            catch
-            {
-            }
-        }
 
-        /// <summary>
-        /// Fills the four views from one tick's display information; runs on the UI thread.
-        /// </summary>
-        private void ShowDisplayInformation(DisplayInformation info)
-        {
-            try
-            {
                 int channelNo;
                 Indizes infoIndizes;
                 foreach (var pnl in _measurementPanels)

@@ -422,18 +422,6 @@ namespace QUADELIA.Controls
                 // with the view unchanged.
                 var displayInfo = CommunicationManager.GetDisplayInformation();
 
-                ShowDisplayInformation(displayInfo);
-            }
-            catch { }
-        }
-
-        /// <summary>
-        /// Fills the view from one tick's display information; runs on the UI thread.
-        /// </summary>
-        private void ShowDisplayInformation(DisplayInformation displayInfo)
-        {
-            try
-            {
                 int channelNo;
                 bool isParsable = Int32.TryParse(_measurementPanel.View.ChannelNo, out channelNo);
                 if (isParsable)

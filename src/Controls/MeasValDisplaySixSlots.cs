@@ -298,21 +298,6 @@ namespace QUADELIA.Controls
                 }
                 this.ToggleConfigBarItemsVisibility();
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
-                this.ShowDisplayInformation(info);
-            }
-            catch
-            {
-                // do nothing
-            }
-        }
-
-        /// <summary>
-        /// Fills the six views from one tick's display information; runs on the UI thread.
-        /// </summary>
-        private void ShowDisplayInformation(DisplayInformation info)
-        {
-            try
-            {
                 foreach (var p in _measurementPanels)
                 {
 

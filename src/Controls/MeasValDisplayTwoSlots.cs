@@ -459,19 +459,6 @@ namespace QUADELIA.Controls
                 // One snapshot is fetched per tick and shared by both panels.
                 DisplayInformation info = CommunicationManager.GetDisplayInformation();
 
-                ShowDisplayInformation(info);
-            }
-            catch
-            { }
-        }
-
-        /// <summary>
-        /// Fills both views from one tick's display information; runs on the UI thread.
-        /// </summary>
-        private void ShowDisplayInformation(DisplayInformation info)
-        {
-            try
-            {
                 int channelNumber;
                 Indizes infoIndizes;
                 foreach (MeasurementPanel measPanel in _measurementPanels)
