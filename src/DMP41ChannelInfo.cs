@@ -123,8 +123,8 @@ namespace QUADELIA
 
         #region ctor
         /// <summary>
-        /// Reads the filter and excitation tables once. Any exception is swallowed, which leaves
-        /// later tables null, so UpdateDMP41ChannelInfo then ends in its catch.
+        /// Reads the filter and excitation tables once. An exception reaches the caller, so no
+        /// object is left with null tables.
         /// </summary>
         public DMP41ChannelInfo(TCPClient Client)
         {
@@ -159,6 +159,7 @@ namespace QUADELIA
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
